@@ -1,0 +1,173 @@
+using System;
+
+namespace A
+{
+	public sealed class ZT
+	{
+		private string userName;
+
+		private string password;
+
+		private UT settings;
+
+		private TV tokenAuthenticator;
+
+		private VV credentialTokenAuthenticator;
+
+		private SV basicAuthenticator;
+
+		private YV anonymousAuthenticator;
+
+		private EV keyAuthenticator;
+
+		private KV client;
+
+		private HT tokenStore;
+
+		public ZT(string baseAddress)
+		{
+			client = new KV(baseAddress);
+			tokenAuthenticator = FET.G;
+			credentialTokenAuthenticator = GYT.G;
+			basicAuthenticator = VYT.G;
+			anonymousAuthenticator = SYT.G;
+			keyAuthenticator = TYT.G;
+			settings = EYT.G;
+			password = string.Empty;
+			userName = string.Empty;
+			tokenStore = YYT.G;
+		}
+
+		public void G(HT store)
+		{
+			tokenStore = store;
+			T();
+		}
+
+		public void G(string user, string secret)
+		{
+			userName = user;
+			password = secret;
+			T();
+		}
+
+		public void G(KV webClient)
+		{
+			client = webClient;
+		}
+
+		public void G(UT clientSettings)
+		{
+			settings = clientSettings;
+		}
+
+		public LT G(JT request, GV authMode = GV.V, bool flag = true)
+		{
+			try
+			{
+				GetAuthenticator(authMode).T(request);
+			}
+			catch (Exception)
+			{
+				T();
+				throw;
+			}
+			LT response = client.G(request, flag);
+			uint statusCode = KB.T(response);
+			if (statusCode <= VS.G(9844))
+			{
+				switch (statusCode - VS.G(9848))
+				{
+					case 0:
+						throw new MV(response, TS.G(27845));
+					case 1:
+					case 2:
+						return response;
+					case 3:
+						T();
+						throw new IV(response, TS.G(29057), string.Empty, string.Empty, VS.G(9864) != 0);
+					case 4:
+						throw new MV(response, TS.G(27868));
+					case 5:
+						throw new MV(response, TS.G(29076));
+					case 6:
+						throw new MV(response, TS.G(29113));
+				}
+				if (statusCode == VS.G(9852))
+				{
+					throw new MV(response, TS.G(29142));
+				}
+				return response;
+			}
+			if (statusCode == VS.G(9856))
+			{
+				throw new MV(response, TS.G(27918));
+			}
+			if (statusCode == VS.G(9860))
+			{
+				throw new MV(response, TS.G(27961));
+			}
+			return response;
+		}
+
+		public void T()
+		{
+			tokenAuthenticator = FET.G;
+			credentialTokenAuthenticator = GYT.G;
+			keyAuthenticator = TYT.G;
+		}
+
+		private FT GetAuthenticator(GV authMode)
+		{
+			switch ((int)authMode - VS.G(9868))
+			{
+				case 0:
+					if (tokenAuthenticator == null)
+					{
+						if (SQ.G(settings.H) || tokenStore == null)
+						{
+							throw CA.G(TS.G(29181));
+						}
+						tokenAuthenticator = new TV(settings.H, tokenStore, settings);
+					}
+					return tokenAuthenticator;
+				case 1:
+					if (credentialTokenAuthenticator == null)
+					{
+						if (SQ.G(settings.H) || tokenStore == null || SQ.G(password) || SQ.G(userName))
+						{
+							throw CA.G(TS.G(29304));
+						}
+						credentialTokenAuthenticator = new VV(client, userName, password, tokenStore, settings);
+					}
+					return credentialTokenAuthenticator;
+				case 2:
+					if (basicAuthenticator == null)
+					{
+						if (SQ.G(userName) || SQ.G(password))
+						{
+							throw CA.G(TS.G(29476));
+						}
+						basicAuthenticator = new SV(userName, password);
+					}
+					return basicAuthenticator;
+				case 3:
+					if (keyAuthenticator == null)
+					{
+						if (settings == null)
+						{
+							throw CA.G(TS.G(29585));
+						}
+						keyAuthenticator = new EV(settings.O);
+					}
+					return keyAuthenticator;
+				default:
+					if (anonymousAuthenticator == null)
+					{
+						anonymousAuthenticator = new YV();
+					}
+					return anonymousAuthenticator;
+			}
+		}
+	}
+}

@@ -1,0 +1,33 @@
+namespace A
+{
+  using System;
+  using System.Windows.Forms;
+
+  /// <summary>
+  /// The main class.
+  /// </summary>
+  internal static class Program
+  {
+    /// <summary>
+    /// The main entry point for the application.
+    /// </summary>
+    /// <param name="args">
+    /// Any command line arguments.
+    /// </param>
+    [STAThread]
+    private static void Main(string[] args)
+    {
+      IS.VT();
+      FV.ana();
+      KL.G();
+
+      YL.G(VS.G(8108) != 0);
+
+      CT timings = U.E(args);
+      if (timings != null)
+      {
+        EL.G(new H(args, timings));
+      }
+    }
+  }
+}

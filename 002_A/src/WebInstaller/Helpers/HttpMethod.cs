@@ -1,0 +1,7 @@
+namespace WebInstaller.Helpers
+{
+    public enum HttpMethod
+    {
+        GET, POST, PUT, PATCH, DELETE
+    }
+}
