@@ -3,32 +3,32 @@ using System.Windows.Forms;
 
 namespace A
 {
-	public interface IWizardForm
+	public interface WT
 	{
-		TextBox GetTextBox(string name);
+		TextBox G(string name);
 
-		Label GetLabel(string name);
+		Label T(string name);
 
-		CheckBox GetCheckBox(string name);
+		CheckBox V(string name);
 
-		Button GetButton(string name);
+		Button S(string name);
 
-		Panel GetPanel(string name);
+		Panel E(string name);
 
-		ComboBox GetComboBox(string name);
+		ComboBox Y(string name);
 
-		ProgressBar GetProgressBar(string name);
+		ProgressBar K(string name);
 
-		LinkLabel GetLinkLabel(string name);
+		LinkLabel Q(string name);
 
-		WebBrowser GetWebBrowser(string name);
+		WebBrowser R(string name);
 
-		ErrorProvider GetErrorProvider();
+		ErrorProvider I();
 
-		Dictionary<W.WizPanel, Panel> GetPanels();
+		Dictionary<W.WizPanel, Panel> A();
 
-		string GetText(string name);
+		string M(string name);
 
-		Form GetForm();
+		Form U();
 	}
 }

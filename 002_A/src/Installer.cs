@@ -1,6 +1,9 @@
 namespace A
 {
   using System;
+  using System.IO;
+  using System.IO.Compression;
+  using System.Security.Cryptography;
   using System.Windows.Forms;
 
   /// <summary>
@@ -28,6 +31,23 @@ namespace A
       {
         EL.G(new H(args, timings));
       }
+    }
+
+    /// <summary>
+    /// Decrypts a stream, then decompresses it.
+    /// </summary>
+    /// <param name="decryptor">
+    /// The decryptor of the stream.
+    /// </param>
+    /// <param name="input">
+    /// The encrypted, compressed stream.
+    /// </param>
+    /// <returns>
+    /// The plain stream.
+    /// </returns>
+    internal static Stream DecompressStream(ICryptoTransform decryptor, Stream input)
+    {
+      return new GZipStream(new CryptoStream(input, decryptor, CryptoStreamMode.Read), CompressionMode.Decompress);
     }
   }
 }

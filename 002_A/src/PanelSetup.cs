@@ -58,7 +58,7 @@ namespace A
       FK.G(this, licence);
       ZK.G(this, models);
       this.eh = timings;
-      BK.G(this, this.eh.get_G());
+      BK.G(this, this.eh.G);
       this.analytics = analytics;
 
       this.panels = suite.A();
@@ -632,6 +632,29 @@ namespace A
       }
 
       return VS.G(7788) != 0;
+    }
+
+    /// <summary>
+    /// Shows a wizard panel and hides the others.
+    /// </summary>
+    /// <param name="panel">
+    /// The panel to show.
+    /// </param>
+    private void E(W.WizPanel panel)
+    {
+      foreach (KeyValuePair<W.WizPanel, Panel> entry in this.panels)
+      {
+        entry.Value.Visible = entry.Key == panel;
+      }
+
+      this.panels[panel].BringToFront();
+      if (panel == W.WizPanel.Error)
+      {
+        Label errorLabel = VQ.G(this).T(TS.G(15438));
+        UQ.G(errorLabel, HQ.G("register_Error_" + SL.G(errorLabel)));
+      }
+
+      this.currentPanel = panel;
     }
 
     private bool IsValidEmail(string dad)

@@ -1,8 +1,8 @@
 namespace A;
 
-public sealed class TimingEntry
+public sealed class S
 {
-    public TimingEntry(V.TimingCategory enumCategory, System.DateTime startTime)
+    public S(V.TimingCategory enumCategory, System.DateTime startTime)
     {
         Category = enumCategory;
         StartTime = startTime;

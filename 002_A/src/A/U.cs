@@ -24,6 +24,7 @@ namespace A {
         private string language;
         private string installerUrl;
         private string baseUrl;
+        private Settings settings;
 
         public U(Version e, string @as) {
             PQ.G(this, e);
@@ -78,7 +79,7 @@ namespace A {
 
             if (SQ.G(edition) || FQ.G(version, CVT.G)) {
                 if (UK.G(LS.G(ER.G(), TS.G(1822)))) {
-                    WiParameters parameters = X.amz(LS.G(ER.G(), TS.G(1822)));
+                    WiParameters parameters = Utils.LoadParameters(LS.G(ER.G(), TS.G(1822)));
                     edition = SR.G(parameters);
                     version = ParseVersion(VR.G(parameters));
 
@@ -132,7 +133,7 @@ namespace A {
             get {
                 return installationConfiguration;
             }
-            private set {
+            internal set {
                 installationConfiguration = value;
             }
         }
@@ -141,7 +142,7 @@ namespace A {
             get {
                 return versionNumber;
             }
-            private set {
+            internal set {
                 versionNumber = value;
             }
         }
@@ -150,7 +151,7 @@ namespace A {
             get {
                 return editionName;
             }
-            private set {
+            internal set {
                 editionName = value;
             }
         }
@@ -165,7 +166,7 @@ namespace A {
             get {
                 return language;
             }
-            private set {
+            internal set {
                 language = value;
             }
         }
@@ -174,7 +175,7 @@ namespace A {
             get {
                 return installerUrl;
             }
-            private set {
+            internal set {
                 installerUrl = value;
             }
         }
@@ -183,8 +184,42 @@ namespace A {
             get {
                 return baseUrl;
             }
-            private set {
+            internal set {
                 baseUrl = value;
+            }
+        }
+
+        public string G {
+            get {
+                return Edition;
+            }
+        }
+
+        public string LicenceFile {
+            get {
+                return System.IO.Path.Combine(InstallLocation, "serviceAgent.json");
+            }
+        }
+
+        public string LicenceKey {
+            get {
+                return Settings.ProductKey;
+            }
+        }
+
+        public string HelpUrl {
+            get {
+                return "https://support.example/help/nointernet.htm";
+            }
+        }
+
+        public Settings Settings {
+            get {
+                if (settings == null) {
+                    settings = new Settings(System.IO.Path.Combine(InstallLocation, "settings.json"));
+                }
+
+                return settings;
             }
         }
 
@@ -214,7 +249,7 @@ namespace A {
                     int major = HR.G(WR.G(this));
                     return MR.G(CR.G((Environment.SpecialFolder)VS.G(528), (Environment.SpecialFolderOption)VS.G(532)), TS.G(1847), QE.G(TS.G(1894), CS.G(ref major), TS.G(1887), UR.G(this)));
                 } catch (Exception ex) {
-                    X.G(WS.G(TS.G(1919), EE.G(ex), MK.G()));
+                    Utils.Log(WS.G(TS.G(1919), EE.G(ex), MK.G()));
                     return String.Empty;
                 }
             }
@@ -529,7 +564,7 @@ namespace A {
 
                 return TS.G(2233);
             } catch (Exception e) {
-                X.G(LS.G(TS.G(4328), EE.G(e)));
+                Utils.Log(LS.G(TS.G(4328), EE.G(e)));
                 return string.Empty;
             }
         }
@@ -538,7 +573,7 @@ namespace A {
             try {
                 return RR.G(YI.G(SI.G(EI.G(ER.G(), TS.G(4260)))));
             } catch (Exception e) {
-                X.G(LS.G(TS.G(4328), EE.G(e)));
+                Utils.Log(LS.G(TS.G(4328), EE.G(e)));
                 return CVT.G;
             }
         }
@@ -546,10 +581,10 @@ namespace A {
         private static string ReadDefaultLanguage() {
             try {
                 FileVersionInfo info = SI.G(EI.G(ER.G(), TS.G(4385)));
-                X.G(WS.G(TS.G(4438), QI.G(info), TS.G(4565)));
+                Utils.Log(WS.G(TS.G(4438), QI.G(info), TS.G(4565)));
                 return KI.G(NY.G(TI.G(QI.G(info), TS.G(4568), "")));
             } catch (Exception e) {
-                X.G(LS.G(TS.G(4593), EE.G(e)));
+                Utils.Log(LS.G(TS.G(4593), EE.G(e)));
                 return TS.G(4733);
             }
         }

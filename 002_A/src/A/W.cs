@@ -32,13 +32,21 @@ namespace A
 			}
 		}
 
+		public virtual string ServiceId
+		{
+			get
+			{
+				return this.licence == null ? string.Empty : this.licence.ServiceId;
+			}
+		}
+
 		public WT Form
 		{
 			get
 			{
 				return this.form;
 			}
-			private set
+			internal set
 			{
 				this.form = value;
 			}
@@ -97,7 +105,21 @@ namespace A
 			Completed_imr,
 			Validation,
 			Error,
-			Loading
+			Loading,
+			Welcome = Start,
+			ProductKey = LicenceKey,
+			Update = Referrer,
+			Prepare = NoInternet,
+			Parameters = NoInternetWi,
+			Preinstall = Login,
+			Unattended = AskRegistration,
+			Options = RegistrationForm,
+			Completed = DownloadAndInstall,
+			Finished = Completed_wi,
+			StopService = Validation,
+			Final = Error,
+			Logo = Loading,
+			UpdateWizardForm = Loading + 1
 		}
 	}
 }

@@ -6,6 +6,10 @@ using System.Net;
 using System.Net.Cache;
 using System.Text;
 using System.Threading;
+using Statistics = A.V;
+using TimingEvent = A.S;
+using Tools = A.Utils;
+using WizardView = A.W;
 
 namespace ixbeVel
 {

@@ -22,7 +22,7 @@ namespace A
             if (!Directory.Exists(x1))
                 System.IO.Directory.CreateDirectory(x1);
             string path = x1 + "\\" + "log.txt";
-            new I(path).G(message);
+            new Logger(path).Add(message);
         }
 
         public static string Reverse(string text)

@@ -1,3 +1,6 @@
+using IT = A.AT;
+using DT = A.HttpWebResponseWrapper;
+
 namespace A
 {
 	public sealed class XT : MT

@@ -1,4 +1,11 @@
 using System;
+using KV = WebInstaller.ActionRunner;
+using JT = WebInstaller.ApiRequest;
+using LT = WebInstaller.ApiResponse;
+using MV = WebInstaller.ApiRequestException;
+using IV = WebInstaller.AuthenticationException;
+using FT = WebInstaller.AuthorizationStep;
+using YV = WebInstaller.TokenRemoval;
 
 namespace A
 {
@@ -65,14 +72,14 @@ namespace A
 		{
 			try
 			{
-				GetAuthenticator(authMode).T(request);
+				GetAuthenticator(authMode).Execute(request);
 			}
 			catch (Exception)
 			{
 				T();
 				throw;
 			}
-			LT response = client.G(request, flag);
+			LT response = client.Execute(request, flag);
 			uint statusCode = KB.T(response);
 			if (statusCode <= VS.G(9844))
 			{

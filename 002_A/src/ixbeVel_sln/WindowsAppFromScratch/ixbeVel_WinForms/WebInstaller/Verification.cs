@@ -97,7 +97,7 @@ namespace WebInstaller
         private void RequestToken(ApiRequest context)
         {
             JavaScriptSerializer serializer = new JavaScriptSerializer();
-            ApiRequest request = new ApiRequest("api/passport/v1.0/verification", WebInstaller.Helpers.HttpMethod.Post, ContentFormat.FormUrlEncoded);
+            ApiRequest request = new ApiRequest("api/passport/v1.0/verification", WebInstaller.Helpers.HttpMethod.POST, ContentFormat.FormUrlEncoded);
             bool flag = false;
             if (!this.MatchesManageUri(context) || string.IsNullOrEmpty(this.RefreshToken))
             {

@@ -1,0 +1,18 @@
+namespace ixbeVel.localization
+{
+	/// <summary>
+	/// Fixed texts of the installer's utilities.
+	/// </summary>
+	public static class t
+	{
+		public const string Error = "Error: ";
+
+		public const string Hyphen = "-";
+
+		public const string HardwareKey = "x4";
+
+		public const string SolroTo = "SolroTo";
+
+		public const string ctp = "ctp";
+	}
+}

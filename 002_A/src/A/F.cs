@@ -1,0 +1,305 @@
+namespace A
+{
+  using System;
+  using System.Collections.Generic;
+  using System.ComponentModel;
+  using System.Net;
+  using System.Windows.Forms;
+  using ixbeVel;
+  using WebInstaller;
+  using Localization = global::WebInstaller.Localization.L10n;
+
+  /// <summary>
+  /// The Update wizard panel (/reinstall): downloads the product installer of the install context and verifies it.
+  /// </summary>
+  public sealed class F : W
+  {
+    private readonly Dictionary<W.WizPanel, Panel> panels;
+    private readonly N notifier;
+    private readonly V telemetry;
+    private readonly Action saveLicence;
+    private readonly Action closeForm;
+    private W.WizPanel currentPanel;
+    private UpdateFile updateFile;
+    private string shaResult;
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="F"/> class.
+    /// </summary>
+    /// <param name="form">The setup wizard.</param>
+    /// <param name="licence">The licence.</param>
+    /// <param name="client">The licence/account client.</param>
+    /// <param name="context">The install context: installer URL, version and language of the update.</param>
+    /// <param name="notifier">The update notifier.</param>
+    /// <param name="telemetry">The service that records timings and events.</param>
+    /// <param name="saveLicence">Saves the licence once the update is verified.</param>
+    /// <param name="closeForm">Closes the installer.</param>
+    public F(WT form, Licence licence, D client, CT context, N notifier, V telemetry, Action saveLicence, Action closeForm)
+      : base(form)
+    {
+      this.Licence = licence;
+      this.UserManager = client;
+      this.eh = context;
+      this.notifier = notifier;
+      this.telemetry = telemetry;
+      this.saveLicence = saveLicence;
+      this.closeForm = closeForm;
+      this.panels = form.A();
+      this.currentPanel = W.WizPanel.NullPanel;
+    }
+
+    /// <summary>
+    /// Next: shows the Update panel first, then starts the update; a failure panel retries.
+    /// </summary>
+    /// <returns>Always true: the wizard ends through closeForm once the update is verified.</returns>
+    public override bool G()
+    {
+      switch (this.currentPanel)
+      {
+        case W.WizPanel.NullPanel:
+          this.E(W.WizPanel.Update);
+          break;
+        case W.WizPanel.Update:
+          this.StartUpdate();
+          break;
+        case W.WizPanel.Prepare:
+        case W.WizPanel.Parameters:
+          this.V();
+          break;
+      }
+
+      return true;
+    }
+
+    /// <summary>
+    /// Back: cancels a running update and returns to the Update panel.
+    /// </summary>
+    public override bool T()
+    {
+      switch (this.currentPanel)
+      {
+        case W.WizPanel.Completed:
+          this.Stop();
+          this.notifier.G(false, "cancelled by the user");
+          this.E(W.WizPanel.Update);
+          break;
+        case W.WizPanel.Prepare:
+        case W.WizPanel.Parameters:
+        case W.WizPanel.StopService:
+          this.E(W.WizPanel.Update);
+          break;
+      }
+
+      return true;
+    }
+
+    /// <summary>
+    /// Check (btnPrepareCheck, btnParametersCheck): retries the update from a failure panel.
+    /// </summary>
+    public override void V()
+    {
+      if (this.currentPanel == W.WizPanel.Prepare || this.currentPanel == W.WizPanel.Parameters)
+      {
+        this.StartUpdate();
+      }
+    }
+
+    public override void Dispose()
+    {
+      this.Stop();
+    }
+
+    public override W.WizPanel S
+    {
+      get
+      {
+        return this.currentPanel;
+      }
+    }
+
+    private void StartUpdate()
+    {
+      this.Stop();
+      this.shaResult = null;
+      this.Form.K("prgCompleted").Value = 0;
+      this.Form.T("lblCompletedMessage").Text = Localization.GetString("register_lblDownloadDescr");
+      this.E(W.WizPanel.Completed);
+      this.notifier.G("download");
+
+      UpdatePackage package = new UpdatePackage { Url = this.eh.InstallerURL, Version = this.eh.VersionNumber, Language = this.eh.Language };
+      UpdateFile update = null;
+      try
+      {
+        if (string.IsNullOrEmpty(package.Url))
+        {
+          throw new InvalidOperationException("no installer URL for " + this.eh.EditionName + " " + this.eh.VersionNumber);
+        }
+
+        update = new UpdateFile(package, this.telemetry);
+        update.ProgressChanged += this.OnProgressChanged;
+        update.Completed += this.OnDownloadCompleted;
+        update.Download_Aborted += this.OnDownloadAborted;
+        update.SHA_Computation_Completed += this.OnShaComputed;
+        update.Verification_Completed += this.OnVerificationCompleted;
+        this.updateFile = update;
+
+        // Start reads the published checksums while it pumps the UI messages: Back or Close may run meanwhile.
+        update.Start();
+      }
+      catch (Exception e)
+      {
+        if (this.updateFile == update)
+        {
+          this.Fail(W.WizPanel.Parameters, e.Message);
+        }
+
+        return;
+      }
+
+      if (this.updateFile != update)
+      {
+        update.Dispose();
+      }
+    }
+
+    private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
+    {
+      this.Post(sender, () =>
+      {
+        this.Form.K("prgCompleted").Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
+        this.notifier.T(e.ProgressPercentage);
+      });
+    }
+
+    private void OnDownloadCompleted(object sender, AsyncCompletedEventArgs e)
+    {
+      this.Post(sender, () =>
+      {
+        this.Form.K("prgCompleted").Value = 0;
+        this.Form.T("lblCompletedMessage").Text = "내려받은 설치 파일을 확인하는 중입니다. 잠시 기다려 주십시오.";
+        this.notifier.G("verification");
+        this.updateFile.Verify();
+      });
+    }
+
+    private void OnDownloadAborted(object sender, AsyncCompletedEventArgs e)
+    {
+      this.Post(sender, () =>
+      {
+        if (e.Cancelled)
+        {
+          return;
+        }
+
+        WebException error = e.Error as WebException;
+        bool offline = error != null && error.Response == null;
+        this.Fail(offline ? W.WizPanel.Prepare : W.WizPanel.Parameters, e.Error == null ? "download failed" : e.Error.Message);
+      });
+    }
+
+    private void OnShaComputed(object sender, ShaComputingCompletedEventArgs e)
+    {
+      this.Post(sender, () => this.shaResult = e.Result);
+    }
+
+    private void OnVerificationCompleted(object sender, AsyncCompletedEventArgs e)
+    {
+      this.Post(sender, () =>
+      {
+        if (e.Error != null || !StringComparer.OrdinalIgnoreCase.Equals(this.shaResult, "OK"))
+        {
+          this.Fail(W.WizPanel.StopService, e.Error != null ? e.Error.Message : this.shaResult);
+          return;
+        }
+
+        this.Stop();
+        this.notifier.G(true, this.eh.InstallerURL);
+        this.saveLicence();
+        this.closeForm();
+      });
+    }
+
+    /// <summary>
+    /// Shows a failure panel: Prepare (no connection) and Parameters (download failed) retry, StopService offers to send the logs.
+    /// </summary>
+    private void Fail(W.WizPanel panel, string message)
+    {
+      this.Stop();
+      this.notifier.G(false, message);
+      if (panel == W.WizPanel.Parameters)
+      {
+        this.Form.T("lblParametersCheck").Text = Localization.GetString("webinstaller_NoInternetWiDownloadFail");
+        this.Form.T("lblParameter").Text = Localization.GetString("register_lblNoInternetWiDescrDownloadFail");
+      }
+      else if (panel == W.WizPanel.StopService)
+      {
+        this.Form.T("lblStopServiceIntroduction").Text = "업데이트 실패";
+        this.Form.T("lblStopServiceInstruction").Text = "내려받은 설치 파일을 확인하지 못했습니다. [로그 보내기]를 클릭해 로그를 보내 주세요.";
+        this.Form.T("lblStopServiceStatus").Text = message;
+        this.Form.S("btnSendLogs").Enabled = true;
+      }
+
+      this.E(panel);
+    }
+
+    /// <summary>
+    /// Runs a handler of the update on the UI thread, unless the update it comes from was stopped meanwhile.
+    /// </summary>
+    private void Post(object sender, Action action)
+    {
+      Action guarded = () =>
+      {
+        if (sender != null && sender == this.updateFile)
+        {
+          action();
+        }
+      };
+      Form form = this.Form.U();
+      if (!form.InvokeRequired)
+      {
+        guarded();
+        return;
+      }
+
+      try
+      {
+        form.BeginInvoke(guarded);
+      }
+      catch (InvalidOperationException)
+      {
+        // The window is gone: nothing to show any more.
+      }
+    }
+
+    private void Stop()
+    {
+      UpdateFile update = this.updateFile;
+      this.updateFile = null;
+      if (update == null)
+      {
+        return;
+      }
+
+      update.ProgressChanged -= this.OnProgressChanged;
+      update.Completed -= this.OnDownloadCompleted;
+      update.Download_Aborted -= this.OnDownloadAborted;
+      update.SHA_Computation_Completed -= this.OnShaComputed;
+      update.Verification_Completed -= this.OnVerificationCompleted;
+      update.Dispose();
+    }
+
+    /// <summary>
+    /// Shows a wizard panel and hides the others.
+    /// </summary>
+    private void E(W.WizPanel panel)
+    {
+      foreach (KeyValuePair<W.WizPanel, Panel> entry in this.panels)
+      {
+        entry.Value.Visible = entry.Key == panel;
+      }
+
+      this.panels[panel].BringToFront();
+      this.currentPanel = panel;
+    }
+  }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace A
+{
+    /// <summary>
+    ///     Decoder of the constant pool (embedded resource "imRegister%", A\ConstantPool.txt) that VS reads.
+    ///     The text holds one "offset value" line per offset ('#' starts a comment, blank lines are ignored);
+    ///     the result is a byte array with each value stored as a little-endian Int32 at its offset.
+    /// </summary>
+    internal static class GS
+    {
+        internal static byte[] G(long key, Stream stream)
+        {
+	        // key: the original pool was encrypted with it; the plain-text pool needs no key.
+	        if (stream == null)
+	        {
+		        throw new InvalidOperationException("The constant pool resource \"imRegister%\" (A\\ConstantPool.txt) is not embedded in " + typeof(GS).Assembly.GetName().Name + ".");
+	        }
+
+	        Dictionary<int, int> values = new Dictionary<int, int>();
+	        int highest = 0;
+	        int lineNumber = 0;
+
+	        using (StreamReader reader = new StreamReader(stream, Encoding.UTF8, true))
+	        {
+		        string line;
+		        while ((line = reader.ReadLine()) != null)
+		        {
+			        lineNumber++;
+			        int comment = line.IndexOf('#');
+			        if (comment >= 0)
+			        {
+				        line = line.Substring(0, comment);
+			        }
+
+			        line = line.Trim();
+			        if (line.Length == 0)
+			        {
+				        continue;
+			        }
+
+			        string[] parts = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			        int offset;
+			        int value;
+			        if (parts.Length != 2
+			            || !int.TryParse(parts[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out offset)
+			            || !int.TryParse(parts[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+			            || offset < 0)
+			        {
+				        throw new FormatException("Constant pool line " + lineNumber + " is not \"offset value\": " + line);
+			        }
+
+			        if (values.ContainsKey(offset))
+			        {
+				        throw new FormatException("Constant pool line " + lineNumber + ": offset " + offset + " is given twice.");
+			        }
+
+			        values.Add(offset, value);
+			        if (offset > highest)
+			        {
+				        highest = offset;
+			        }
+		        }
+	        }
+
+	        byte[] pool = new byte[highest + 8];
+	        foreach (KeyValuePair<int, int> entry in values)
+	        {
+		        int value = entry.Value;
+		        pool[entry.Key] = (byte)value;
+		        pool[entry.Key + 1] = (byte)(value >> 8);
+		        pool[entry.Key + 2] = (byte)(value >> 16);
+		        pool[entry.Key + 3] = (byte)(value >> 24);
+	        }
+
+	        return pool;
+        }
+    }
+
+    /// <summary>
+    ///     The string pool (embedded resource "A.StringPool.txt"): one "offset&lt;TAB&gt;text" line per offset.
+    ///     It is loaded by IS.VT() at start-up, or on the first G() call.
+    /// </summary>
+    internal static class TS
+    {
+        private const string ResourceName = "A.StringPool.txt";
+
+        private static readonly object ek = new object();
+
+        private static volatile Dictionary<int, string> ej;
+
+        internal static string G(int offset)
+        {
+	        string text;
+	        if (V().TryGetValue(offset, out text))
+	        {
+		        return text;
+	        }
+
+	        throw new KeyNotFoundException("The string pool (" + ResourceName + ") has no text for offset " + offset.ToString(CultureInfo.InvariantCulture) + ".");
+        }
+
+        internal static Dictionary<int, string> V()
+        {
+	        Dictionary<int, string> pool = ej;
+	        if (pool != null)
+	        {
+		        return pool;
+	        }
+
+	        lock (ek)
+	        {
+		        if (ej == null)
+		        {
+			        using (Stream stream = typeof(TS).Assembly.GetManifestResourceStream(ResourceName))
+			        {
+				        if (stream == null)
+				        {
+					        throw new InvalidOperationException("The string pool resource \"" + ResourceName + "\" is not embedded in " + typeof(TS).Assembly.GetName().Name + ".");
+				        }
+
+				        ej = T(stream);
+			        }
+		        }
+
+		        return ej;
+	        }
+        }
+
+        internal static Dictionary<int, string> T(Stream stream)
+        {
+	        Dictionary<int, string> pool = new Dictionary<int, string>();
+	        int lineNumber = 0;
+
+	        using (StreamReader reader = new StreamReader(stream, Encoding.UTF8, true))
+	        {
+		        string line;
+		        while ((line = reader.ReadLine()) != null)
+		        {
+			        lineNumber++;
+			        if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#", StringComparison.Ordinal))
+			        {
+				        continue;
+			        }
+
+			        int tab = line.IndexOf('\t');
+			        int offset;
+			        if (tab < 0 || !int.TryParse(line.Substring(0, tab).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out offset))
+			        {
+				        throw new FormatException("String pool line " + lineNumber + " is not \"offset<TAB>text\": " + line);
+			        }
+
+			        if (pool.ContainsKey(offset))
+			        {
+				        throw new FormatException("String pool line " + lineNumber + ": offset " + offset + " is given twice.");
+			        }
+
+			        pool.Add(offset, line.Substring(tab + 1));
+		        }
+	        }
+
+	        return pool;
+        }
+    }
+
+    /// <summary>
+    ///     Start-up initialisation of the pools (Program.Main calls VT first).
+    /// </summary>
+    internal static class IS
+    {
+        internal static void VT()
+        {
+	        TS.V();
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Web.Script.Serialization;
+using WebInstaller;
+using WebInstaller.Helpers;
+
+namespace A
+{
+	// Types of the obfuscated API client (XT in BIG1o.cs, ZT in BIG2o.cs) that have no readable twin.
+
+	// An HTTP answer (HttpWebResponseWrapper implements it; BIG1o.cs calls it IT).
+	public interface AT
+	{
+		Stream GetStream();
+
+		WebHeaderCollection Headers { get; }
+
+		int StatusCode { get; }
+
+		void Close();
+	}
+
+	// A GET-by-serial-number fetcher (XT implements it).
+	public interface MT
+	{
+		AT G(string serialNumber);
+	}
+
+	// ZT's authorization mode; VS.G(9868) = 1 is the base of ZT's switch.
+	// G = anonymous, T = Token, V = CredentialToken (password grant), S = Basic, E = Key.
+	public enum GV
+	{
+		G,
+		T,
+		V,
+		S,
+		E
+	}
+
+	// Client settings: H = client id, O = API key.
+	public class UT
+	{
+		public string H;
+
+		public string O;
+	}
+
+	// Token store shared by the token authorization steps.
+	public class HT
+	{
+		public string Token { get; set; }
+	}
+
+	// Token mode: sends the stored token.
+	public sealed class TV : AuthorizationStep
+	{
+		private readonly string clientId;
+
+		private readonly HT store;
+
+		private readonly UT settings;
+
+		public TV(string clientId, HT store, UT settings)
+		{
+			this.clientId = clientId;
+			this.store = store;
+			this.settings = settings;
+		}
+
+		public override StepType GetStepType()
+		{
+			return StepType.Verification;
+		}
+
+		public override void Execute(ApiRequest context)
+		{
+			context.Parameters["Verification.Token"] = "MAC token=" + store.Token;
+		}
+	}
+
+	// Credential-token mode: obtains a token with a password grant, keeps it in the store, sends it.
+	public sealed class VV : AuthorizationStep
+	{
+		private readonly ActionRunner client;
+
+		private readonly string user;
+
+		private readonly string password;
+
+		private readonly HT store;
+
+		private readonly UT settings;
+
+		private bool granted;
+
+		public VV(ActionRunner client, string user, string password, HT store, UT settings)
+		{
+			this.client = client;
+			this.user = user;
+			this.password = password;
+			this.store = store;
+			this.settings = settings;
+		}
+
+		public override StepType GetStepType()
+		{
+			return StepType.Verification;
+		}
+
+		public override void Execute(ApiRequest context)
+		{
+			// ZT makes a new VV whenever the credentials or the store change or a 403 arrives,
+			// so a new step asks for a fresh token once, then reuses the stored one.
+			if (!granted || string.IsNullOrEmpty(store.Token))
+			{
+				store.Token = RequestToken();
+				granted = true;
+			}
+			context.Parameters["Verification.Token"] = "MAC token=" + store.Token;
+		}
+
+		private string RequestToken()
+		{
+			ApiRequest request = new ApiRequest("api/passport/v1.0/token", HttpMethod.POST, ContentFormat.FormUrlEncoded);
+			request.Body = "grant_type=password&client_id=" + Uri.EscapeDataString(settings.H ?? string.Empty)
+				+ "&username=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password);
+			ApiResponse response = client.Execute(request, true);
+			Dictionary<string, object> answer;
+			try
+			{
+				answer = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(response.Content);
+			}
+			catch (Exception)
+			{
+				answer = null;
+			}
+			if (answer != null && answer.ContainsKey("error"))
+			{
+				throw new AuthenticationException(response, Convert.ToString(answer["error"]), answer.ContainsKey("error_description") ? Convert.ToString(answer["error_description"]) : string.Empty, string.Empty, false);
+			}
+			if (response.StatusCode != 200 || answer == null || !(answer.ContainsKey("access_token") && answer["access_token"] is string))
+			{
+				throw new AuthenticationException(response, "invalid_response", string.Empty, string.Empty, false);
+			}
+			if (!answer.ContainsKey("token_type") || !string.Equals(Convert.ToString(answer["token_type"]), "mac", StringComparison.OrdinalIgnoreCase))
+			{
+				throw new AuthenticationException(response, "unsupported_token_type", "Only \"mac\" token type is supported.", string.Empty, false);
+			}
+			return (string)answer["access_token"];
+		}
+	}
+
+	// Basic mode.
+	public sealed class SV : AuthorizationStep
+	{
+		private readonly string value;
+
+		public SV(string user, string password)
+		{
+			value = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
+		}
+
+		public override StepType GetStepType()
+		{
+			return StepType.Verification;
+		}
+
+		public override void Execute(ApiRequest context)
+		{
+			// ActionRunner sends "Verification.Token" as the Authorization header.
+			context.Parameters["Verification.Token"] = value;
+		}
+	}
+
+	// API-key mode.
+	public sealed class EV : AuthorizationStep
+	{
+		private readonly string apiKey;
+
+		public EV(string apiKey)
+		{
+			this.apiKey = apiKey;
+		}
+
+		public override StepType GetStepType()
+		{
+			return StepType.Verification;
+		}
+
+		public override void Execute(ApiRequest context)
+		{
+			context.Parameters["X-Api-Key"] = apiKey ?? string.Empty;
+		}
+	}
+}
