@@ -63,8 +63,8 @@ public sealed class StandInServer : IDisposable
     public void Start()
     {
         listener = new HttpListener();
-        listener.Prefixes.Add(BaseUrl);
-        listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+        // Any host name: update downloads of http://download.example/updates/... reach it as their http_proxy.
+        listener.Prefixes.Add("http://+:" + Port + "/");
         listener.Start();
         loop = new Thread(Listen) { IsBackground = true, Name = "LicenceServer" };
         loop.Start();
@@ -125,7 +125,7 @@ public sealed class StandInServer : IDisposable
             Dictionary<string, string> form = ReadForm(request);
             if (request.HttpMethod == "GET" && path.StartsWith("updates/", StringComparison.Ordinal))
             {
-                ServeUpdate(response, Uri.UnescapeDataString(request.Url.AbsolutePath.Trim('/').Substring("updates/".Length)));
+                ServeUpdate(response, Path.GetFileName(Uri.UnescapeDataString(request.Url.AbsolutePath)));
                 return;
             }
 

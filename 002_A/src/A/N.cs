@@ -33,7 +33,7 @@ namespace A
     public void G(string stage)
     {
       this.running = stage;
-      this.reported = -1;
+      this.reported = -10;
       Utils.Log("Update " + stage + " of " + this.context.EditionName + " " + this.context.VersionNumber + " (" + this.context.Language + ") started");
     }
 
