@@ -35,6 +35,7 @@ public sealed class StandInServer : IDisposable
     private readonly TextWriter log;
     private HttpListener listener;
     private Thread loop;
+    private int updateDownloads;
 
     /// <param name="port">TCP port on localhost; 0 picks a free one.</param>
     public StandInServer(int port, string dataFolder, string updatesFolder, string clientSecret, TextWriter log = null)
@@ -59,6 +60,12 @@ public sealed class StandInServer : IDisposable
     public string DataFolder { get; }
 
     public string BaseUrl => "http://localhost:" + Port + "/";
+
+    /// <summary>How many update files (not SHA256SUMS) were requested.</summary>
+    public int UpdateDownloads => updateDownloads;
+
+    /// <summary>Milliseconds to wait after each 64 KB of an update file (0: full speed), to watch a download run.</summary>
+    public int UpdateChunkDelay { get; set; }
 
     public void Start()
     {
@@ -125,7 +132,7 @@ public sealed class StandInServer : IDisposable
             Dictionary<string, string> form = ReadForm(request);
             if (request.HttpMethod == "GET" && path.StartsWith("updates/", StringComparison.Ordinal))
             {
-                ServeUpdate(response, Path.GetFileName(Uri.UnescapeDataString(request.Url.AbsolutePath)));
+                ServeUpdate(request, response, Path.GetFileName(Uri.UnescapeDataString(request.Url.AbsolutePath)));
                 return;
             }
 
@@ -309,7 +316,7 @@ public sealed class StandInServer : IDisposable
         return "Ok";
     }
 
-    private void ServeUpdate(HttpListenerResponse response, string name)
+    private void ServeUpdate(HttpListenerRequest request, HttpListenerResponse response, string name)
     {
         if (updatesFolder == null || name.Length == 0 || Path.GetFileName(name) != name)
         {
@@ -339,12 +346,45 @@ public sealed class StandInServer : IDisposable
             return;
         }
 
+        Interlocked.Increment(ref updateDownloads);
         using (FileStream stream = File.OpenRead(path))
         {
-            response.StatusCode = 200;
+            // A resumed download asks for the rest: "Range: bytes=<from>-".
+            long from = 0;
+            string range = request.Headers["Range"];
+            if (range != null && range.StartsWith("bytes=", StringComparison.OrdinalIgnoreCase) && range.EndsWith("-", StringComparison.Ordinal)
+                && long.TryParse(range.Substring(6, range.Length - 7), out from))
+            {
+                if (from >= stream.Length)
+                {
+                    response.AddHeader("Content-Range", "bytes */" + stream.Length);
+                    Send(response, 416, "text/plain", "Range not satisfiable");
+                    return;
+                }
+
+                response.StatusCode = 206;
+                response.AddHeader("Content-Range", "bytes " + from + "-" + (stream.Length - 1) + "/" + stream.Length);
+                stream.Seek(from, SeekOrigin.Begin);
+            }
+            else
+            {
+                response.StatusCode = 200;
+                from = 0;
+            }
+
             response.ContentType = "application/octet-stream";
-            response.ContentLength64 = stream.Length;
-            stream.CopyTo(response.OutputStream);
+            response.ContentLength64 = stream.Length - from;
+            byte[] buffer = new byte[64 * 1024];
+            int read;
+            while ((read = stream.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                response.OutputStream.Write(buffer, 0, read);
+                response.OutputStream.Flush();
+                if (UpdateChunkDelay > 0)
+                {
+                    Thread.Sleep(UpdateChunkDelay);
+                }
+            }
         }
 
         response.Close();

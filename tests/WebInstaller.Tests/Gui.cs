@@ -78,13 +78,21 @@ namespace WebInstaller.Tests
             }
             using (Process process = Process.Start(start))
             {
-                string errors = null;
-                process.ErrorDataReceived += (s, e) => errors += e.Data + "\n";
+                StringBuilder output = new StringBuilder();
+                process.OutputDataReceived += (s, e) => { lock (output) output.Append(e.Data).Append('\n'); };
+                process.ErrorDataReceived += (s, e) => { lock (output) output.Append(e.Data).Append('\n'); };
+                process.BeginOutputReadLine();
                 process.BeginErrorReadLine();
-                this.Output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000), "the program did not end");
+                bool ended = process.WaitForExit(120000);
+                if (!ended)
+                {
+                    process.Kill();
+                }
+
+                process.WaitForExit();
+                this.Output = output.ToString();
+                Assert.True(ended, "the program did not end: " + this.Output);
                 this.ExitCode = process.ExitCode;
-                this.Output += errors;
             }
 
             Dictionary<string, string> values = new Dictionary<string, string>();
@@ -168,6 +176,10 @@ namespace WebInstaller.Tests
                     {
                         form.Close();
                     }
+
+                    // On Mono the quit message of a window closed inside a DoEvents loop can be lost: end here.
+                    Report("closed", form.IsDisposed);
+                    System.Environment.Exit(0);
                 }));
                 Application.Run(form);
                 Report("closed", form.IsDisposed);

@@ -147,7 +147,7 @@ namespace WebInstaller.Localization
 				   var cis = CultureInfo.GetCultures(CultureTypes.AllCultures);
 					foreach(CultureInfo ci in cis)
 					{
-						if (ci.Name.EndsWith(culture.ToUpperInvariant()))
+						if (ci.Name.EndsWith(culture.ToUpperInvariant()) || String.Equals(ci.Name, culture, StringComparison.OrdinalIgnoreCase))
 							return ci;
 					}
 				}

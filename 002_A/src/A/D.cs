@@ -189,7 +189,15 @@ public sealed class D : IDisposable
         }
         catch (Exception e)
         {
-            return L.G(e);
+            L answer = L.G(e);
+            if (answer.get_G() == L.StatusCode.InvalidLoginData)
+            {
+                // A refused sign-in leaves the client signed out: the next request goes anonymously (the server
+                // then asks for a login again) instead of repeating the refused credentials.
+                user = password = null;
+            }
+
+            return answer;
         }
     }
 

@@ -3,7 +3,9 @@ namespace A
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;
+  using System.IO;
   using System.Net;
+  using System.Threading;
   using System.Windows.Forms;
   using ixbeVel;
   using WebInstaller;
@@ -20,7 +22,9 @@ namespace A
     private readonly Action saveLicence;
     private readonly Action closeForm;
     private W.WizPanel currentPanel;
-    private UpdateFile updateFile;
+    private volatile UpdateFile updateFile;
+    private AbortableWebClient checksumClient;
+    private string target;
     private string shaResult;
 
     /// <summary>
@@ -135,27 +139,44 @@ namespace A
           throw new InvalidOperationException("no installer URL for " + this.eh.EditionName + " " + this.eh.VersionNumber);
         }
 
-        update = new UpdateFile(package, this.telemetry);
+        this.target = Path.Combine(Utils.DownloadFolder, Path.GetFileName(new Uri(package.Url).AbsolutePath));
+        this.checksumClient = new AbortableWebClient();
+        update = new UpdateFile(package, this.telemetry, this.checksumClient, this.target);
         update.ProgressChanged += this.OnProgressChanged;
         update.Completed += this.OnDownloadCompleted;
         update.Download_Aborted += this.OnDownloadAborted;
         update.SHA_Computation_Completed += this.OnShaComputed;
         update.Verification_Completed += this.OnVerificationCompleted;
         this.updateFile = update;
+      }
+      catch (Exception e)
+      {
+        this.Fail(W.WizPanel.Parameters, e.Message);
+        return;
+      }
 
-        // Start reads the published checksums while it pumps the UI messages: Back or Close may run meanwhile.
+      // Start reads the published checksums (up to 30 s) while it pumps window messages with DoEvents. It runs on its own
+      // thread: the window stays responsive, and a window closed meanwhile is closed by Application.Run's own loop (on Mono
+      // a main window closed inside DoEvents loses its quit message and the program never ends).
+      Thread thread = new Thread(() => this.Run(update));
+      thread.IsBackground = true;
+      thread.Name = "UpdateFile.Start";
+      thread.SetApartmentState(ApartmentState.STA);
+      thread.Start();
+    }
+
+    private void Run(UpdateFile update)
+    {
+      try
+      {
         update.Start();
       }
       catch (Exception e)
       {
-        if (this.updateFile == update)
-        {
-          this.Fail(W.WizPanel.Parameters, e.Message);
-        }
-
-        return;
+        this.Post(update, () => this.Fail(W.WizPanel.Parameters, e.Message));
       }
 
+      // Back or Close stopped this update while Start ran: a download it started meanwhile stops too.
       if (this.updateFile != update)
       {
         update.Dispose();
@@ -178,6 +199,16 @@ namespace A
         this.Form.K("prgCompleted").Value = 0;
         this.Form.T("lblCompletedMessage").Text = "내려받은 설치 파일을 확인하는 중입니다. 잠시 기다려 주십시오.";
         this.notifier.G("verification");
+        try
+        {
+          this.WriteReference();
+        }
+        catch (Exception error)
+        {
+          this.Fail(W.WizPanel.StopService, error.Message);
+          return;
+        }
+
         this.updateFile.Verify();
       });
     }
@@ -217,6 +248,18 @@ namespace A
         this.saveLicence();
         this.closeForm();
       });
+    }
+
+    /// <summary>
+    /// The verification checks the installer against the reference file "reference_(language).sha256" beside it (FileChecker);
+    /// that reference is the checksum published in SHA256SUMS, which UpdateFile keeps as "(installer).sha256" once the
+    /// download or the file found matches it. Written afresh each time, so that a reference left by an earlier version
+    /// does not refuse the new one.
+    /// </summary>
+    private void WriteReference()
+    {
+      string published = File.ReadAllText(this.target + ".sha256").Trim();
+      File.WriteAllText(Path.Combine(Path.GetDirectoryName(this.target), "reference_" + this.eh.Language + ".sha256"), published);
     }
 
     /// <summary>
@@ -285,6 +328,7 @@ namespace A
       update.Download_Aborted -= this.OnDownloadAborted;
       update.SHA_Computation_Completed -= this.OnShaComputed;
       update.Verification_Completed -= this.OnVerificationCompleted;
+      this.checksumClient.Abort();
       update.Dispose();
     }
 

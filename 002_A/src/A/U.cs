@@ -197,7 +197,7 @@ namespace A {
 
         public string LicenceFile {
             get {
-                return System.IO.Path.Combine(InstallLocation, "serviceAgent.json");
+                return System.IO.Path.Combine(Utils.T, "licence.json");
             }
         }
 

@@ -32,7 +32,8 @@ namespace ixbeVel
     /// <summary>
     /// Checks a file against a reference file holding its SHA-256 (hex). The hash is computed on a background thread
     /// and the events are raised on that thread: a WinForms caller marshals them to its UI thread.
-    /// When the reference file does not exist yet, it is created from the computed hash.
+    /// When the reference file does not exist yet, it is created from the computed hash. A relative reference path is
+    /// taken from the folder of the checked file (the download folder, which the user can write), not the current one.
     /// </summary>
     public sealed class FileChecker
     {
@@ -51,6 +52,10 @@ namespace ixbeVel
 
         public void CheckAsync(string file, string referenceFile)
         {
+            if (!Path.IsPathRooted(referenceFile))
+            {
+                referenceFile = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), referenceFile);
+            }
             Thread thread = new Thread(() => Check(file, referenceFile));
             thread.IsBackground = true;
             thread.Name = "FileChecker";

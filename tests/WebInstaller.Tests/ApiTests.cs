@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using A;
+using WebInstaller.Helpers;
+using Xunit;
+
+namespace WebInstaller.Tests
+{
+    /// <summary>The rules under the wizard's jobs, in process: ZT's statuses and authorization, L's statuses, the licence file.</summary>
+    public class ApiTests
+    {
+        /// <summary>A tiny server: "s/&lt;code&gt;" answers that HTTP status, the password grant counts its tokens.</summary>
+        private sealed class Site : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+
+            public Site()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                this.Url = "http://localhost:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+                probe.Stop();
+                this.listener.Prefixes.Add(this.Url);
+                this.listener.Start();
+                new Thread(this.Serve) { IsBackground = true }.Start();
+            }
+
+            public string Url { get; }
+
+            public int Grants { get; private set; }
+
+            /// <summary>The Authorization and X-Api-Key headers of the last request that was not a grant.</summary>
+            public string Seen { get; private set; }
+
+            public void Dispose()
+            {
+                this.listener.Close();
+            }
+
+            private void Serve()
+            {
+                while (this.listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try
+                    {
+                        context = this.listener.GetContext();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+
+                    string path = context.Request.Url.AbsolutePath, body = "{\"status\":\"LicenceKey_DoesntExist\"}";
+                    if (path == "/api/passport/v1.0/token")
+                    {
+                        body = "{\"token_type\":\"mac\",\"access_token\":\"t" + ++this.Grants + "\"}";
+                    }
+                    else
+                    {
+                        context.Response.StatusCode = int.Parse(path.Substring(3));
+                        this.Seen = context.Request.Headers["Authorization"] + "|" + context.Request.Headers["X-Api-Key"];
+                    }
+
+                    byte[] bytes = Encoding.UTF8.GetBytes(body);
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+            }
+        }
+
+        private static ApiResponse Send(ZT api, int status, GV mode = GV.V)
+        {
+            return api.G(new ApiRequest("s/" + status, HttpMethod.GET, ContentFormat.FormUrlEncoded), mode);
+        }
+
+        private static ZT Client(Site site, HT store, string user = "user@mail.example", string password = "secret1")
+        {
+            ZT api = new ZT(site.Url);
+            api.G(new UT { H = "webinstaller", O = "api-key" });
+            api.G(store);
+            api.G(user, password);
+            return api;
+        }
+
+        [Fact]
+        public void ZtReturnsSuccessesThrowsItsMessageForRefusalsAndAForbiddenAnswerResetsTheToken()
+        {
+            using (Site site = new Site())
+            {
+                ZT api = Client(site, new HT());
+                foreach (int status in new[] { 200, 401, 402, 409 })
+                {
+                    Assert.Equal(status, Send(api, status).StatusCode);
+                }
+
+                Dictionary<int, string> refusals = new Dictionary<int, string>
+                {
+                    { 400, "Bad Request" }, { 404, "Not Found" }, { 405, "Method Not Allowed" }, { 406, "Not Acceptable" },
+                    { 412, "Precondition Failed" }, { 500, "Internal Server Error" }, { 503, "Service Unavailable" },
+                };
+                foreach (KeyValuePair<int, string> refusal in refusals)
+                {
+                    ApiRequestException e = Assert.Throws<ApiRequestException>(() => Send(api, refusal.Key));
+                    Assert.Equal(refusal.Value, e.Message);
+                    Assert.Equal(refusal.Key, e.Response.StatusCode);
+                }
+
+                Assert.Equal(1, site.Grants);
+                Assert.Equal("MAC token=t1|", site.Seen);
+
+                Assert.Equal("Forbidden", Assert.Throws<AuthenticationException>(() => Send(api, 403)).Message);
+                Send(api, 200);
+                Assert.Equal(2, site.Grants);
+                Assert.Equal("MAC token=t2|", site.Seen);
+            }
+        }
+
+        [Fact]
+        public void EachAuthorizationModeSignsTheRequestItsWayAndRefusesWhatItLacks()
+        {
+            using (Site site = new Site())
+            {
+                HT store = new HT { Token = "stored" };
+                ZT api = Client(site, store, "user", "pass");
+                Send(api, 200, GV.G);
+                Assert.Equal("|", site.Seen);
+                Send(api, 200, GV.T);
+                Assert.Equal("MAC token=stored|", site.Seen);
+                Send(api, 200, GV.S);
+                Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("user:pass")) + "|", site.Seen);
+                Send(api, 200, GV.E);
+                Assert.Equal("|api-key", site.Seen);
+
+                // The password grant asks again when the credentials change.
+                Send(api, 200);
+                api.G("other", "pass2");
+                Send(api, 200);
+                Assert.Equal(2, site.Grants);
+
+                ZT bare = new ZT(site.Url);
+                Assert.Equal("Key authentication requires settings.", Assert.Throws<Exception>(() => Send(bare, 200, GV.E)).Message);
+                bare.G(new UT());
+                bare.G(new HT());
+                Assert.Equal("Token authentication requires a client key and a token store.", Assert.Throws<Exception>(() => Send(bare, 200, GV.T)).Message);
+                Assert.StartsWith("Credential token authentication requires", Assert.Throws<Exception>(() => Send(bare, 200, GV.V)).Message);
+                Assert.Equal("Basic authentication requires username and a password.", Assert.Throws<Exception>(() => Send(bare, 200, GV.S)).Message);
+                Assert.Equal(2, site.Grants);
+            }
+        }
+
+        [Fact]
+        public void AnswersBecomeTheirStatusAndFieldsAndFailuresBecomeLoginConnectionOrGenericErrors()
+        {
+            L answer = L.G(new ApiResponse(200, "{\"status\":\"userNotValidated\",\"licence_key\":\"K\",\"only_offline\":true,\"n\":3}"));
+            Assert.Equal(L.StatusCode.UserNotValidated, answer.get_G());
+            Assert.Equal("K", answer.amw("licence_key"));
+            Assert.Equal("true", answer.amw("only_offline"));
+            Assert.Equal("3", answer.amw("n"));
+            Assert.Null(answer.amw("service_key"));
+            foreach (string content in new[] { string.Empty, "not json", "{}", "{\"status\":\"Activated\"}", "{\"status\":\"99\"}" })
+            {
+                Assert.Equal(L.StatusCode.GenericError, L.G(new ApiResponse(200, content)).get_G());
+            }
+
+            ApiResponse refused = new ApiResponse(400, "{\"status\":\"SessionTimeOut\"}");
+            Assert.Equal(L.StatusCode.SessionTimeOut, L.G(new ApiRequestException(refused, "Bad Request")).get_G());
+            L failed = L.G(new ApiRequestException(new ApiResponse(500, "{\"error\":\"server_error\"}"), "Internal Server Error"));
+            Assert.Equal(L.StatusCode.GenericError, failed.get_G());
+            Assert.Equal("server_error", failed.amw("error"));
+            Assert.Equal(L.StatusCode.InvalidLoginData, L.G(new AuthenticationException(refused, "invalid_grant", string.Empty, string.Empty, false)).get_G());
+            Assert.Equal(L.StatusCode.CouldNotConnectToServer, L.G(new WebException("refused")).get_G());
+            Assert.Equal(L.StatusCode.CouldNotConnectToServer, L.G(new SocketException()).get_G());
+            Assert.Equal(L.StatusCode.GenericError, L.G(new InvalidOperationException()).get_G());
+            Assert.Equal(L.StatusCode.GenericError, L.G().get_G());
+        }
+
+        [Fact]
+        public void LicenceFileRoundTripsButAMalformedKeyABadSignatureOrAnotherEditionIsNotValid()
+        {
+            CT context = U.E(new[] { "/ed=Ess", "/ver=7.1" });
+            Licence licence = new Licence
+            {
+                Version = "1.0", ProductKey = "AAAA-BBBB-CCCC-DDDD", CustomerId = "user@mail.example", ServiceId = "S1",
+                ServiceKey = Convert.ToBase64String(new byte[256]), Edition = context.EditionName,
+            };
+            Assert.True(licence.G(context));
+            Assert.False(licence.amp());
+
+            string path = Path.Combine(Path.GetTempPath(), "wi-licence-" + Guid.NewGuid().ToString("N") + ".json");
+            Assert.Null(Licence.amt(path));
+            Assert.True(licence.ams(path));
+            Licence loaded = Licence.amt(path);
+            Assert.Equal(new[] { "1.0", "AAAA-BBBB-CCCC-DDDD", "user@mail.example", "S1", licence.ServiceKey, "Essential" }, new[] { loaded.Version, loaded.ProductKey, loaded.CustomerId, loaded.ServiceId, loaded.ServiceKey, loaded.Edition });
+            Assert.False(loaded.amp());
+
+            foreach (Action<Licence> spoil in new Action<Licence>[] { l => l.ProductKey = "AAAA-BBBB-CCCC", l => l.ProductKey = "AAAA BBBB CCCC DDDD", l => l.ServiceKey = "not base64!", l => l.CustomerId = string.Empty })
+            {
+                Licence other = Licence.amt(path);
+                spoil(other);
+                Assert.False(other.amp());
+            }
+
+            loaded.Edition = "Professional";
+            Assert.False(loaded.G(context));
+            loaded.Edition = null;
+            Assert.False(loaded.G(context));
+
+            File.WriteAllText(path, "{ not a licence");
+            Assert.Null(Licence.amt(path));
+            Assert.False(licence.ams(Path.Combine(path + ".missing", "licence.json")));
+            File.Delete(path);
+        }
+    }
+}
