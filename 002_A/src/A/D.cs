@@ -149,8 +149,7 @@ public sealed class D : IDisposable
         string log;
         try
         {
-            string path = Path.Combine(Path.Combine(Utils.DataFolder, "Logs"), "telemetry.log");
-            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+            using (FileStream stream = new FileStream(V.LogFileIn("Logs"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
             using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
             {
                 log = reader.ReadToEnd();

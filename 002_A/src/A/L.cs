@@ -138,9 +138,4 @@ public sealed class L
 
         return new L(status, fields);
     }
-
-    public override string ToString()
-    {
-        return status.ToString();
-    }
 }

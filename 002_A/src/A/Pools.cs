@@ -89,14 +89,12 @@ namespace A
     {
         private const string ResourceName = "A.StringPool.txt";
 
-        private static readonly object ek = new object();
-
-        private static volatile Dictionary<int, string> ej;
+        private static readonly Dictionary<int, string> ej = Load();
 
         internal static string G(int offset)
         {
 	        string text;
-	        if (V().TryGetValue(offset, out text))
+	        if (ej.TryGetValue(offset, out text))
 	        {
 		        return text;
 	        }
@@ -106,28 +104,19 @@ namespace A
 
         internal static Dictionary<int, string> V()
         {
-	        Dictionary<int, string> pool = ej;
-	        if (pool != null)
-	        {
-		        return pool;
-	        }
+	        return ej;
+        }
 
-	        lock (ek)
+        private static Dictionary<int, string> Load()
+        {
+	        using (Stream stream = typeof(TS).Assembly.GetManifestResourceStream(ResourceName))
 	        {
-		        if (ej == null)
+		        if (stream == null)
 		        {
-			        using (Stream stream = typeof(TS).Assembly.GetManifestResourceStream(ResourceName))
-			        {
-				        if (stream == null)
-				        {
-					        throw new InvalidOperationException("The string pool resource \"" + ResourceName + "\" is not embedded in " + typeof(TS).Assembly.GetName().Name + ".");
-				        }
-
-				        ej = T(stream);
-			        }
+			        throw new InvalidOperationException("The string pool resource \"" + ResourceName + "\" is not embedded in " + typeof(TS).Assembly.GetName().Name + ".");
 		        }
 
-		        return ej;
+		        return T(stream);
 	        }
         }
 

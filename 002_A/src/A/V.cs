@@ -18,7 +18,7 @@ namespace A
 			this.context = context;
 			this.reinstall = reinstall;
 			this.version = version;
-			this.logFile = Path.Combine(Utils.DataFolder, folder, "telemetry.log");
+			this.logFile = LogFileIn(folder);
 		}
 
 		public enum a
@@ -66,6 +66,14 @@ namespace A
 			UPDATE_FILE_SHA_VALID,
 			UPDATE_FILE_SHA_INVALID,
 			UPDATE_FILE_CREATION_COMPLETE
+		}
+
+		/// <summary>
+		/// The telemetry log in a folder of the data folder.
+		/// </summary>
+		public static string LogFileIn(string folder)
+		{
+			return Path.Combine(Utils.DataFolder, folder, "telemetry.log");
 		}
 
 		/// <summary>

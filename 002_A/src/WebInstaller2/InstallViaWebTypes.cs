@@ -110,48 +110,28 @@ namespace WebInstaller
 
         public Utils(WT form, Lang lang)
         {
-            if (form == null)
-            {
-                throw new ArgumentNullException("form");
-            }
-
-            if (lang == null)
-            {
-                throw new ArgumentNullException("lang");
-            }
-
             this.form = form;
             this.lang = lang;
         }
 
         public Button GetButton(LangID id)
         {
-            return Found(form.S(lang.GetText(id)), id);
+            return form.S(lang.GetText(id));
         }
 
         public Panel GetPanel(LangID id)
         {
-            return Found(form.E(lang.GetText(id)), id);
+            return form.E(lang.GetText(id));
         }
 
         public Label GetLabel(LangID id)
         {
-            return Found(form.T(lang.GetText(id)), id);
+            return form.T(lang.GetText(id));
         }
 
         public ErrorProvider GetErrorProvider()
         {
             return form.I();
-        }
-
-        private T Found<T>(T control, LangID id) where T : Control
-        {
-            if (control == null)
-            {
-                throw new InvalidOperationException("The main window has no " + typeof(T).Name + " named " + lang.GetText(id) + ".");
-            }
-
-            return control;
         }
     }
 
@@ -168,16 +148,6 @@ namespace WebInstaller
 
         public SetInfo(WT form, CT context, D client, V telemetry)
         {
-            if (form == null)
-            {
-                throw new ArgumentNullException("form");
-            }
-
-            if (context == null)
-            {
-                throw new ArgumentNullException("context");
-            }
-
             this.form = form;
             this.context = context;
             this.client = client;
@@ -220,13 +190,7 @@ namespace WebInstaller
                     continue;
                 }
 
-                Panel panel;
-                if (!formPanels.TryGetValue(Installer.ToSetupPanel(id), out panel))
-                {
-                    throw new InvalidOperationException("The main window has no panel for " + id + " (its panels are filled when it loads).");
-                }
-
-                panels.Add(id, panel);
+                panels.Add(id, formPanels[Installer.ToSetupPanel(id)]);
             }
 
             return panels;
@@ -248,17 +212,10 @@ namespace WebInstaller
     /// </summary>
     public sealed class ProgressManager
     {
-        private const string ProgressBarName = "prgCompleted";
-
         private readonly WT form;
 
         public ProgressManager(WT form)
         {
-            if (form == null)
-            {
-                throw new ArgumentNullException("form");
-            }
-
             this.form = form;
         }
 
@@ -267,12 +224,7 @@ namespace WebInstaller
         /// </summary>
         public void SwitchPanel(WizPanel panel, bool completed)
         {
-            ProgressBar bar = form.K(ProgressBarName);
-            if (bar == null)
-            {
-                throw new InvalidOperationException("The main window has no ProgressBar named " + ProgressBarName + ".");
-            }
-
+            ProgressBar bar = form.K("prgCompleted");
             bar.Minimum = 0;
             bar.Maximum = (int)WizPanel.Finish;
             bar.Value = completed ? bar.Maximum : (int)panel;
@@ -291,11 +243,6 @@ namespace WebInstaller
 
         protected Base(SetInfo setinfo)
         {
-            if (setinfo == null)
-            {
-                throw new ArgumentNullException("setinfo");
-            }
-
             this.setinfo = setinfo;
         }
 
@@ -345,11 +292,6 @@ namespace WebInstaller
 
         public Installer(Utils utils, SetInfo setinfo, Licence licence, Lang lang, ProgressManager progressManager, bool optionFlag, WizPanel startPanel, bool noInternet)
         {
-            if (setinfo == null)
-            {
-                throw new ArgumentNullException("setinfo");
-            }
-
             this.setinfo = setinfo;
             this.licence = licence;
             this.progressManager = progressManager;
@@ -382,7 +324,7 @@ namespace WebInstaller
             }
             else
             {
-                HideSetupPanel();
+                HidePanel(setup.S);
             }
 
             return goesOn;
@@ -475,11 +417,6 @@ namespace WebInstaller
             {
                 progressManager.SwitchPanel(CurrentPanel, false);
             }
-        }
-
-        private void HideSetupPanel()
-        {
-            HidePanel(setup.S);
         }
 
         private void HidePanel(W.WizPanel panel)
