@@ -10,8 +10,8 @@ using System.Windows.Forms;
 using Licence = WebInstaller.Licence;
 using WiParameters = WebInstaller.WiParameters;
 
-// Obfuscation proxies: one static class per call target, as the obfuscator left them
-// (see /work/shared/analysis/proxies.md). Not here: TS, GS, IS (string/constant pools) and VS.
+// Obfuscation proxies: one static class per call target, as the obfuscator left them.
+// Not here: TS, GS, IS (string/constant pools) and VS.
 namespace A
 {
     // ---- strings
