@@ -354,8 +354,8 @@ namespace A
               KM.G(),
               (MessageBoxButtons)VS.G(7520),
               (MessageBoxIcon)VS.G(7524));
-            DJ.G(errorProvider, secondTextBox, HQ.G(TS.G(21926)));
-            bool passwordMissingFocus = GU.G(secondTextBox);
+            DJ.G(errorProvider, seventhTextBox, HQ.G(TS.G(21926)));
+            bool emailMissingFocus = GU.G(seventhTextBox);
 
             this.E((W.WizPanel)VS.G(7528));
           }

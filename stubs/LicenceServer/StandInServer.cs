@@ -331,7 +331,7 @@ public sealed class StandInServer : IDisposable
             {
                 if (Path.GetFileName(file) != "SHA256SUMS")
                 {
-                    sums.Append(Path.GetFileName(file)).Append("  ").Append(Sha256(file)).Append('\n');
+                    sums.Append(Sha256(file)).Append("  ").Append(Path.GetFileName(file)).Append('\n');
                 }
             }
 

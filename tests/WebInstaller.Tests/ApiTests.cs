@@ -137,11 +137,13 @@ namespace WebInstaller.Tests
                 Send(api, 200, GV.E);
                 Assert.Equal("|api-key", site.Seen);
 
-                // The password grant asks again when the credentials change.
+                // The password grant asks again and basic authentication sends the new ones when the credentials change.
                 Send(api, 200);
                 api.G("other", "pass2");
                 Send(api, 200);
                 Assert.Equal(2, site.Grants);
+                Send(api, 200, GV.S);
+                Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("other:pass2")) + "|", site.Seen);
 
                 ZT bare = new ZT(site.Url);
                 Assert.Equal("Key authentication requires settings.", Assert.Throws<Exception>(() => Send(bare, 200, GV.E)).Message);

@@ -84,7 +84,7 @@ namespace WebInstaller.Tests
             string url = "http://localhost:" + Server.Port + "/";
             var identity = new ClientIdentity("webinstaller");
             var verification = new Verification(new ActionRunner(url), url, ".", new ClientSigner("test-client-secret"), identity);
-            var request = new ApiRequest("api/status", WebInstaller.Helpers.HttpMethod.GET, ContentFormat.FormUrlEncoded);
+            var request = new ApiRequest("api/status", WebInstaller.Helpers.HttpMethod.GET, ContentFormat.FormUrlEncoded) { AppContentHash = null };
 
             verification.Execute(request);
             string first = verification.Token, refresh = verification.RefreshToken;

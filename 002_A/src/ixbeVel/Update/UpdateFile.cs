@@ -226,6 +226,7 @@ namespace ixbeVel
             {
                 Tools.Log("Unable to verify " + _target_filename + ": " + error.Message);
                 _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_VERIFICATION_ERROR, WizardView.WizPanel.UpdateWizardForm);
+                OnVerificationCompleted(new AsyncCompletedEventArgs(error, false, null));
             }
         }
 
@@ -598,9 +599,9 @@ namespace ixbeVel
                     {
                         string target_file_from_repo = line;
                         string[] repo_index = target_file_from_repo.Split(new string[] { "  " }, StringSplitOptions.None);
-                        if (StringComparer.OrdinalIgnoreCase.Equals(repo_index[0], _target_filename))
+                        if (StringComparer.OrdinalIgnoreCase.Equals(repo_index[repo_index.Length - 1], _target_filename))
                         {
-                            return repo_index[1];
+                            return repo_index[0];
                         }
                     }
                 }

@@ -121,6 +121,7 @@ namespace A
 		{
 			tokenAuthenticator = FET.G;
 			credentialTokenAuthenticator = GYT.G;
+			basicAuthenticator = VYT.G;
 			keyAuthenticator = TYT.G;
 		}
 

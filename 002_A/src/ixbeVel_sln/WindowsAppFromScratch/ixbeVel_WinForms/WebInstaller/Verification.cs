@@ -216,7 +216,7 @@ namespace WebInstaller
             {
         '/'
             }, StringSplitOptions.RemoveEmptyEntries);
-            string[] strArray2 = context.AppContentHash.Split(new char[1]
+            string[] strArray2 = (context.AppContentHash ?? string.Empty).Split(new char[1]
             {
         '/'
             }, StringSplitOptions.RemoveEmptyEntries);
