@@ -21,15 +21,15 @@ namespace A
     private static void Main(string[] args)
     {
       IS.VT();
-      FV.ana();
-      KL.G();
+      Utils.SetSecurityProtocol();
+      Application.EnableVisualStyles();
 
-      YL.G(VS.G(8108) != 0);
+      Application.SetCompatibleTextRenderingDefault(VS.G(8108) != 0);
 
       CT timings = U.E(args);
       if (timings != null)
       {
-        EL.G(new H(args, timings));
+        Application.Run(new H(args, timings));
       }
     }
 

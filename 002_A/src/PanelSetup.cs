@@ -2,7 +2,8 @@ namespace A
 {
   using System;
   using System.Collections.Generic;
-  using System.Windows.Forms;
+    using System.Text.RegularExpressions;
+    using System.Windows.Forms;
   using WebInstaller;
 
   /// <summary>
@@ -55,10 +56,10 @@ namespace A
       WT suite, Licence licence, D models, CT timings, V analytics, bool optionFlag, W.WizPanel startPanel = W.WizPanel.NullPanel, bool noInternet = false)
       : base(suite)
     {
-      FK.G(this, licence);
-      ZK.G(this, models);
+      this.Licence = licence;
+      this.UserManager = models;
       this.eh = timings;
-      BK.G(this, this.eh.G);
+      this.Referrer = this.eh.G;
       this.analytics = analytics;
 
       this.panels = suite.A();
@@ -76,41 +77,41 @@ namespace A
     /// </returns>
     public override bool G()
     {
-      TextBox firstTextBox = VQ.G(this).G(TS.G(17014));
-      TextBox secondTextBox = VQ.G(this).G(TS.G(15986));
-      TextBox thirdTextBox = VQ.G(this).G(TS.G(17186));
-      TextBox fourthTextBox = VQ.G(this).G(TS.G(17157));
-      TextBox fifthTextBox = VQ.G(this).G(TS.G(17128));
-      TextBox sixthTextBox = VQ.G(this).G(TS.G(17099));
-      TextBox seventhTextBox = VQ.G(this).G(TS.G(15940));
-      TextBox eighthTextBox = VQ.G(this).G(TS.G(16668));
-      TextBox ninethTextBox = VQ.G(this).G(TS.G(14078));
-      TextBox tenthTextBox = VQ.G(this).G(TS.G(14103));
-      TextBox eleventhTextBox = VQ.G(this).G(TS.G(13808));
-      TextBox twelvethTextBox = VQ.G(this).G(TS.G(13837));
-      Label firstLabel = VQ.G(this).T(TS.G(14424));
-      Label secondLabel = VQ.G(this).T(TS.G(15651));
-      Label thirdLabel = VQ.G(this).T(TS.G(15438));
-      Label fourthLabel = VQ.G(this).T(TS.G(14608));
-      ComboBox firstComboBox = VQ.G(this).Y(TS.G(14057));
-      CheckBox firstCheckBox = VQ.G(this).V(TS.G(15126));
-      Panel firstPanel = VQ.G(this).E(TS.G(15396));
-      ErrorProvider errorProvider = VQ.G(this).I();
-      Button firstButton = VQ.G(this).S(TS.G(14563));
-      RQ.G(errorProvider);
-      QQ.G(errorProvider, (ErrorBlinkStyle)VS.G(7252));
+      TextBox firstTextBox = this.Form.G(TS.G(17014));
+      TextBox secondTextBox = this.Form.G(TS.G(15986));
+      TextBox thirdTextBox = this.Form.G(TS.G(17186));
+      TextBox fourthTextBox = this.Form.G(TS.G(17157));
+      TextBox fifthTextBox = this.Form.G(TS.G(17128));
+      TextBox sixthTextBox = this.Form.G(TS.G(17099));
+      TextBox seventhTextBox = this.Form.G(TS.G(15940));
+      TextBox eighthTextBox = this.Form.G(TS.G(16668));
+      TextBox ninethTextBox = this.Form.G(TS.G(14078));
+      TextBox tenthTextBox = this.Form.G(TS.G(14103));
+      TextBox eleventhTextBox = this.Form.G(TS.G(13808));
+      TextBox twelvethTextBox = this.Form.G(TS.G(13837));
+      Label firstLabel = this.Form.T(TS.G(14424));
+      Label secondLabel = this.Form.T(TS.G(15651));
+      Label thirdLabel = this.Form.T(TS.G(15438));
+      Label fourthLabel = this.Form.T(TS.G(14608));
+      ComboBox firstComboBox = this.Form.Y(TS.G(14057));
+      CheckBox firstCheckBox = this.Form.V(TS.G(15126));
+      Panel firstPanel = this.Form.E(TS.G(15396));
+      ErrorProvider errorProvider = this.Form.I();
+      Button firstButton = this.Form.S(TS.G(14563));
+      errorProvider.Clear();
+      errorProvider.BlinkStyle = (ErrorBlinkStyle)VS.G(7252);
       switch (this.currentPanel)
       {
         case W.WizPanel.NullPanel:
           this.E((W.WizPanel)VS.G(7256));
           break;
         case W.WizPanel.Start:
-          if (SQ.G(KQ.G(TQ.G(this))))
+          if (string.IsNullOrEmpty(this.Licence.Version))
           {
-            YQ.G(TQ.G(this), TQ.G(this).S());
+            this.Licence.Version = this.Licence.S();
           }
 
-          if (SQ.G(EQ.G(this)))
+          if (string.IsNullOrEmpty(this.Referrer))
           {
             this.E((W.WizPanel)VS.G(7260));
           }
@@ -121,63 +122,55 @@ namespace A
 
           break;
         case W.WizPanel.LicenceKey:
-          UQ.G(firstTextBox, NY.G(SU.G(firstTextBox)));
-          UQ.G(thirdTextBox, NY.G(SU.G(thirdTextBox)));
-          UQ.G(fourthTextBox, NY.G(SU.G(fourthTextBox)));
-          UQ.G(fifthTextBox, NY.G(SU.G(fifthTextBox)));
-          UQ.G(sixthTextBox, NY.G(SU.G(sixthTextBox)));
-          UQ.G(firstLabel, SU.G(firstTextBox));
-          UQ.G(seventhTextBox, SU.G(firstTextBox));
-          if (YE.G(SU.G(thirdTextBox)) != VS.G(7268) || YE.G(SU.G(fourthTextBox)) !=
-            VS.G(7272) || YE.G(SU.G(fifthTextBox)) != VS.G(7276) || YE.G(SU.G(sixthTextBox)) != VS.G(7280))
+          firstTextBox.Text = firstTextBox.Text.Trim();
+          thirdTextBox.Text = thirdTextBox.Text.Trim();
+          fourthTextBox.Text = fourthTextBox.Text.Trim();
+          fifthTextBox.Text = fifthTextBox.Text.Trim();
+          sixthTextBox.Text = sixthTextBox.Text.Trim();
+          firstLabel.Text = firstTextBox.Text;
+          seventhTextBox.Text = firstTextBox.Text;
+          if (thirdTextBox.Text.Length != VS.G(7268) || fourthTextBox.Text.Length !=
+            VS.G(7272) || fifthTextBox.Text.Length != VS.G(7276) || sixthTextBox.Text.Length != VS.G(7280))
           {
-            DialogResult licenceKeyLengthDealResult = YM.G(
-              HQ.G(TS.G(21889)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7284),
-              (MessageBoxIcon)VS.G(7288));
-            DJ.G(errorProvider, sixthTextBox, HQ.G(TS.G(21926)));
-            bool licenceFour = GU.G(thirdTextBox);
+            DialogResult licenceKeyLengthDealResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21889)), Application.ProductName, (MessageBoxButtons)VS.G(7284), (MessageBoxIcon)VS.G(7288));
+            errorProvider.SetError(sixthTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21926)));
+            bool licenceFour = thirdTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7292));
             break;
           }
 
-          if (!this.IsValidEmail(SU.G(firstTextBox)))
+          if (!this.IsValidEmail(firstTextBox.Text))
           {
-            DialogResult mainEmailTakenResult = YM.G(
-              HQ.G(TS.G(21967)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7296),
-              (MessageBoxIcon)VS.G(7300));
-            DJ.G(errorProvider, firstTextBox, HQ.G(TS.G(21967)));
-            bool mainEmailTakenFocus = GU.G(firstTextBox);
+            DialogResult mainEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21967)), Application.ProductName, (MessageBoxButtons)VS.G(7296), (MessageBoxIcon)VS.G(7300));
+            errorProvider.SetError(firstTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21967)));
+            bool mainEmailTakenFocus = firstTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7304));
             break;
           }
 
-          Licence licenceToUpdate = TQ.G(this);
-          string[] licenceKeyParts = LVT.G(VS.G(7308));
-          licenceKeyParts[VS.G(7312)] = SU.G(thirdTextBox);
+          Licence licenceToUpdate = this.Licence;
+          string[] licenceKeyParts = new string[VS.G(7308)];
+          licenceKeyParts[VS.G(7312)] = thirdTextBox.Text;
           licenceKeyParts[VS.G(7316)] = TS.G(12850);
-          licenceKeyParts[VS.G(7320)] = SU.G(fourthTextBox);
+          licenceKeyParts[VS.G(7320)] = fourthTextBox.Text;
           licenceKeyParts[VS.G(7324)] = TS.G(12850);
-          licenceKeyParts[VS.G(7328)] = SU.G(fifthTextBox);
+          licenceKeyParts[VS.G(7328)] = fifthTextBox.Text;
           licenceKeyParts[VS.G(7332)] = TS.G(12850);
-          licenceKeyParts[VS.G(7336)] = SU.G(sixthTextBox);
-          OO.T(licenceToUpdate, NE.G(licenceKeyParts));
+          licenceKeyParts[VS.G(7336)] = sixthTextBox.Text;
+          licenceToUpdate.ProductKey = string.Concat(licenceKeyParts);
 
-          HO.T(TQ.G(this), SU.G(firstTextBox));
+          this.Licence.CustomerId = firstTextBox.Text;
 
           this.previousPanel = this.currentPanel;
           this.E((W.WizPanel)VS.G(7340));
 
-          SY.G();
+          Application.DoEvents();
 
           if (!this.skipConnectionCheck)
           {
-            if (!GQ.G(this).B())
+            if (!this.UserManager.B())
             {
               this.E((W.WizPanel)VS.G(7344));
               break;
@@ -212,8 +205,8 @@ namespace A
             case 2:
             {
               this.offline = VS.G(7376) != 0;
-              MC.G(firstCheckBox, VS.G(7380) != 0);
-              IQ.G(firstCheckBox, VS.G(7384) != 0);
+              firstCheckBox.Checked = VS.G(7380) != 0;
+              firstCheckBox.Enabled = VS.G(7384) != 0;
               this.E((W.WizPanel)VS.G(7388));
               break;
             }
@@ -235,8 +228,8 @@ namespace A
               }
               else
               {
-                LJ.G(thirdLabel, lckInternet.get_G());
-                LJ.G(firstPanel, (W.WizPanel)VS.G(7408));
+                thirdLabel.Tag = lckInternet.get_G();
+                firstPanel.Tag = (W.WizPanel)VS.G(7408);
                 this.E((W.WizPanel)VS.G(7412));
               }
               break;
@@ -245,32 +238,28 @@ namespace A
 
           break;
         case W.WizPanel.Referrer:
-          UQ.G(eighthTextBox, NY.G(SU.G(eighthTextBox)));
-          UQ.G(firstLabel, SU.G(eighthTextBox));
-          UQ.G(seventhTextBox, SU.G(eighthTextBox));
-          if (!this.IsValidEmail(SU.G(eighthTextBox)))
+          eighthTextBox.Text = eighthTextBox.Text.Trim();
+          firstLabel.Text = eighthTextBox.Text;
+          seventhTextBox.Text = eighthTextBox.Text;
+          if (!this.IsValidEmail(eighthTextBox.Text))
           {
-            DialogResult companyEmailTakenResult = YM.G(
-              HQ.G(TS.G(21967)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7416),
-              (MessageBoxIcon)VS.G(7420));
-            DJ.G(errorProvider, eighthTextBox, HQ.G(TS.G(21967)));
-            bool companyEmailTakenFocus = GU.G(eighthTextBox);
+            DialogResult companyEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21967)), Application.ProductName, (MessageBoxButtons)VS.G(7416), (MessageBoxIcon)VS.G(7420));
+            errorProvider.SetError(eighthTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21967)));
+            bool companyEmailTakenFocus = eighthTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7424));
             break;
           }
 
-          HO.T(TQ.G(this), SU.G(eighthTextBox));
+          this.Licence.CustomerId = eighthTextBox.Text;
           this.previousPanel = this.currentPanel;
           this.E((W.WizPanel)VS.G(7428));
 
-          SY.G();
+          Application.DoEvents();
 
           if (!this.skipConnectionCheck)
           {
-            if (!GQ.G(this).B())
+            if (!this.UserManager.B())
             {
               this.E((W.WizPanel)VS.G(7432));
               break;
@@ -306,8 +295,8 @@ namespace A
             case 2:
             {
               this.offline = VS.G(7472) != 0;
-              MC.G(firstCheckBox, VS.G(7476) != 0);
-              IQ.G(firstCheckBox, VS.G(7480) != 0);
+              firstCheckBox.Checked = VS.G(7476) != 0;
+              firstCheckBox.Enabled = VS.G(7480) != 0;
               this.E((W.WizPanel)VS.G(7484));
               break;
             }
@@ -316,8 +305,8 @@ namespace A
             {
               if ((int)referrerStatus == VS.G(7440))
               {
-                UQ.G(firstTextBox, SU.G(eighthTextBox));
-                BK.G(this, string.Empty);
+                firstTextBox.Text = eighthTextBox.Text;
+                this.Referrer = string.Empty;
                 this.E((W.WizPanel)VS.G(7488));
               }
               else if ((int)referrerStatus == VS.G(7444))
@@ -336,8 +325,8 @@ namespace A
               }
               else
               {
-                LJ.G(thirdLabel, lckInternetRef.get_G());
-                LJ.G(firstPanel, (W.WizPanel)VS.G(7512));
+                thirdLabel.Tag = lckInternetRef.get_G();
+                firstPanel.Tag = (W.WizPanel)VS.G(7512);
                 this.E((W.WizPanel)VS.G(7516));
               }
               break;
@@ -346,50 +335,38 @@ namespace A
 
           break;
         case W.WizPanel.Login:
-          UQ.G(seventhTextBox, NY.G(SU.G(seventhTextBox)));
-          if (SQ.G(SU.G(seventhTextBox)))
+          seventhTextBox.Text = seventhTextBox.Text.Trim();
+          if (string.IsNullOrEmpty(seventhTextBox.Text))
           {
-            DialogResult emailMissingResult = YM.G(
-              HQ.G(TS.G(21889)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7520),
-              (MessageBoxIcon)VS.G(7524));
-            DJ.G(errorProvider, seventhTextBox, HQ.G(TS.G(21926)));
-            bool emailMissingFocus = GU.G(seventhTextBox);
+            DialogResult emailMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21889)), Application.ProductName, (MessageBoxButtons)VS.G(7520), (MessageBoxIcon)VS.G(7524));
+            errorProvider.SetError(seventhTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21926)));
+            bool emailMissingFocus = seventhTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7528));
           }
-          else if (!this.IsValidEmail(SU.G(seventhTextBox)))
+          else if (!this.IsValidEmail(seventhTextBox.Text))
           {
-            DialogResult referrerEmailTakenResult = YM.G(
-              HQ.G(TS.G(21967)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7532),
-              (MessageBoxIcon)VS.G(7536));
-            DJ.G(errorProvider, seventhTextBox, HQ.G(TS.G(21967)));
-            bool referrerEmailTakenFocus = GU.G(seventhTextBox);
+            DialogResult referrerEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21967)), Application.ProductName, (MessageBoxButtons)VS.G(7532), (MessageBoxIcon)VS.G(7536));
+            errorProvider.SetError(seventhTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21967)));
+            bool referrerEmailTakenFocus = seventhTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7540));
           }
-          else if (SQ.G(SU.G(secondTextBox)) || SQ.G(SU.G(seventhTextBox)))
+          else if (string.IsNullOrEmpty(secondTextBox.Text) || string.IsNullOrEmpty(seventhTextBox.Text))
           {
-            DialogResult emailOrPasswordMissingResult = YM.G(
-              HQ.G(TS.G(21889)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7544),
-              (MessageBoxIcon)VS.G(7548));
-            DJ.G(errorProvider, secondTextBox, HQ.G(TS.G(21926)));
-            bool emailOrPasswordMissingFocus = GU.G(secondTextBox);
+            DialogResult emailOrPasswordMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21889)), Application.ProductName, (MessageBoxButtons)VS.G(7544), (MessageBoxIcon)VS.G(7548));
+            errorProvider.SetError(secondTextBox, WebInstaller.Localization.L10n.GetString(TS.G(21926)));
+            bool emailOrPasswordMissingFocus = secondTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7552));
           }
           else
           {
-            HO.T(TQ.G(this), SU.G(seventhTextBox));
+            this.Licence.CustomerId = seventhTextBox.Text;
             this.previousPanel = this.currentPanel;
             this.E((W.WizPanel)VS.G(7556));
 
-            SY.G();
+            Application.DoEvents();
 
             L lck = this.LogIn();
             L.StatusCode loginStatus = lck.get_G();
@@ -410,8 +387,8 @@ namespace A
             }
             else
             {
-              LJ.G(thirdLabel, lck.get_G());
-              LJ.G(firstPanel, (W.WizPanel)VS.G(7584));
+              thirdLabel.Tag = lck.get_G();
+              firstPanel.Tag = (W.WizPanel)VS.G(7584);
               this.E((W.WizPanel)VS.G(7588));
             }
           }
@@ -421,7 +398,7 @@ namespace A
           this.E(this.currentPanel);
           break;
         case W.WizPanel.AskRegistration:
-          if (TM.G(firstCheckBox))
+          if (firstCheckBox.Checked)
           {
             this.E((W.WizPanel)VS.G(7592));
           }
@@ -436,68 +413,56 @@ namespace A
 
           break;
         case W.WizPanel.RegistrationForm:
-          UQ.G(ninethTextBox, NY.G(SU.G(ninethTextBox)));
-          UQ.G(tenthTextBox, NY.G(SU.G(tenthTextBox)));
-          List<Control> emptyPanels = VL.G();
+          ninethTextBox.Text = ninethTextBox.Text.Trim();
+          tenthTextBox.Text = tenthTextBox.Text.Trim();
+          List<Control> emptyPanels = new List<Control>();
 
-          if (SQ.G(SU.G(ninethTextBox)))
+          if (string.IsNullOrEmpty(ninethTextBox.Text))
           {
-            GL.G(emptyPanels, ninethTextBox);
+            emptyPanels.Add(ninethTextBox);
           }
 
-          if (SQ.G(SU.G(tenthTextBox)))
+          if (string.IsNullOrEmpty(tenthTextBox.Text))
           {
-            GL.G(emptyPanels, tenthTextBox);
+            emptyPanels.Add(tenthTextBox);
           }
 
-          if (TL.G(firstComboBox) == 0)
+          if (firstComboBox.SelectedIndex == 0)
           {
-            GL.G(emptyPanels, firstComboBox);
+            emptyPanels.Add(firstComboBox);
           }
 
-          if (SQ.G(SU.G(eleventhTextBox)))
+          if (string.IsNullOrEmpty(eleventhTextBox.Text))
           {
-            GL.G(emptyPanels, eleventhTextBox);
+            emptyPanels.Add(eleventhTextBox);
           }
 
-          if (FJ.G(emptyPanels) > VS.G(7604))
+          if (emptyPanels.Count > VS.G(7604))
           {
-            DialogResult regFormMissingResult = YM.G(
-              HQ.G(TS.G(21889)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7608),
-              (MessageBoxIcon)VS.G(7612));
-            QQ.G(errorProvider, (ErrorBlinkStyle)(FJ.G(emptyPanels) == VS.G(7616) ? VS.G(7624) : VS.G(7620)));
+            DialogResult regFormMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(21889)), Application.ProductName, (MessageBoxButtons)VS.G(7608), (MessageBoxIcon)VS.G(7612));
+            errorProvider.BlinkStyle = (ErrorBlinkStyle)(emptyPanels.Count == VS.G(7616) ? VS.G(7624) : VS.G(7620));
             foreach (Control control in emptyPanels)
             {
-              DJ.G(errorProvider, control, HQ.G(TS.G(21926)));
+              errorProvider.SetError(control, WebInstaller.Localization.L10n.GetString(TS.G(21926)));
             }
 
-            bool focused = GU.G(XJ.G(emptyPanels, VS.G(7628)));
+            bool focused = emptyPanels[VS.G(7628)].Focus();
 
             this.E((W.WizPanel)VS.G(7632));
           }
-          else if (YE.G(SU.G(eleventhTextBox)) < VS.G(7636))
+          else if (eleventhTextBox.Text.Length < VS.G(7636))
           {
-            DialogResult regFormEmailLongEnoughResult = YM.G(
-              HQ.G(TS.G(22006)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7640),
-              (MessageBoxIcon)VS.G(7644));
-            DJ.G(errorProvider, eleventhTextBox, HQ.G(TS.G(22006)));
-            bool regFormEmailLongEnoughFocus = GU.G(eleventhTextBox);
+            DialogResult regFormEmailLongEnoughResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(22006)), Application.ProductName, (MessageBoxButtons)VS.G(7640), (MessageBoxIcon)VS.G(7644));
+            errorProvider.SetError(eleventhTextBox, WebInstaller.Localization.L10n.GetString(TS.G(22006)));
+            bool regFormEmailLongEnoughFocus = eleventhTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7648));
           }
-          else if (WU.G(SU.G(eleventhTextBox), SU.G(twelvethTextBox)))
+          else if (eleventhTextBox.Text != twelvethTextBox.Text)
           {
-            DialogResult regFormEmailsMatchResult = YM.G(
-              HQ.G(TS.G(22067)),
-              KM.G(),
-              (MessageBoxButtons)VS.G(7652),
-              (MessageBoxIcon)VS.G(7656));
-            DJ.G(errorProvider, twelvethTextBox, HQ.G(TS.G(22067)));
-            bool regFormEmailsMatchFocus = GU.G(twelvethTextBox);
+            DialogResult regFormEmailsMatchResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(TS.G(22067)), Application.ProductName, (MessageBoxButtons)VS.G(7652), (MessageBoxIcon)VS.G(7656));
+            errorProvider.SetError(twelvethTextBox, WebInstaller.Localization.L10n.GetString(TS.G(22067)));
+            bool regFormEmailsMatchFocus = twelvethTextBox.Focus();
 
             this.E((W.WizPanel)VS.G(7660));
           }
@@ -506,7 +471,7 @@ namespace A
             this.previousPanel = this.currentPanel;
             this.E((W.WizPanel)VS.G(7664));
 
-            SY.G();
+            Application.DoEvents();
 
             L lckReg = this.Register();
             L.StatusCode registrationStatus = lckReg.get_G();
@@ -528,8 +493,8 @@ namespace A
             }
             else
             {
-              LJ.G(thirdLabel, lckReg.get_G());
-              LJ.G(firstPanel, (W.WizPanel)VS.G(7696));
+              thirdLabel.Tag = lckReg.get_G();
+              firstPanel.Tag = (W.WizPanel)VS.G(7696);
               this.E((W.WizPanel)VS.G(7700));
             }
           }
@@ -539,7 +504,7 @@ namespace A
           this.previousPanel = this.currentPanel;
           this.E((W.WizPanel)VS.G(7704));
 
-          SY.G();
+          Application.DoEvents();
 
           L lckValid = this.Validate();
           L.StatusCode validationStatus = lckValid.get_G();
@@ -551,20 +516,20 @@ namespace A
 
           if ((int)validationStatus == VS.G(7712))
           {
-            LJ.G(thirdLabel, lckValid.get_G());
-            LJ.G(firstPanel, (W.WizPanel)VS.G(7724));
+            thirdLabel.Tag = lckValid.get_G();
+            firstPanel.Tag = (W.WizPanel)VS.G(7724);
             this.E((W.WizPanel)VS.G(7728));
           }
           else if ((int)validationStatus == VS.G(7716))
           {
-            LJ.G(thirdLabel, lckValid.get_G());
-            LJ.G(firstPanel, (W.WizPanel)VS.G(7732));
+            thirdLabel.Tag = lckValid.get_G();
+            firstPanel.Tag = (W.WizPanel)VS.G(7732);
             this.E((W.WizPanel)VS.G(7736));
           }
           else
           {
-            LJ.G(thirdLabel, lckValid.get_G());
-            LJ.G(firstPanel, (W.WizPanel)VS.G(7740));
+            thirdLabel.Tag = lckValid.get_G();
+            firstPanel.Tag = (W.WizPanel)VS.G(7740);
             this.E((W.WizPanel)VS.G(7744));
           }
 
@@ -594,7 +559,7 @@ namespace A
           this.E((W.WizPanel)VS.G(7776));
           break;
         case 2:
-          if (SQ.G(EQ.G(this)))
+          if (string.IsNullOrEmpty(this.Referrer))
           {
             this.E((W.WizPanel)VS.G(7780));
           }
@@ -612,8 +577,8 @@ namespace A
         default:
           if ((int)this.currentPanel == VS.G(7756))
           {
-            var panel = VQ.G(this).E(TS.G(15396));
-            var storedPanel = SL.G(panel);
+            var panel = this.Form.E(TS.G(15396));
+            var storedPanel = panel.Tag;
             if (storedPanel != null)
             {
               this.E((W.WizPanel)storedPanel);
@@ -650,8 +615,8 @@ namespace A
       this.panels[panel].BringToFront();
       if (panel == W.WizPanel.Error)
       {
-        Label errorLabel = VQ.G(this).T(TS.G(15438));
-        UQ.G(errorLabel, HQ.G("register_Error_" + SL.G(errorLabel)));
+        Label errorLabel = this.Form.T(TS.G(15438));
+        errorLabel.Text = WebInstaller.Localization.L10n.GetString("register_Error_" + errorLabel.Tag);
       }
 
       this.currentPanel = panel;
@@ -661,7 +626,7 @@ namespace A
     {
       var yeah = VS.G(7916) != 0;
 
-      if (!EM.G(dad, TS.G(12408)))
+      if (!Regex.IsMatch(dad, TS.G(12408)))
       {
         yeah = VS.G(7920) != 0;
       }
@@ -671,15 +636,15 @@ namespace A
 
     private bool IsKeyValid(string mum)
     {
-      if (YE.G(mum) < VS.G(7924))
+      if (mum.Length < VS.G(7924))
       {
         return VS.G(7928) != 0;
       }
 
-      var brotherOne = PA.G(TQ.G(this));
-      NO.T(TQ.G(this), mum);
-      var brotherTwo = TQ.G(this).amp();
-      NO.T(TQ.G(this), brotherOne);
+      var brotherOne = this.Licence.ServiceKey;
+      this.Licence.ServiceKey = mum;
+      var brotherTwo = this.Licence.amp();
+      this.Licence.ServiceKey = brotherOne;
 
       return brotherTwo;
     }
@@ -688,15 +653,15 @@ namespace A
     {
       L anon;
 
-      if (SQ.G(BA.G(TQ.G(this))))
+      if (string.IsNullOrEmpty(this.Licence.ProductKey))
       {
-        anon = GQ.G(this).B(TQ.G(this), EQ.G(this));
+        anon = this.UserManager.B(this.Licence, this.Referrer);
 
         this.continueOnError = VS.G(7932) != 0;
         var onlyOffline = anon.amw(TS.G(22336));
         if (onlyOffline != null)
         {
-          this.continueOnError = YR.G(RE.G(onlyOffline), TS.G(22361));
+          this.continueOnError = string.Equals(onlyOffline.ToLower(), TS.G(22361));
         }
 
         if ((int)anon.get_G() != VS.G(7936))
@@ -705,32 +670,32 @@ namespace A
           {
             if ((int)anon.get_G() == VS.G(7944))
             {
-              this.analytics.G(CA.G(LS.G(TS.G(22370), EQ.G(this))), VS.G(7948) != 0);
+              this.analytics.G(new Exception(string.Concat(TS.G(22370), this.Referrer)), VS.G(7948) != 0);
             }
             else if ((int)anon.get_G() == VS.G(7952))
             {
-              this.analytics.G(CA.G(LS.G(TS.G(22419), EQ.G(this))), VS.G(7956) != 0);
+              this.analytics.G(new Exception(string.Concat(TS.G(22419), this.Referrer)), VS.G(7956) != 0);
             }
             else if ((int)anon.get_G() == VS.G(7960))
             {
-              string[] reasonParts = LVT.G(VS.G(7964));
+              string[] reasonParts = new string[VS.G(7964)];
               reasonParts[VS.G(7968)] = TS.G(22504);
-              reasonParts[VS.G(7972)] = EQ.G(this);
+              reasonParts[VS.G(7972)] = this.Referrer;
               reasonParts[VS.G(7976)] = TS.G(22551);
-              reasonParts[VS.G(7980)] = ON.T(TQ.G(this));
+              reasonParts[VS.G(7980)] = this.Licence.Edition;
               reasonParts[VS.G(7984)] = TS.G(22556);
-              this.analytics.G(CA.G(NE.G(reasonParts)), VS.G(7988) != 0);
+              this.analytics.G(new Exception(string.Concat(reasonParts)), VS.G(7988) != 0);
             }
 
             return anon;
           }
 
-          anon = GQ.G(this).amx(ZA.G(TQ.G(this)), EQ.G(this));
+          anon = this.UserManager.amx(this.Licence.CustomerId, this.Referrer);
           if ((int)anon.get_G() != VS.G(7992))
           {
             if ((int)anon.get_G() == VS.G(7996))
             {
-              this.analytics.G(CA.G(LS.G(TS.G(22559), ZA.G(TQ.G(this)))), VS.G(8000) != 0);
+              this.analytics.G(new Exception(string.Concat(TS.G(22559), this.Licence.CustomerId)), VS.G(8000) != 0);
             }
 
             return anon;
@@ -745,12 +710,12 @@ namespace A
           return L.G();
         }
 
-        OO.T(TQ.G(this), syncCheck);
+        this.Licence.ProductKey = syncCheck;
       }
 
       try
       {
-        anon = GQ.G(this).Z(TQ.G(this), EQ.G(this));
+        anon = this.UserManager.Z(this.Licence, this.Referrer);
       }
       catch (Exception e)
       {
@@ -765,12 +730,12 @@ namespace A
           return anon;
         }
 
-        anon = GQ.G(this).amx(ZA.G(TQ.G(this)), EQ.G(this));
+        anon = this.UserManager.amx(this.Licence.CustomerId, this.Referrer);
         if ((int)anon.get_G() != VS.G(8020))
         {
           if ((int)anon.get_G() == VS.G(8024))
           {
-            this.analytics.G(CA.G(LS.G(TS.G(22559), ZA.G(TQ.G(this)))), VS.G(8028) != 0);
+            this.analytics.G(new Exception(string.Concat(TS.G(22559), this.Licence.CustomerId)), VS.G(8028) != 0);
           }
 
           return anon;
@@ -781,7 +746,7 @@ namespace A
 
       try
       {
-        anon = GQ.G(this).B(TQ.G(this), FY.G(this.eh), EQ.G(this), OR.G(VE.G(this.eh)));
+        anon = this.UserManager.B(this.Licence, this.eh.VersionNumber, this.Referrer, this.eh.InstallationConfiguration.Suffix);
       }
       catch (Exception e)
       {
@@ -792,17 +757,17 @@ namespace A
       {
         if ((int)anon.get_G() == VS.G(8036))
         {
-          if (!SQ.G(EQ.G(this)))
+          if (!string.IsNullOrEmpty(this.Referrer))
           {
-            string[] failureParts = LVT.G(VS.G(8040));
+            string[] failureParts = new string[VS.G(8040)];
             failureParts[VS.G(8044)] = TS.G(22604);
-            failureParts[VS.G(8048)] = EQ.G(this);
+            failureParts[VS.G(8048)] = this.Referrer;
             failureParts[VS.G(8052)] = TS.G(22673);
-            failureParts[VS.G(8056)] = BY.G(this.eh);
+            failureParts[VS.G(8056)] = this.eh.EditionName;
             failureParts[VS.G(8060)] = TS.G(826);
-            failureParts[VS.G(8064)] = GK.G(FY.G(this.eh), CVT.G) ? ZY.G(FY.G(this.eh)) : string.Empty;
+            failureParts[VS.G(8064)] = this.eh.VersionNumber != null ? this.eh.VersionNumber.ToString() : string.Empty;
             failureParts[VS.G(8068)] = TS.G(4565);
-            this.analytics.G(CA.G(NE.G(failureParts)), VS.G(8072) != 0);
+            this.analytics.G(new Exception(string.Concat(failureParts)), VS.G(8072) != 0);
           }
         }
 
@@ -821,9 +786,9 @@ namespace A
 
       if (this.IsKeyValid(versionOne))
       {
-        NO.T(TQ.G(this), versionOne);
-        CO.T(TQ.G(this), versionTwo);
-        WO.T(TQ.G(this), assemblyVersion);
+        this.Licence.ServiceKey = versionOne;
+        this.Licence.ServiceId = versionTwo;
+        this.Licence.Edition = assemblyVersion;
       }
 
       this.analytics.G((V.EventCategory)VS.G(8080), anon.get_G(), this.previousPanel);
@@ -832,18 +797,18 @@ namespace A
 
     private L LogIn()
     {
-      GQ.G(this).B(ZA.G(TQ.G(this)), SU.G(VQ.G(this).G(TS.G(15986))));
+      this.UserManager.B(this.Licence.CustomerId, this.Form.G(TS.G(15986)).Text);
 
       return this.Activate();
     }
 
     private L Validate()
     {
-      L lck = GQ.G(this).gd(ZA.G(TQ.G(this)));
+      L lck = this.UserManager.gd(this.Licence.CustomerId);
 
-      if (GQ.G(this).get_S())
+      if (this.UserManager.get_S())
       {
-        if (SQ.G(PA.G(TQ.G(this))))
+        if (string.IsNullOrEmpty(this.Licence.ServiceKey))
         {
           return this.Activate();
         }
@@ -859,7 +824,7 @@ namespace A
       var country = string.Empty;
       var state = string.Empty;
 
-      switch (TL.G(VQ.G(this).Y(TS.G(14034))))
+      switch (this.Form.Y(TS.G(14034)).SelectedIndex)
       {
         case 0:
           country = TS.G(22749);
@@ -887,24 +852,24 @@ namespace A
           break;
       }
 
-      var firstComboBox = VQ.G(this).Y(TS.G(14057));
-      state = VQ.G(this).M(SU.G(firstComboBox));
+      var firstComboBox = this.Form.Y(TS.G(14057));
+      state = this.Form.M(firstComboBox.Text);
 
-      var lck = GQ.G(this).Z(
-        ZA.G(TQ.G(this)),
-        SU.G(VQ.G(this).G(TS.G(13808))),
-        SU.G(VQ.G(this).G(TS.G(14078))),
-        SU.G(VQ.G(this).G(TS.G(14103))),
+      var lck = this.UserManager.Z(
+        this.Licence.CustomerId,
+        this.Form.G(TS.G(13808)).Text,
+        this.Form.G(TS.G(14078)).Text,
+        this.Form.G(TS.G(14103)).Text,
         state,
         country,
         TS.G(22754),
         TS.G(22754),
         TS.G(22763),
-        EQ.G(this));
+        this.Referrer);
 
       if ((int)lck.get_G() == VS.G(8088))
       {
-        if (SQ.G(PA.G(TQ.G(this))))
+        if (string.IsNullOrEmpty(this.Licence.ServiceKey))
         {
           return this.Activate();
         }
@@ -919,7 +884,7 @@ namespace A
     {
       if ((int)this.S == VS.G(8096))
       {
-        if (SQ.G(EQ.G(this)))
+        if (string.IsNullOrEmpty(this.Referrer))
         {
           this.currentPanel = (W.WizPanel)VS.G(8100);
         }

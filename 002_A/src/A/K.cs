@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,7 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
 
     void IDictionary<K, V>.Add(K key, V value)
     {
-        throw IK.G(_message);
+        throw new NotSupportedException(_message);
     }
 
     public bool ContainsKey(K key) => _dictionary.ContainsKey(key);
@@ -26,7 +27,7 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
 
     bool IDictionary<K, V>.Remove(K key)
     {
-        throw IK.G(_message);
+        throw new NotSupportedException(_message);
     }
 
     public bool TryGetValue(K key, out V value) => _dictionary.TryGetValue(key, out value);
@@ -50,17 +51,17 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
         {
             return this[key];
         }
-        set => throw IK.G(_message);
+        set => throw new NotSupportedException(_message);
     }
 
     void ICollection<KeyValuePair<K, V>>.Add(KeyValuePair<K, V> item)
     {
-        throw IK.G(_message);
+        throw new NotSupportedException(_message);
     }
 
     void ICollection<KeyValuePair<K, V>>.Clear()
     {
-        throw IK.G(_message);
+        throw new NotSupportedException(_message);
     }
 
     public bool Contains(KeyValuePair<K, V> item) => _dictionary.Contains(item);
@@ -71,7 +72,7 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
 
     bool ICollection<KeyValuePair<K, V>>.Remove(KeyValuePair<K, V> item)
     {
-        throw IK.G(_message);
+        throw new NotSupportedException(_message);
     }
 
     public IEnumerator<KeyValuePair<K, V>> GetEnumerator() => _dictionary.GetEnumerator();

@@ -4,6 +4,8 @@ using Microsoft.WindowsAPICodePack.Shell.Taskbar;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using WebInstaller;
 
@@ -27,88 +29,88 @@ namespace A {
         private Settings settings;
 
         public U(Version e, string @as) {
-            PQ.G(this, e);
-            XQ.G(this, U.amg(@as));
-            DQ.G(this, new PT());
+            this.VersionNumber = e;
+            this.EditionName = U.amg(@as);
+            this.InstallationConfiguration = new PT();
             Initialize();
         }
 
         public U(Version e, string @as, PT by) {
-            PQ.G(this, e);
-            XQ.G(this, U.amg(@as));
-            DQ.G(this, by);
+            this.VersionNumber = e;
+            this.EditionName = U.amg(@as);
+            this.InstallationConfiguration = by;
             Initialize();
         }
 
         public U(Version e, string @as, PT by, string @do) {
-            PQ.G(this, e);
-            XQ.G(this, U.amg(@as));
-            DQ.G(this, by);
-            BQ.G(this, @do);
+            this.VersionNumber = e;
+            this.EditionName = U.amg(@as);
+            this.InstallationConfiguration = by;
+            this.Language = @do;
             Initialize();
         }
 
         public static CT E(string[] e) {
             string edition = string.Empty;
-            Version version = CVT.G;
-            string language = HQ.G(TS.G(1661));
+            Version version = null;
+            string language = WebInstaller.Localization.L10n.GetString(TS.G(1661));
             PT configuration = new PT();
             bool requireArguments = VS.G(400) != 0;
 
-            if (SQ.G(language)) {
+            if (string.IsNullOrEmpty(language)) {
                 language = U.ReadDefaultLanguage();
             }
 
             string[] arguments = e;
             int index = VS.G(404);
-            while (index < FVT.G(arguments)) {
+            while (index < arguments.Length) {
                 string argument = arguments[index];
 
-                if (QR.G(argument, TS.G(1764)) && YE.G(argument) > VS.G(408)) {
-                    edition = KR.G(argument, VS.G(412));
-                } else if (QR.G(argument, TS.G(1773)) && YE.G(argument) > VS.G(416)) {
-                    version = U.ParseVersion(KR.G(argument, VS.G(420)));
-                } else if (QR.G(argument, TS.G(1784)) && YE.G(argument) > VS.G(424)) {
-                    configuration.T(KR.G(argument, VS.G(428)));
-                } else if (YR.G(argument, TS.G(1795))) {
+                if (argument.StartsWith(TS.G(1764)) && argument.Length > VS.G(408)) {
+                    edition = argument.Substring(VS.G(412));
+                } else if (argument.StartsWith(TS.G(1773)) && argument.Length > VS.G(416)) {
+                    version = U.ParseVersion(argument.Substring(VS.G(420)));
+                } else if (argument.StartsWith(TS.G(1784)) && argument.Length > VS.G(424)) {
+                    configuration.T(argument.Substring(VS.G(428)));
+                } else if (string.Equals(argument, TS.G(1795))) {
                     requireArguments = VS.G(432) != 0;
                 }
 
                 index += VS.G(436);
             }
 
-            if (SQ.G(edition) || FQ.G(version, CVT.G)) {
-                if (UK.G(LS.G(ER.G(), TS.G(1822)))) {
-                    WiParameters parameters = Utils.LoadParameters(LS.G(ER.G(), TS.G(1822)));
-                    edition = SR.G(parameters);
-                    version = ParseVersion(VR.G(parameters));
+            if (string.IsNullOrEmpty(edition) || version == null) {
+                if (File.Exists(string.Concat(Application.StartupPath, TS.G(1822)))) {
+                    WiParameters parameters = Utils.LoadParameters(string.Concat(Application.StartupPath, TS.G(1822)));
+                    edition = parameters.Edition;
+                    version = ParseVersion(parameters.Version);
 
-                    if (!SQ.G(TR.G(parameters))) {
-                        configuration.T(TR.G(parameters));
+                    if (!string.IsNullOrEmpty(parameters.Referrer)) {
+                        configuration.T(parameters.Referrer);
                     }
 
-                    requireArguments = GR.G(parameters);
+                    requireArguments = parameters.WebInstallerMode;
                 }
             }
 
             if (requireArguments) {
-                if (SQ.G(edition) || FQ.G(version, CVT.G)) {
+                if (string.IsNullOrEmpty(edition) || version == null) {
                     return null;
                 }
             }
 
-            if (SQ.G(edition)) {
+            if (string.IsNullOrEmpty(edition)) {
                 edition = ReadEditionFromFile();
-                if (SQ.G(edition)) {
+                if (string.IsNullOrEmpty(edition)) {
                     return null;
                 }
             }
 
-            if (FQ.G(version, CVT.G)) {
+            if (version == null) {
                 version = ReadVersionFromFile();
             }
 
-            if (SQ.G(ZQ.G(configuration))) {
+            if (string.IsNullOrEmpty(configuration.Value)) {
                 configuration.T(U.DefaultConfigurationFor(edition));
             }
 
@@ -117,23 +119,23 @@ namespace A {
 
         private static Version ParseVersion(string e) {
             string original = e;
-            char[] separators = ZVT.G(VS.G(440));
+            char[] separators = new char[VS.G(440)];
             separators[VS.G(444)] = (char)VS.G(448);
-            int parts = FVT.G(IR.G(original, separators));
+            int parts = original.Split(separators).Length;
 
             while (parts < VS.G(456)) {
-                e = LS.G(e, TS.G(1837));
+                e = string.Concat(e, TS.G(1837));
                 parts += VS.G(452);
             }
 
-            return RR.G(e);
+            return new Version(e);
         }
 
         public PT InstallationConfiguration {
             get {
                 return installationConfiguration;
             }
-            internal set {
+            private set {
                 installationConfiguration = value;
             }
         }
@@ -142,7 +144,7 @@ namespace A {
             get {
                 return versionNumber;
             }
-            internal set {
+            private set {
                 versionNumber = value;
             }
         }
@@ -151,14 +153,14 @@ namespace A {
             get {
                 return editionName;
             }
-            internal set {
+            private set {
                 editionName = value;
             }
         }
 
         public string Edition {
             get {
-                return ZQ.G(AR.G(this));
+                return this.InstallationConfiguration.Value;
             }
         }
 
@@ -166,7 +168,7 @@ namespace A {
             get {
                 return language;
             }
-            internal set {
+            private set {
                 language = value;
             }
         }
@@ -175,7 +177,7 @@ namespace A {
             get {
                 return installerUrl;
             }
-            internal set {
+            private set {
                 installerUrl = value;
             }
         }
@@ -184,7 +186,7 @@ namespace A {
             get {
                 return baseUrl;
             }
-            internal set {
+            private set {
                 baseUrl = value;
             }
         }
@@ -226,30 +228,30 @@ namespace A {
         public string InstallLocation {
             get {
                 try {
-                    if (HR.G(WR.G(this)) > VS.G(460)) {
+                    if (this.VersionNumber.Major > VS.G(460)) {
                         string prefixPart = string.Empty;
-                        if (!SQ.G(JR.G(AR.G(this)))) {
-                            prefixPart = LS.G(TS.G(1842), JR.G(AR.G(this)));
+                        if (!string.IsNullOrEmpty(this.InstallationConfiguration.Prefix)) {
+                            prefixPart = string.Concat(TS.G(1842), this.InstallationConfiguration.Prefix);
                         }
 
                         string suffixPart = string.Empty;
-                        if (!SQ.G(OR.G(AR.G(this)))) {
-                            suffixPart = LS.G(TS.G(826), OR.G(AR.G(this)));
+                        if (!string.IsNullOrEmpty(this.InstallationConfiguration.Suffix)) {
+                            suffixPart = string.Concat(TS.G(826), this.InstallationConfiguration.Suffix);
                         }
 
-                        String localAppData = MR.G(CR.G((Environment.SpecialFolder)VS.G(464), (Environment.SpecialFolderOption)VS.G(468)), TS.G(1847), NE.G(new[] { TS.G(1866), prefixPart, TS.G(1887), UR.G(this), suffixPart }));
+                        String localAppData = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)VS.G(464), (Environment.SpecialFolderOption)VS.G(468)), TS.G(1847), string.Concat(new[] { TS.G(1866), prefixPart, TS.G(1887), this.EditionName, suffixPart }));
 
-                        if (!NR.G(localAppData)) {
-                            localAppData = MR.G(CR.G((Environment.SpecialFolder)VS.G(496), (Environment.SpecialFolderOption)VS.G(500)), TS.G(1847), NE.G(new[] { TS.G(1866), prefixPart, TS.G(1887), this.V(), suffixPart }));
+                        if (!Directory.Exists(localAppData)) {
+                            localAppData = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)VS.G(496), (Environment.SpecialFolderOption)VS.G(500)), TS.G(1847), string.Concat(new[] { TS.G(1866), prefixPart, TS.G(1887), this.V(), suffixPart }));
                         }
 
                         return localAppData;
                     }
 
-                    int major = HR.G(WR.G(this));
-                    return MR.G(CR.G((Environment.SpecialFolder)VS.G(528), (Environment.SpecialFolderOption)VS.G(532)), TS.G(1847), QE.G(TS.G(1894), CS.G(ref major), TS.G(1887), UR.G(this)));
+                    int major = this.VersionNumber.Major;
+                    return Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)VS.G(528), (Environment.SpecialFolderOption)VS.G(532)), TS.G(1847), string.Concat(TS.G(1894), major.ToString(), TS.G(1887), this.EditionName));
                 } catch (Exception ex) {
-                    Utils.Log(WS.G(TS.G(1919), EE.G(ex), MK.G()));
+                    Utils.Log(string.Concat(TS.G(1919), ex.Message, Environment.NewLine));
                     return String.Empty;
                 }
             }
@@ -260,31 +262,31 @@ namespace A {
                 return null;
             }
 
-            if (LR.G(e, TS.G(1998))) {
+            if (e == TS.G(1998)) {
                 return TS.G(2101);
             }
 
-            if (LR.G(e, TS.G(2005))) {
+            if (e == TS.G(2005)) {
                 return TS.G(2233);
             }
 
-            if (LR.G(e, TS.G(2012))) {
+            if (e == TS.G(2012)) {
                 return TS.G(2126);
             }
 
-            if (LR.G(e, TS.G(2029))) {
+            if (e == TS.G(2029)) {
                 return TS.G(2198);
             }
 
-            if (LR.G(e, TS.G(2046))) {
+            if (e == TS.G(2046)) {
                 return TS.G(2252);
             }
 
-            if (LR.G(e, TS.G(2063))) {
+            if (e == TS.G(2063)) {
                 return TS.G(2161);
             }
 
-            if (LR.G(e, TS.G(2082))) {
+            if (e == TS.G(2082)) {
                 return TS.G(2281);
             }
 
@@ -292,299 +294,299 @@ namespace A {
         }
 
         public string V() {
-            string str = UR.G(this);
+            string str = this.EditionName;
 
             if (str != null) {
-                if (LR.G(str, TS.G(2198))) {
+                if (str == TS.G(2198)) {
                     return TS.G(2029);
                 }
 
-                if (LR.G(str, TS.G(2126))) {
+                if (str == TS.G(2126)) {
                     return TS.G(2012);
                 }
 
-                if (LR.G(str, TS.G(2101))) {
+                if (str == TS.G(2101)) {
                     return TS.G(1998);
                 }
 
-                if (LR.G(str, TS.G(2161))) {
+                if (str == TS.G(2161)) {
                     return TS.G(2063);
                 }
 
-                if (LR.G(str, TS.G(2233))) {
+                if (str == TS.G(2233)) {
                     return TS.G(2005);
                 }
 
-                if (LR.G(str, TS.G(2252))) {
+                if (str == TS.G(2252)) {
                     return TS.G(2046);
                 }
 
-                if (LR.G(str, TS.G(2281))) {
+                if (str == TS.G(2281)) {
                     return TS.G(2082);
                 }
             }
 
-            return UR.G(this);
+            return this.EditionName;
         }
 
         private void Initialize() {
-            if (GK.G(WR.G(this), CVT.G)) {
+            if (this.VersionNumber != null) {
                 string prefix;
                 string suffix;
                 string edition;
 
-                if (HR.G(WR.G(this)) >= VS.G(600)) {
+                if (this.VersionNumber.Major >= VS.G(600)) {
                     prefix = TS.G(2312);
-                    edition = UR.G(this);
+                    edition = this.EditionName;
 
-                    if (LR.G(edition, TS.G(2387))) {
+                    if (edition == TS.G(2387)) {
                         suffix = TS.G(2405);
-                    } else if (LR.G(edition, TS.G(2101))) {
+                    } else if (edition == TS.G(2101)) {
                         suffix = TS.G(2466);
-                    } else if (LR.G(edition, TS.G(2161))) {
+                    } else if (edition == TS.G(2161)) {
                         suffix = TS.G(2515);
-                    } else if (LR.G(edition, TS.G(2233))) {
+                    } else if (edition == TS.G(2233)) {
                         suffix = TS.G(2578);
-                    } else if (LR.G(edition, TS.G(2281))) {
+                    } else if (edition == TS.G(2281)) {
                         suffix = TS.G(2625);
-                    } else if (LR.G(edition, TS.G(2400))) {
+                    } else if (edition == TS.G(2400)) {
                         suffix = TS.G(2686);
                     } else {
                         suffix = "";
                     }
 
-                    ZR.G(this, LS.G(prefix, suffix));
+                    this.InstallerURL = string.Concat(prefix, suffix);
                 }
-                else if (HR.G(WR.G(this)) > VS.G(604) || (HR.G(WR.G(this)) == VS.G(608) && FR.G(WR.G(this)) > VS.G(612))) {
+                else if (this.VersionNumber.Major > VS.G(604) || (this.VersionNumber.Major == VS.G(608) && this.VersionNumber.Minor > VS.G(612))) {
                     prefix = TS.G(2312);
-                    string architecture = FS.G() ? string.Empty : TS.G(2731);
-                    edition = UR.G(this);
+                    string architecture = Environment.Is64BitOperatingSystem ? string.Empty : TS.G(2731);
+                    edition = this.EditionName;
 
-                    if (LR.G(edition, TS.G(2101))) {
-                        suffix = WS.G(TS.G(2738), architecture, TS.G(2761));
-                    } else if (LR.G(edition, TS.G(2161))) {
-                        suffix = WS.G(TS.G(2788), architecture, TS.G(2813));
-                    } else if (LR.G(edition, TS.G(2233))) {
-                        suffix = WS.G(TS.G(2852), architecture, TS.G(2875));
-                    } else if (LR.G(edition, TS.G(2281))) {
-                        suffix = WS.G(TS.G(2900), architecture, TS.G(2925));
-                    } else if (LR.G(edition, TS.G(2400))) {
-                        suffix = WS.G(TS.G(2962), architecture, TS.G(2983));
+                    if (edition == TS.G(2101)) {
+                        suffix = string.Concat(TS.G(2738), architecture, TS.G(2761));
+                    } else if (edition == TS.G(2161)) {
+                        suffix = string.Concat(TS.G(2788), architecture, TS.G(2813));
+                    } else if (edition == TS.G(2233)) {
+                        suffix = string.Concat(TS.G(2852), architecture, TS.G(2875));
+                    } else if (edition == TS.G(2281)) {
+                        suffix = string.Concat(TS.G(2900), architecture, TS.G(2925));
+                    } else if (edition == TS.G(2400)) {
+                        suffix = string.Concat(TS.G(2962), architecture, TS.G(2983));
                     } else {
                         suffix = "";
                     }
 
-                    ZR.G(this, LS.G(prefix, suffix));
+                    this.InstallerURL = string.Concat(prefix, suffix);
                 }
-                else if (HR.G(WR.G(this)) > VS.G(616) || (HR.G(WR.G(this)) == VS.G(620) && FR.G(WR.G(this)) > VS.G(624))) {
+                else if (this.VersionNumber.Major > VS.G(616) || (this.VersionNumber.Major == VS.G(620) && this.VersionNumber.Minor > VS.G(624))) {
                     prefix = TS.G(2312);
-                    edition = UR.G(this);
+                    edition = this.EditionName;
 
-                    if (LR.G(edition, TS.G(2101))) {
+                    if (edition == TS.G(2101)) {
                         suffix = TS.G(2466);
-                    } else if (LR.G(edition, TS.G(2161))) {
+                    } else if (edition == TS.G(2161)) {
                         suffix = TS.G(2515);
-                    } else if (LR.G(edition, TS.G(2233))) {
+                    } else if (edition == TS.G(2233)) {
                         suffix = TS.G(2578);
-                    } else if (LR.G(edition, TS.G(2281))) {
+                    } else if (edition == TS.G(2281)) {
                         suffix = TS.G(2625);
-                    } else if (LR.G(edition, TS.G(2400))) {
+                    } else if (edition == TS.G(2400)) {
                         suffix = TS.G(2686);
                     } else {
                         suffix = "";
                     }
 
-                    ZR.G(this, LS.G(prefix, suffix));
+                    this.InstallerURL = string.Concat(prefix, suffix);
                 }
-                else if (HR.G(WR.G(this)) > VS.G(628)) {
+                else if (this.VersionNumber.Major > VS.G(628)) {
                     prefix = TS.G(2312);
-                    edition = UR.G(this);
+                    edition = this.EditionName;
 
-                    if (LR.G(edition, TS.G(2101))) {
+                    if (edition == TS.G(2101)) {
                         suffix = TS.G(2466);
-                    } else if (LR.G(edition, TS.G(2126))) {
+                    } else if (edition == TS.G(2126)) {
                         suffix = TS.G(3028);
-                    } else if (LR.G(edition, TS.G(2233))) {
+                    } else if (edition == TS.G(2233)) {
                         suffix = TS.G(2578);
-                    } else if (LR.G(edition, TS.G(2252))) {
+                    } else if (edition == TS.G(2252)) {
                         suffix = TS.G(3089);
-                    } else if (LR.G(edition, TS.G(2400))) {
+                    } else if (edition == TS.G(2400)) {
                         suffix = TS.G(2686);
-                    } else if (LR.G(edition, TS.G(3008))) {
+                    } else if (edition == TS.G(3008)) {
                         suffix = TS.G(3148);
-                    } else if (LR.G(edition, TS.G(3019))) {
+                    } else if (edition == TS.G(3019)) {
                         suffix = TS.G(3205);
                     } else {
                         suffix = "";
                     }
 
-                    ZR.G(this, LS.G(prefix, suffix));
+                    this.InstallerURL = string.Concat(prefix, suffix);
                 }
                 else {
-                    switch (HR.G(WR.G(this)) - VS.G(656)) {
+                    switch (this.VersionNumber.Major - VS.G(656)) {
                         case 0:
                             prefix = TS.G(3258);
-                            edition = UR.G(this);
+                            edition = this.EditionName;
 
-                            if (LR.G(edition, TS.G(2101))) {
+                            if (edition == TS.G(2101)) {
                                 suffix = TS.G(3373);
-                            } else if (LR.G(edition, TS.G(2126))) {
+                            } else if (edition == TS.G(2126)) {
                                 suffix = TS.G(3398);
-                            } else if (LR.G(edition, TS.G(2233))) {
+                            } else if (edition == TS.G(2233)) {
                                 suffix = TS.G(3433);
-                            } else if (LR.G(edition, TS.G(2252))) {
+                            } else if (edition == TS.G(2252)) {
                                 suffix = TS.G(3456);
-                            } else if (LR.G(edition, TS.G(3349))) {
+                            } else if (edition == TS.G(3349)) {
                                 suffix = TS.G(3489);
-                            } else if (LR.G(edition, TS.G(3364))) {
+                            } else if (edition == TS.G(3364)) {
                                 suffix = TS.G(3512);
-                            } else if (LR.G(edition, TS.G(3019))) {
+                            } else if (edition == TS.G(3019)) {
                                 suffix = TS.G(3539);
                             } else {
                                 suffix = "";
                             }
 
-                            ZR.G(this, LS.G(prefix, suffix));
+                            this.InstallerURL = string.Concat(prefix, suffix);
                             break;
 
                         case 1:
                             prefix = TS.G(3566);
-                            edition = UR.G(this);
+                            edition = this.EditionName;
 
-                            if (LR.G(edition, TS.G(2101))) {
+                            if (edition == TS.G(2101)) {
                                 suffix = TS.G(2466);
-                            } else if (LR.G(edition, TS.G(2126))) {
+                            } else if (edition == TS.G(2126)) {
                                 suffix = TS.G(3028);
-                            } else if (LR.G(edition, TS.G(2233))) {
+                            } else if (edition == TS.G(2233)) {
                                 suffix = TS.G(2578);
-                            } else if (LR.G(edition, TS.G(2252))) {
+                            } else if (edition == TS.G(2252)) {
                                 suffix = TS.G(3089);
-                            } else if (LR.G(edition, TS.G(3349))) {
+                            } else if (edition == TS.G(3349)) {
                                 suffix = TS.G(3635);
-                            } else if (LR.G(edition, TS.G(3364))) {
+                            } else if (edition == TS.G(3364)) {
                                 suffix = TS.G(3690);
-                            } else if (LR.G(edition, TS.G(3019))) {
+                            } else if (edition == TS.G(3019)) {
                                 suffix = TS.G(3205);
                             } else {
                                 suffix = "";
                             }
 
-                            ZR.G(this, LS.G(prefix, suffix));
+                            this.InstallerURL = string.Concat(prefix, suffix);
                             break;
 
                         case 2:
                             prefix = TS.G(3743);
-                            edition = UR.G(this);
+                            edition = this.EditionName;
 
-                            if (LR.G(edition, TS.G(2101))) {
+                            if (edition == TS.G(2101)) {
                                 suffix = TS.G(2466);
-                            } else if (LR.G(edition, TS.G(2126))) {
+                            } else if (edition == TS.G(2126)) {
                                 suffix = TS.G(3028);
-                            } else if (LR.G(edition, TS.G(2233))) {
+                            } else if (edition == TS.G(2233)) {
                                 suffix = TS.G(2578);
-                            } else if (LR.G(edition, TS.G(2252))) {
+                            } else if (edition == TS.G(2252)) {
                                 suffix = TS.G(3089);
-                            } else if (LR.G(edition, TS.G(3349))) {
+                            } else if (edition == TS.G(3349)) {
                                 suffix = TS.G(3635);
-                            } else if (LR.G(edition, TS.G(3008))) {
+                            } else if (edition == TS.G(3008)) {
                                 suffix = TS.G(3148);
-                            } else if (LR.G(edition, TS.G(3019))) {
+                            } else if (edition == TS.G(3019)) {
                                 suffix = TS.G(3205);
                             } else {
                                 suffix = "";
                             }
 
-                            ZR.G(this, LS.G(prefix, suffix));
+                            this.InstallerURL = string.Concat(prefix, suffix);
                             break;
 
                         case 3:
                             prefix = TS.G(3812);
-                            edition = UR.G(this);
+                            edition = this.EditionName;
 
-                            if (LR.G(edition, TS.G(2101))) {
+                            if (edition == TS.G(2101)) {
                                 suffix = TS.G(2466);
-                            } else if (LR.G(edition, TS.G(2126))) {
+                            } else if (edition == TS.G(2126)) {
                                 suffix = TS.G(3028);
-                            } else if (LR.G(edition, TS.G(2233))) {
+                            } else if (edition == TS.G(2233)) {
                                 suffix = TS.G(2578);
-                            } else if (LR.G(edition, TS.G(2252))) {
+                            } else if (edition == TS.G(2252)) {
                                 suffix = TS.G(3089);
-                            } else if (LR.G(edition, TS.G(3008))) {
+                            } else if (edition == TS.G(3008)) {
                                 suffix = TS.G(3148);
-                            } else if (LR.G(edition, TS.G(3019))) {
+                            } else if (edition == TS.G(3019)) {
                                 suffix = TS.G(3205);
                             } else {
                                 suffix = "";
                             }
 
-                            ZR.G(this, LS.G(prefix, suffix));
+                            this.InstallerURL = string.Concat(prefix, suffix);
                             break;
 
                         default:
-                            ZR.G(this, "");
+                            this.InstallerURL = "";
                             break;
                     }
                 }
             }
 
-            BR.G(this, SelectEnvironmentValue());
+            this.BaseUrl = SelectEnvironmentValue();
 
-            Dictionary<E, string> table = PR.G();
-            XR.G(table, (E)VS.G(748), TS.G(3881));
-            XR.G(table, (E)VS.G(752), TS.G(3896));
-            XR.G(table, (E)VS.G(756), TS.G(3931));
-            XR.G(table, (E)VS.G(760), TS.G(3966));
-            XR.G(table, (E)VS.G(764), TS.G(4021));
-            XR.G(table, (E)VS.G(768), TS.G(4060));
-            XR.G(table, (E)VS.G(772), TS.G(4107));
-            XR.G(table, (E)VS.G(776), TS.G(4148));
-            XR.G(table, (E)VS.G(780), TS.G(4181));
+            Dictionary<E, string> table = new Dictionary<E, string>();
+            table.Add((E)VS.G(748), TS.G(3881));
+            table.Add((E)VS.G(752), TS.G(3896));
+            table.Add((E)VS.G(756), TS.G(3931));
+            table.Add((E)VS.G(760), TS.G(3966));
+            table.Add((E)VS.G(764), TS.G(4021));
+            table.Add((E)VS.G(768), TS.G(4060));
+            table.Add((E)VS.G(772), TS.G(4107));
+            table.Add((E)VS.G(776), TS.G(4148));
+            table.Add((E)VS.G(780), TS.G(4181));
             strings = table;
         }
 
         public string S(E e) {
-            return GI.G(strings, e);
+            return strings[e];
         }
 
         public void Dispose() {
-            PQ.G(this, CVT.G);
-            ZR.G(this, null);
-            BQ.G(this, null);
-            XQ.G(this, null);
-            strings = BVT.G;
+            this.VersionNumber = null;
+            this.InstallerURL = null;
+            this.Language = null;
+            this.EditionName = null;
+            strings = null;
         }
 
         private static string ReadEditionFromFile() {
             try {
-                FileVersionInfo info = SI.G(EI.G(ER.G(), TS.G(4260)));
+                FileVersionInfo info = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TS.G(4260)));
 
-                if (!SQ.G(NY.G(TI.G(VI.G(info), TS.G(4287), "")))) {
-                    return NY.G(TI.G(VI.G(info), TS.G(4287), ""));
+                if (!string.IsNullOrEmpty(info.ProductName.Replace(TS.G(4287), "").Trim())) {
+                    return info.ProductName.Replace(TS.G(4287), "").Trim();
                 }
 
                 return TS.G(2233);
             } catch (Exception e) {
-                Utils.Log(LS.G(TS.G(4328), EE.G(e)));
+                Utils.Log(string.Concat(TS.G(4328), e.Message));
                 return string.Empty;
             }
         }
 
         private static Version ReadVersionFromFile() {
             try {
-                return RR.G(YI.G(SI.G(EI.G(ER.G(), TS.G(4260)))));
+                return new Version(FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TS.G(4260))).FileVersion);
             } catch (Exception e) {
-                Utils.Log(LS.G(TS.G(4328), EE.G(e)));
-                return CVT.G;
+                Utils.Log(string.Concat(TS.G(4328), e.Message));
+                return null;
             }
         }
 
         private static string ReadDefaultLanguage() {
             try {
-                FileVersionInfo info = SI.G(EI.G(ER.G(), TS.G(4385)));
-                Utils.Log(WS.G(TS.G(4438), QI.G(info), TS.G(4565)));
-                return KI.G(NY.G(TI.G(QI.G(info), TS.G(4568), "")));
+                FileVersionInfo info = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TS.G(4385)));
+                Utils.Log(string.Concat(TS.G(4438), info.FileDescription, TS.G(4565)));
+                return info.FileDescription.Replace(TS.G(4568), "").Trim().ToLowerInvariant();
             } catch (Exception e) {
-                Utils.Log(LS.G(TS.G(4593), EE.G(e)));
+                Utils.Log(string.Concat(TS.G(4593), e.Message));
                 return TS.G(4733);
             }
         }
@@ -592,11 +594,11 @@ namespace A {
         private static string DefaultConfigurationFor(string e) {
             string edition = U.amg(e);
 
-            if (LR.G(edition, TS.G(2126)) || LR.G(edition, TS.G(2161))) {
+            if (edition == TS.G(2126) || edition == TS.G(2161)) {
                 return TS.G(4738);
             }
 
-            if (LR.G(edition, TS.G(2252)) || LR.G(edition, TS.G(2281))) {
+            if (edition == TS.G(2252) || edition == TS.G(2281)) {
                 return TS.G(4753);
             }
 
@@ -606,11 +608,11 @@ namespace A {
         private static string SelectEnvironmentValue() {
             string environment = ReadDebugEnvironment();
 
-            if (LR.G(environment, TS.G(4768))) {
+            if (environment == TS.G(4768)) {
                 return TS.G(4806);
             }
 
-            if (LR.G(environment, TS.G(4783))) {
+            if (environment == TS.G(4783)) {
                 return TS.G(4867);
             }
 
@@ -618,14 +620,14 @@ namespace A {
         }
 
         private static string ReadDebugEnvironment() {
-            string path = MR.G(ER.G(), TS.G(4959), TS.G(4968));
+            string path = Path.Combine(Application.StartupPath, TS.G(4959), TS.G(4968));
 
-            if (UK.G(path)) {
+            if (File.Exists(path)) {
                 try {
-                    string json = AI.G(path);
-                    return RE.G(II.G().Deserialize<JsonDebugConfig>(json).Environment);
+                    string json = File.ReadAllText(path);
+                    return new JavaScriptSerializer().Deserialize<JsonDebugConfig>(json).Environment.ToLower();
                 } catch (Exception e) {
-                    RI.G(LS.G(TS.G(4989), EE.G(e)));
+                    Trace.WriteLine(string.Concat(TS.G(4989), e.Message));
                 }
             }
 

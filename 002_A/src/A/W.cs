@@ -13,7 +13,7 @@ namespace A
 
 		public W(WT form)
 		{
-            HN.G(this, form);
+            this.Form = form;
 		}
 
 		public abstract bool G();
@@ -46,7 +46,7 @@ namespace A
 			{
 				return this.form;
 			}
-			internal set
+			private set
 			{
 				this.form = value;
 			}

@@ -9,11 +9,11 @@ public sealed class HttpWebResponseWrapper : AT
         _httpWebResponse = res;
     }
 
-    public System.IO.Stream GetStream() => YK.G(_httpWebResponse);
+    public System.IO.Stream GetStream() => _httpWebResponse.GetResponseStream();
 
-    public System.Net.WebHeaderCollection Headers => KK.G(_httpWebResponse);
+    public System.Net.WebHeaderCollection Headers => _httpWebResponse.Headers;
 
-    public int StatusCode => (int)QK.G(_httpWebResponse);
+    public int StatusCode => (int)_httpWebResponse.StatusCode;
 
-    public void Close() => RK.G(_httpWebResponse);
+    public void Close() => _httpWebResponse.Close();
 }

@@ -34,7 +34,7 @@ namespace A
 
         public static string GetMd5Hash(string text)
         {
-            byte[] bytes = Z.G().GetBytes(text);
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
             byte[] hash = MD5.Create().ComputeHash(bytes);
             text = string.Empty;
             foreach (byte num in hash)
@@ -99,7 +99,7 @@ namespace A
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             Random random = new Random();
             string part;
-            string chars = XG.G();
+            string chars = "abcdefghijklmnopqrstuvwxyz";
             for (int index = 0; index < length; ++index)
             {
                 if (random.Next(0, 2) < 1)

@@ -1,5 +1,6 @@
 using IT = A.AT;
 using DT = A.HttpWebResponseWrapper;
+using System.Net;
 
 namespace A
 {
@@ -9,16 +10,16 @@ namespace A
 
 		public XT(string apiAddress)
 		{
-			char[] separators = ZVT.G(VS.G(9676));
+			char[] separators = new char[VS.G(9676)];
 			separators[VS.G(9680)] = (char)VS.G(9684);
-			apiUrl = LS.G(FB.G(apiAddress, separators), TS.G(1627));
+			apiUrl = string.Concat(apiAddress.TrimEnd(separators), TS.G(1627));
 		}
 
 		public IT G(string serialNumber)
 		{
-			char[] separators = ZVT.G(VS.G(9664));
+			char[] separators = new char[VS.G(9664)];
 			separators[VS.G(9668)] = (char)VS.G(9672);
-			return new DT(ZET.G(GZ.G(LS.G(apiUrl, TZ.G(serialNumber, separators)))));
+			return new DT((HttpWebResponse)((HttpWebRequest)WebRequest.Create(string.Concat(apiUrl, serialNumber.TrimStart(separators)))).GetResponse());
 		}
 	}
 }

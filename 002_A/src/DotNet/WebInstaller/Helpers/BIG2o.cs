@@ -34,15 +34,15 @@ namespace A
 		public ZT(string baseAddress)
 		{
 			client = new KV(baseAddress);
-			tokenAuthenticator = FET.G;
-			credentialTokenAuthenticator = GYT.G;
-			basicAuthenticator = VYT.G;
-			anonymousAuthenticator = SYT.G;
-			keyAuthenticator = TYT.G;
-			settings = EYT.G;
+			tokenAuthenticator = null;
+			credentialTokenAuthenticator = null;
+			basicAuthenticator = null;
+			anonymousAuthenticator = null;
+			keyAuthenticator = null;
+			settings = null;
 			password = string.Empty;
 			userName = string.Empty;
-			tokenStore = YYT.G;
+			tokenStore = null;
 		}
 
 		public void G(HT store)
@@ -80,7 +80,7 @@ namespace A
 				throw;
 			}
 			LT response = client.Execute(request, flag);
-			uint statusCode = KB.T(response);
+			uint statusCode = (uint)response.StatusCode;
 			if (statusCode <= VS.G(9844))
 			{
 				switch (statusCode - VS.G(9848))
@@ -119,10 +119,10 @@ namespace A
 
 		public void T()
 		{
-			tokenAuthenticator = FET.G;
-			credentialTokenAuthenticator = GYT.G;
-			basicAuthenticator = VYT.G;
-			keyAuthenticator = TYT.G;
+			tokenAuthenticator = null;
+			credentialTokenAuthenticator = null;
+			basicAuthenticator = null;
+			keyAuthenticator = null;
 		}
 
 		private FT GetAuthenticator(GV authMode)
@@ -132,9 +132,9 @@ namespace A
 				case 0:
 					if (tokenAuthenticator == null)
 					{
-						if (SQ.G(settings.H) || tokenStore == null)
+						if (string.IsNullOrEmpty(settings.H) || tokenStore == null)
 						{
-							throw CA.G(TS.G(29181));
+							throw new Exception(TS.G(29181));
 						}
 						tokenAuthenticator = new TV(settings.H, tokenStore, settings);
 					}
@@ -142,9 +142,9 @@ namespace A
 				case 1:
 					if (credentialTokenAuthenticator == null)
 					{
-						if (SQ.G(settings.H) || tokenStore == null || SQ.G(password) || SQ.G(userName))
+						if (string.IsNullOrEmpty(settings.H) || tokenStore == null || string.IsNullOrEmpty(password) || string.IsNullOrEmpty(userName))
 						{
-							throw CA.G(TS.G(29304));
+							throw new Exception(TS.G(29304));
 						}
 						credentialTokenAuthenticator = new VV(client, userName, password, tokenStore, settings);
 					}
@@ -152,9 +152,9 @@ namespace A
 				case 2:
 					if (basicAuthenticator == null)
 					{
-						if (SQ.G(userName) || SQ.G(password))
+						if (string.IsNullOrEmpty(userName) || string.IsNullOrEmpty(password))
 						{
-							throw CA.G(TS.G(29476));
+							throw new Exception(TS.G(29476));
 						}
 						basicAuthenticator = new SV(userName, password);
 					}
@@ -164,7 +164,7 @@ namespace A
 					{
 						if (settings == null)
 						{
-							throw CA.G(TS.G(29585));
+							throw new Exception(TS.G(29585));
 						}
 						keyAuthenticator = new EV(settings.O);
 					}
