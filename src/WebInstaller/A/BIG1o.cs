@@ -1,5 +1,3 @@
-using IT = A.AT;
-using DT = A.HttpWebResponseWrapper;
 using System.Net;
 
 namespace A
@@ -15,11 +13,11 @@ namespace A
 			apiUrl = string.Concat(apiAddress.TrimEnd(separators), TS.G(1627));
 		}
 
-		public IT G(string serialNumber)
+		public AT G(string serialNumber)
 		{
 			char[] separators = new char[VS.G(9664)];
 			separators[VS.G(9668)] = (char)VS.G(9672);
-			return new DT((HttpWebResponse)((HttpWebRequest)WebRequest.Create(string.Concat(apiUrl, serialNumber.TrimStart(separators)))).GetResponse());
+			return new HttpWebResponseWrapper((HttpWebResponse)((HttpWebRequest)WebRequest.Create(string.Concat(apiUrl, serialNumber.TrimStart(separators)))).GetResponse());
 		}
 	}
 }

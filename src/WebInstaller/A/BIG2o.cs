@@ -1,11 +1,5 @@
 using System;
-using KV = WebInstaller.ActionRunner;
-using JT = WebInstaller.ApiRequest;
-using LT = WebInstaller.ApiResponse;
-using MV = WebInstaller.ApiRequestException;
-using IV = WebInstaller.AuthenticationException;
-using FT = WebInstaller.AuthorizationStep;
-using YV = WebInstaller.TokenRemoval;
+using WebInstaller;
 
 namespace A
 {
@@ -23,17 +17,17 @@ namespace A
 
 		private SV basicAuthenticator;
 
-		private YV anonymousAuthenticator;
+		private TokenRemoval anonymousAuthenticator;
 
 		private EV keyAuthenticator;
 
-		private KV client;
+		private ActionRunner client;
 
 		private HT tokenStore;
 
 		public ZT(string baseAddress)
 		{
-			client = new KV(baseAddress);
+			client = new ActionRunner(baseAddress);
 			tokenAuthenticator = null;
 			credentialTokenAuthenticator = null;
 			basicAuthenticator = null;
@@ -58,7 +52,7 @@ namespace A
 			T();
 		}
 
-		public void G(KV webClient)
+		public void G(ActionRunner webClient)
 		{
 			client = webClient;
 		}
@@ -68,7 +62,7 @@ namespace A
 			settings = clientSettings;
 		}
 
-		public LT G(JT request, GV authMode = GV.V, bool flag = true)
+		public ApiResponse G(ApiRequest request, GV authMode = GV.V, bool flag = true)
 		{
 			try
 			{
@@ -79,40 +73,40 @@ namespace A
 				T();
 				throw;
 			}
-			LT response = client.Execute(request, flag);
+			ApiResponse response = client.Execute(request, flag);
 			uint statusCode = (uint)response.StatusCode;
 			if (statusCode <= VS.G(9844))
 			{
 				switch (statusCode - VS.G(9848))
 				{
 					case 0:
-						throw new MV(response, TS.G(27845));
+						throw new ApiRequestException(response, TS.G(27845));
 					case 1:
 					case 2:
 						return response;
 					case 3:
 						T();
-						throw new IV(response, TS.G(29057), string.Empty, string.Empty, VS.G(9864) != 0);
+						throw new AuthenticationException(response, TS.G(29057), string.Empty, string.Empty, VS.G(9864) != 0);
 					case 4:
-						throw new MV(response, TS.G(27868));
+						throw new ApiRequestException(response, TS.G(27868));
 					case 5:
-						throw new MV(response, TS.G(29076));
+						throw new ApiRequestException(response, TS.G(29076));
 					case 6:
-						throw new MV(response, TS.G(29113));
+						throw new ApiRequestException(response, TS.G(29113));
 				}
 				if (statusCode == VS.G(9852))
 				{
-					throw new MV(response, TS.G(29142));
+					throw new ApiRequestException(response, TS.G(29142));
 				}
 				return response;
 			}
 			if (statusCode == VS.G(9856))
 			{
-				throw new MV(response, TS.G(27918));
+				throw new ApiRequestException(response, TS.G(27918));
 			}
 			if (statusCode == VS.G(9860))
 			{
-				throw new MV(response, TS.G(27961));
+				throw new ApiRequestException(response, TS.G(27961));
 			}
 			return response;
 		}
@@ -125,7 +119,7 @@ namespace A
 			keyAuthenticator = null;
 		}
 
-		private FT GetAuthenticator(GV authMode)
+		private AuthorizationStep GetAuthenticator(GV authMode)
 		{
 			switch ((int)authMode - VS.G(9868))
 			{
@@ -172,7 +166,7 @@ namespace A
 				default:
 					if (anonymousAuthenticator == null)
 					{
-						anonymousAuthenticator = new YV();
+						anonymousAuthenticator = new TokenRemoval();
 					}
 					return anonymousAuthenticator;
 			}

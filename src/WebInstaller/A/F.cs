@@ -9,12 +9,12 @@ namespace A
   using System.Windows.Forms;
   using ixbeVel;
   using WebInstaller;
-  using Localization = global::WebInstaller.Localization.L10n;
+    using WebInstaller.Localization;
 
-  /// <summary>
-  /// The Update wizard panel (/reinstall): downloads the product installer of the install context and verifies it.
-  /// </summary>
-  public sealed class F : W
+    /// <summary>
+    /// The Update wizard panel (/reinstall): downloads the product installer of the install context and verifies it.
+    /// </summary>
+    public sealed class F : W
   {
     private readonly Dictionary<W.WizPanel, Panel> panels;
     private readonly N notifier;
@@ -126,7 +126,7 @@ namespace A
       this.Stop();
       this.shaResult = null;
       this.Form.K("prgCompleted").Value = 0;
-      this.Form.T("lblCompletedMessage").Text = Localization.GetString("register_lblDownloadDescr");
+      this.Form.T("lblCompletedMessage").Text = L10n.GetString("register_lblDownloadDescr");
       this.E(W.WizPanel.Completed);
       this.notifier.G("download");
 
@@ -271,8 +271,8 @@ namespace A
       this.notifier.G(false, message);
       if (panel == W.WizPanel.Parameters)
       {
-        this.Form.T("lblParametersCheck").Text = Localization.GetString("webinstaller_NoInternetWiDownloadFail");
-        this.Form.T("lblParameter").Text = Localization.GetString("register_lblNoInternetWiDescrDownloadFail");
+        this.Form.T("lblParametersCheck").Text = L10n.GetString("webinstaller_NoInternetWiDownloadFail");
+        this.Form.T("lblParameter").Text = L10n.GetString("register_lblNoInternetWiDescrDownloadFail");
       }
       else if (panel == W.WizPanel.StopService)
       {

@@ -6,10 +6,7 @@ using System.Net;
 using System.Net.Cache;
 using System.Text;
 using System.Threading;
-using Statistics = A.V;
-using TimingEvent = A.S;
-using Tools = A.Utils;
-using WizardView = A.W;
+using A;
 
 namespace ixbeVel
 {
@@ -27,9 +24,9 @@ namespace ixbeVel
         private UpdatePackage _package;
         private FileDownloader _file_downloader;
         private FileChecker _file_verifier;
-        private Statistics _flight_recorder;
-        private TimingEvent _cp_file_downloader_timing_val;
-        private TimingEvent _cp_file_verifier_timing_val;
+        private V _flight_recorder;
+        private S _cp_file_downloader_timing_val;
+        private S _cp_file_verifier_timing_val;
         private ProgressChangedEventHandler _cp_ProgressChanged;
         private AsyncCompletedEventHandler _cp_Completed;
         private AsyncCompletedEventHandler _cp_Download_Aborted;
@@ -37,7 +34,7 @@ namespace ixbeVel
         private AsyncCompletedEventHandler _cp_Verification_Completed;
         private AsyncCompletedEventHandler _cp_File_Creation_Completed;
 
-        public UpdateFile(UpdatePackage package, Statistics flightRecorder, string targetFilename)
+        public UpdateFile(UpdatePackage package, V flightRecorder, string targetFilename)
         {
             _package = package;
             _version = package.Version;
@@ -50,12 +47,12 @@ namespace ixbeVel
             SetWebClient(new WebClient());
         }
 
-        public UpdateFile(UpdatePackage package, Statistics flightRecorder)
+        public UpdateFile(UpdatePackage package, V flightRecorder)
         {
             _package = package;
             _version = package.Version;
             string[] url_parts = package.Url.Split(new char[] { '/' });
-            _target_filename = Path.Combine(Tools.DownloadFolder, url_parts[url_parts.Length - 1]);
+            _target_filename = Path.Combine(Utils.DownloadFolder, url_parts[url_parts.Length - 1]);
             _inuse = false;
             _up_to_date = false;
             _local_sha = string.Empty;
@@ -64,7 +61,7 @@ namespace ixbeVel
             SetWebClient(new WebClient());
         }
 
-        public UpdateFile(UpdatePackage package, Statistics flightRecorder, WebClient client, string targetFilename)
+        public UpdateFile(UpdatePackage package, V flightRecorder, WebClient client, string targetFilename)
         {
             _package = package;
             _version = package.Version;
@@ -120,11 +117,11 @@ namespace ixbeVel
             }
             if (File.Exists(_target_filename))
             {
-                Tools.Log("Update file " + _target_filename + " found");
+                Utils.Log("Update file " + _target_filename + " found");
                 CompareChecksumOfExistingFile();
                 return;
             }
-            Tools.Log("Update file " + _target_filename + " not found");
+            Utils.Log("Update file " + _target_filename + " not found");
             CompareChecksumOfMissingFile();
         }
 
@@ -132,25 +129,25 @@ namespace ixbeVel
         {
             if (_local_sha == _remote_sha)
             {
-                Tools.Log("Stored checksum matches the published checksum");
+                Utils.Log("Stored checksum matches the published checksum");
                 VerifyExistingFile();
                 return;
             }
-            Tools.Log("Stored checksum differs from the published checksum, downloading update file");
+            Utils.Log("Stored checksum differs from the published checksum, downloading update file");
             StartFreshDownload();
         }
 
         private void VerifyExistingFile()
         {
-            if (Tools.ComputeFileSha256(_target_filename) == _remote_sha)
+            if (Utils.ComputeFileSha256(_target_filename) == _remote_sha)
             {
-                Tools.Log("Update file is up to date");
+                Utils.Log("Update file is up to date");
                 _up_to_date = true;
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_UP_TO_DATE, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_UP_TO_DATE, W.WizPanel.UpdateWizardForm);
                 OnCompleted(new AsyncCompletedEventArgs(null, false, null));
                 return;
             }
-            Tools.Log("Update file checksum does not match, downloading update file");
+            Utils.Log("Update file checksum does not match, downloading update file");
             StartFreshDownload();
         }
 
@@ -168,22 +165,22 @@ namespace ixbeVel
             _file_downloader = new FileDownloader(new Uri(_package.Url), _target_filename + ".part");
             _file_downloader.Completed += new AsyncCompletedEventHandler(AsyncCompletedEvent_Download);
             _file_downloader.ProgressChanged += new ProgressChangedEventHandler(OnDownloadProgressChanged);
-            Tools.Log("Starting download of update file");
+            Utils.Log("Starting download of update file");
             _file_downloader.Start();
             _inuse = true;
-            _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_START, WizardView.WizPanel.UpdateWizardForm);
-            _cp_file_downloader_timing_val = _flight_recorder.StartTimingEvent(Statistics.TimingCategory.UPDATE_FILE_DOWNLOAD);
+            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_START, W.WizPanel.UpdateWizardForm);
+            _cp_file_downloader_timing_val = _flight_recorder.StartTimingEvent(V.TimingCategory.UPDATE_FILE_DOWNLOAD);
         }
 
         private void CompareChecksumOfMissingFile()
         {
             if (_local_sha == _remote_sha)
             {
-                Tools.Log("Stored checksum matches the published checksum");
+                Utils.Log("Stored checksum matches the published checksum");
                 StartDownload();
                 return;
             }
-            Tools.Log("Stored checksum differs from the published checksum, starting new download");
+            Utils.Log("Stored checksum differs from the published checksum, starting new download");
             StartFreshDownload();
         }
 
@@ -192,17 +189,17 @@ namespace ixbeVel
             _file_downloader = new FileDownloader(new Uri(_package.Url), _target_filename + ".part");
             _file_downloader.Completed += new AsyncCompletedEventHandler(AsyncCompletedEvent_Download);
             _file_downloader.ProgressChanged += new ProgressChangedEventHandler(OnDownloadProgressChanged);
-            Tools.Log("Continuing download of update file");
+            Utils.Log("Continuing download of update file");
             _inuse = true;
             _file_downloader.Start();
-            _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_START, WizardView.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_START, W.WizPanel.UpdateWizardForm);
         }
 
         public void Cancel()
         {
             if (_inuse)
             {
-                Tools.Log("Cancelling download of update file");
+                Utils.Log("Cancelling download of update file");
                 _file_downloader.Cancel();
                 _inuse = false;
             }
@@ -212,20 +209,20 @@ namespace ixbeVel
         {
             try
             {
-                Tools.Log("Starting verification of " + _target_filename + " with reference " + _package.Language + ".sha256");
+                Utils.Log("Starting verification of " + _target_filename + " with reference " + _package.Language + ".sha256");
                 _file_verifier = new FileChecker();
                 _file_verifier.ShaComputingCompleted += new ShaComputingCompletedEventHandler(OnShaComputingCompleted);
                 _file_verifier.ProgressChanged += new ProgressChangedEventHandler(OnVerificationProgressChanged);
                 _file_verifier.Completed += new AsyncCompletedEventHandler(AsyncCompletedEvent_Verification);
                 _file_verifier.FileCreationCompleted += new AsyncCompletedEventHandler(AsyncCompletedEvent_FileCreation);
-                _cp_file_verifier_timing_val = _flight_recorder.StartTimingEvent(Statistics.TimingCategory.UPDATE_FILE_VERIFICATION);
+                _cp_file_verifier_timing_val = _flight_recorder.StartTimingEvent(V.TimingCategory.UPDATE_FILE_VERIFICATION);
                 _file_verifier.CheckAsync(_target_filename, "reference_" + _package.Language + ".sha256");
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_VERIFICATION_START, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_START, W.WizPanel.UpdateWizardForm);
             }
             catch (Exception error)
             {
-                Tools.Log("Unable to verify " + _target_filename + ": " + error.Message);
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_VERIFICATION_ERROR, WizardView.WizPanel.UpdateWizardForm);
+                Utils.Log("Unable to verify " + _target_filename + ": " + error.Message);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_ERROR, W.WizPanel.UpdateWizardForm);
                 OnVerificationCompleted(new AsyncCompletedEventArgs(error, false, null));
             }
         }
@@ -242,31 +239,31 @@ namespace ixbeVel
             _download_percentage = 0;
             if (e.Cancelled)
             {
-                Tools.Log("Download of update file cancelled");
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_CANCELLED, WizardView.WizPanel.UpdateWizardForm);
+                Utils.Log("Download of update file cancelled");
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_CANCELLED, W.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(e);
             }
             else if (e.Error != null)
             {
-                Tools.Log("Download of update file failed");
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, WizardView.WizPanel.UpdateWizardForm);
+                Utils.Log("Download of update file failed");
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, W.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(e);
             }
             else if (!MatchesPublishedChecksum(_target_filename + ".part"))
             {
-                Tools.Log("Checksum of downloaded update file does not match the published checksum");
+                Utils.Log("Checksum of downloaded update file does not match the published checksum");
                 if (File.Exists(_target_filename + ".part"))
                 {
                     File.Delete(_target_filename + ".part");
                 }
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, W.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(new AsyncCompletedEventArgs(new InvalidDataException("Checksum of downloaded update file does not match the published checksum"), false, e.UserState));
             }
             else
             {
-                Tools.Log("Update file created successfully");
+                Utils.Log("Update file created successfully");
                 File.Move(_target_filename + ".part", _target_filename);
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_DOWNLOAD_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_COMPLETE, W.WizPanel.UpdateWizardForm);
                 if (_cp_file_downloader_timing_val != null)
                 {
                     _flight_recorder.EndTimingEvent(_cp_file_downloader_timing_val);
@@ -283,7 +280,7 @@ namespace ixbeVel
             {
                 return false;
             }
-            return StringComparer.OrdinalIgnoreCase.Equals(Tools.ComputeFileSha256(fileName), _remote_sha);
+            return StringComparer.OrdinalIgnoreCase.Equals(Utils.ComputeFileSha256(fileName), _remote_sha);
         }
 
         private void OnDownloadProgressChanged(Object sender, ProgressChangedEventArgs e)
@@ -301,25 +298,25 @@ namespace ixbeVel
         {
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Result, "OK"))
             {
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_SHA_VALID, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_SHA_VALID, W.WizPanel.UpdateWizardForm);
             }
             else
             {
-                _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_SHA_INVALID, WizardView.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_SHA_INVALID, W.WizPanel.UpdateWizardForm);
             }
             OnSHAComputationCompleted(e);
         }
 
         private void AsyncCompletedEvent_Verification(Object sender, AsyncCompletedEventArgs e)
         {
-            _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_VERIFICATION_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_COMPLETE, W.WizPanel.UpdateWizardForm);
             _flight_recorder.EndTimingEvent(_cp_file_verifier_timing_val);
             OnVerificationCompleted(e);
         }
 
         private void AsyncCompletedEvent_FileCreation(Object sender, AsyncCompletedEventArgs e)
         {
-            _flight_recorder.WriteEvent(Statistics.EventCategory.UPDATE, Statistics.EventAction.UPDATE_FILE_CREATION_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_CREATION_COMPLETE, W.WizPanel.UpdateWizardForm);
             OnFileCreationCompleted(e);
         }
 
@@ -543,7 +540,7 @@ namespace ixbeVel
             bool download_failed = false;
             try
             {
-                Tools.SetSecurityProtocol();
+                Utils.SetSecurityProtocol();
                 download_completed = false;
                 download_failed = false;
                 file_data = new byte[0];
@@ -563,8 +560,8 @@ namespace ixbeVel
                     catch (Exception error)
                     {
                         download_failed = true;
-                        _flight_recorder.WriteEvent(Statistics.BuildLogEntry("Download of remote file failed. " + error.Message.Substring(0, ((error.Message.Length >= 200) ? 200 : error.Message.Length))), true);
-                        Tools.Log("Download of remote file failed: " + error.Message);
+                        _flight_recorder.WriteEvent(V.BuildLogEntry("Download of remote file failed. " + error.Message.Substring(0, ((error.Message.Length >= 200) ? 200 : error.Message.Length))), true);
+                        Utils.Log("Download of remote file failed: " + error.Message);
                     }
                 });
                 thread.Start();
@@ -608,8 +605,8 @@ namespace ixbeVel
             }
             catch (Exception error)
             {
-                _flight_recorder.WriteEvent(Statistics.BuildLogEntry("Unable to connect to remote file. " + error.Message.Substring(0, ((error.Message.Length < 200) ? error.Message.Length : 200))), true);
-                Tools.Log("Unable to read remote checksum list: " + error.Message);
+                _flight_recorder.WriteEvent(V.BuildLogEntry("Unable to connect to remote file. " + error.Message.Substring(0, ((error.Message.Length < 200) ? error.Message.Length : 200))), true);
+                Utils.Log("Unable to read remote checksum list: " + error.Message);
                 return string.Empty;
             }
             return string.Empty;
@@ -626,7 +623,7 @@ namespace ixbeVel
             }
             catch (Exception error)
             {
-                Tools.Log("Unable to read stored checksum: " + error.Message);
+                Utils.Log("Unable to read stored checksum: " + error.Message);
                 return string.Empty;
             }
         }
