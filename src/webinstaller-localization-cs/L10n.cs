@@ -6,19 +6,19 @@ namespace WebInstaller.Localization
 {
 	public static class L10n
 	{
-		public static void InizializeControl(Control.ControlCollection cc, string id)
+		public static void InizializeControl(Control.ControlCollection controls, string keyPrefix)
 		{
-			if (cc.Owner is Form && !String.IsNullOrEmpty(cc.Owner.Text))
+			if (controls.Owner is Form && !String.IsNullOrEmpty(controls.Owner.Text))
 			{
-				string sFormTitle = GetString(id + "_" + cc.Owner.Text);
-				if (!String.IsNullOrEmpty(sFormTitle)) { cc.Owner.Text = sFormTitle; }
+				string sFormTitle = GetString(keyPrefix + "_" + controls.Owner.Text);
+				if (!String.IsNullOrEmpty(sFormTitle)) { controls.Owner.Text = sFormTitle; }
 			}
 
-			foreach (Control nextControl in cc)
+			foreach (Control nextControl in controls)
 			{
 				if (!String.IsNullOrEmpty(nextControl.Text))
 				{
-					string text = GetString(id + "_" + nextControl.Text);
+					string text = GetString(keyPrefix + "_" + nextControl.Text);
 					if (!String.IsNullOrEmpty(text)) { nextControl.Text = text; }
 				}
 
@@ -31,7 +31,7 @@ namespace WebInstaller.Localization
 						{
 							for (int n = 0; n < (o as ToolStripSplitButton).DropDownItems.Count; n++)
 							{
-								string s = GetString(id + "_" + (o as ToolStripSplitButton).DropDownItems[n].Text);
+								string s = GetString(keyPrefix + "_" + (o as ToolStripSplitButton).DropDownItems[n].Text);
 								if (!String.IsNullOrEmpty(s)) { (o as ToolStripSplitButton).DropDownItems[n].Text = s; }
 							}
 						}
@@ -40,12 +40,12 @@ namespace WebInstaller.Localization
 						{
 							if (!String.IsNullOrEmpty((o as ToolStripItem).Text))
 							{
-								string text = GetString(id + "_" + (o as ToolStripItem).Text);
+								string text = GetString(keyPrefix + "_" + (o as ToolStripItem).Text);
 								if (!String.IsNullOrEmpty(text)) { (o as ToolStripItem).Text = text; }
 							}
 							if (!String.IsNullOrEmpty((o as ToolStripItem).ToolTipText))
 							{
-								string text = GetString(id + "_" + (o as ToolStripItem).ToolTipText);
+								string text = GetString(keyPrefix + "_" + (o as ToolStripItem).ToolTipText);
 								if (!String.IsNullOrEmpty(text)) { (o as ToolStripItem).ToolTipText = text; }
 							}
 						}
@@ -60,7 +60,7 @@ namespace WebInstaller.Localization
 					{
 						if (!String.IsNullOrEmpty((nextControl as ListView).Columns[n].Text))
 						{
-							string s = GetString(id + "_" + (nextControl as ListView).Columns[n].Text);
+							string s = GetString(keyPrefix + "_" + (nextControl as ListView).Columns[n].Text);
 							if (!String.IsNullOrEmpty(s)) { (nextControl as ListView).Columns[n].Text = s; }
 						}
 					}
@@ -68,7 +68,7 @@ namespace WebInstaller.Localization
 					{
 						if (!String.IsNullOrEmpty((nextControl as ListView).Groups[n].Header))
 						{
-							string s = GetString(id + "_" + (nextControl as ListView).Groups[n].Header);
+							string s = GetString(keyPrefix + "_" + (nextControl as ListView).Groups[n].Header);
 							if (!String.IsNullOrEmpty(s)) { (nextControl as ListView).Groups[n].Header = s; }
 						}
 					}
@@ -79,7 +79,7 @@ namespace WebInstaller.Localization
 					{
 						if (!String.IsNullOrEmpty((nextControl as DataGridView).Columns[n].HeaderText))
 						{
-							string s = GetString(id + "_" + (nextControl as DataGridView).Columns[n].HeaderText);
+							string s = GetString(keyPrefix + "_" + (nextControl as DataGridView).Columns[n].HeaderText);
 							if (!String.IsNullOrEmpty(s)) { (nextControl as DataGridView).Columns[n].HeaderText = s; }
 						}
 					}
@@ -93,15 +93,15 @@ namespace WebInstaller.Localization
 					{
 						if (!String.IsNullOrEmpty(tp.Text))
 						{
-							string text = GetString(id + "_" + tp.Text);
+							string text = GetString(keyPrefix + "_" + tp.Text);
 							if (!String.IsNullOrEmpty(text)) { tp.Text = text; }
 						}
-						InizializeControl(tp.Controls, id);
+						InizializeControl(tp.Controls, keyPrefix);
 					}
 				}
 				else if (nextControl is Panel || nextControl is SplitContainer || nextControl is GroupBox)
 				{
-					InizializeControl(nextControl.Controls, id);
+					InizializeControl(nextControl.Controls, keyPrefix);
 				}
 				#endregion
 			}

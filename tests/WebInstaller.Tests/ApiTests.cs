@@ -74,17 +74,17 @@ namespace WebInstaller.Tests
             }
         }
 
-        private static ApiResponse Send(ZT api, int status, GV mode = GV.V)
+        private static ApiResponse Send(ApiClient api, int status, AuthorizationMode mode = AuthorizationMode.CredentialToken)
         {
-            return api.G(new ApiRequest("s/" + status, HttpMethod.GET, ContentFormat.FormUrlEncoded), mode);
+            return api.Send(new ApiRequest("s/" + status, HttpMethod.GET, ContentFormat.FormUrlEncoded), mode);
         }
 
-        private static ZT Client(Site site, HT store, string user = "user@mail.example", string password = "secret1")
+        private static ApiClient Client(Site site, TokenStore store, string user = "user@mail.example", string password = "secret1")
         {
-            ZT api = new ZT(site.Url);
-            api.G(new UT { H = "webinstaller", O = "api-key" });
-            api.G(store);
-            api.G(user, password);
+            ApiClient api = new ApiClient(site.Url);
+            api.SetSettings(new ClientSettings { ClientId = "webinstaller", ApiKey = "api-key" });
+            api.SetTokenStore(store);
+            api.SetCredentials(user, password);
             return api;
         }
 
@@ -93,7 +93,7 @@ namespace WebInstaller.Tests
         {
             using (Site site = new Site())
             {
-                ZT api = Client(site, new HT());
+                ApiClient api = Client(site, new TokenStore());
                 foreach (int status in new[] { 200, 401, 402, 409 })
                 {
                     Assert.Equal(status, Send(api, status).StatusCode);
@@ -126,32 +126,32 @@ namespace WebInstaller.Tests
         {
             using (Site site = new Site())
             {
-                HT store = new HT { Token = "stored" };
-                ZT api = Client(site, store, "user", "pass");
-                Send(api, 200, GV.G);
+                TokenStore store = new TokenStore { Token = "stored" };
+                ApiClient api = Client(site, store, "user", "pass");
+                Send(api, 200, AuthorizationMode.Anonymous);
                 Assert.Equal("|", site.Seen);
-                Send(api, 200, GV.T);
+                Send(api, 200, AuthorizationMode.Token);
                 Assert.Equal("MAC token=stored|", site.Seen);
-                Send(api, 200, GV.S);
+                Send(api, 200, AuthorizationMode.Basic);
                 Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("user:pass")) + "|", site.Seen);
-                Send(api, 200, GV.E);
+                Send(api, 200, AuthorizationMode.ApiKey);
                 Assert.Equal("|api-key", site.Seen);
 
                 // The password grant asks again and basic authentication sends the new ones when the credentials change.
                 Send(api, 200);
-                api.G("other", "pass2");
+                api.SetCredentials("other", "pass2");
                 Send(api, 200);
                 Assert.Equal(2, site.Grants);
-                Send(api, 200, GV.S);
+                Send(api, 200, AuthorizationMode.Basic);
                 Assert.Equal("Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("other:pass2")) + "|", site.Seen);
 
-                ZT bare = new ZT(site.Url);
-                Assert.Equal("Key authentication requires settings.", Assert.Throws<Exception>(() => Send(bare, 200, GV.E)).Message);
-                bare.G(new UT());
-                bare.G(new HT());
-                Assert.Equal("Token authentication requires a client key and a token store.", Assert.Throws<Exception>(() => Send(bare, 200, GV.T)).Message);
-                Assert.StartsWith("Credential token authentication requires", Assert.Throws<Exception>(() => Send(bare, 200, GV.V)).Message);
-                Assert.Equal("Basic authentication requires username and a password.", Assert.Throws<Exception>(() => Send(bare, 200, GV.S)).Message);
+                ApiClient bare = new ApiClient(site.Url);
+                Assert.Equal("Key authentication requires settings.", Assert.Throws<Exception>(() => Send(bare, 200, AuthorizationMode.ApiKey)).Message);
+                bare.SetSettings(new ClientSettings());
+                bare.SetTokenStore(new TokenStore());
+                Assert.Equal("Token authentication requires a client key and a token store.", Assert.Throws<Exception>(() => Send(bare, 200, AuthorizationMode.Token)).Message);
+                Assert.StartsWith("Credential token authentication requires", Assert.Throws<Exception>(() => Send(bare, 200, AuthorizationMode.CredentialToken)).Message);
+                Assert.Equal("Basic authentication requires username and a password.", Assert.Throws<Exception>(() => Send(bare, 200, AuthorizationMode.Basic)).Message);
                 Assert.Equal(2, site.Grants);
             }
         }
@@ -159,63 +159,63 @@ namespace WebInstaller.Tests
         [Fact]
         public void AnswersBecomeTheirStatusAndFieldsAndFailuresBecomeLoginConnectionOrGenericErrors()
         {
-            L answer = L.G(new ApiResponse(200, "{\"status\":\"userNotValidated\",\"licence_key\":\"K\",\"only_offline\":true,\"n\":3}"));
-            Assert.Equal(L.StatusCode.UserNotValidated, answer.get_G());
-            Assert.Equal("K", answer.amw("licence_key"));
-            Assert.Equal("true", answer.amw("only_offline"));
-            Assert.Equal("3", answer.amw("n"));
-            Assert.Null(answer.amw("service_key"));
+            ServerAnswer answer = ServerAnswer.FromResponse(new ApiResponse(200, "{\"status\":\"userNotValidated\",\"licence_key\":\"K\",\"only_offline\":true,\"n\":3}"));
+            Assert.Equal(ServerAnswer.StatusCode.UserNotValidated, answer.GetStatus());
+            Assert.Equal("K", answer.GetField("licence_key"));
+            Assert.Equal("true", answer.GetField("only_offline"));
+            Assert.Equal("3", answer.GetField("n"));
+            Assert.Null(answer.GetField("service_key"));
             foreach (string content in new[] { string.Empty, "not json", "{}", "{\"status\":\"Activated\"}", "{\"status\":\"99\"}" })
             {
-                Assert.Equal(L.StatusCode.GenericError, L.G(new ApiResponse(200, content)).get_G());
+                Assert.Equal(ServerAnswer.StatusCode.GenericError, ServerAnswer.FromResponse(new ApiResponse(200, content)).GetStatus());
             }
 
             ApiResponse refused = new ApiResponse(400, "{\"status\":\"SessionTimeOut\"}");
-            Assert.Equal(L.StatusCode.SessionTimeOut, L.G(new ApiRequestException(refused, "Bad Request")).get_G());
-            L failed = L.G(new ApiRequestException(new ApiResponse(500, "{\"error\":\"server_error\"}"), "Internal Server Error"));
-            Assert.Equal(L.StatusCode.GenericError, failed.get_G());
-            Assert.Equal("server_error", failed.amw("error"));
-            Assert.Equal(L.StatusCode.InvalidLoginData, L.G(new AuthenticationException(refused, "invalid_grant", string.Empty, string.Empty, false)).get_G());
-            Assert.Equal(L.StatusCode.CouldNotConnectToServer, L.G(new WebException("refused")).get_G());
-            Assert.Equal(L.StatusCode.CouldNotConnectToServer, L.G(new SocketException()).get_G());
-            Assert.Equal(L.StatusCode.GenericError, L.G(new InvalidOperationException()).get_G());
-            Assert.Equal(L.StatusCode.GenericError, L.G().get_G());
+            Assert.Equal(ServerAnswer.StatusCode.SessionTimeOut, ServerAnswer.FromException(new ApiRequestException(refused, "Bad Request")).GetStatus());
+            ServerAnswer failed = ServerAnswer.FromException(new ApiRequestException(new ApiResponse(500, "{\"error\":\"server_error\"}"), "Internal Server Error"));
+            Assert.Equal(ServerAnswer.StatusCode.GenericError, failed.GetStatus());
+            Assert.Equal("server_error", failed.GetField("error"));
+            Assert.Equal(ServerAnswer.StatusCode.InvalidLoginData, ServerAnswer.FromException(new AuthenticationException(refused, "invalid_grant", string.Empty, string.Empty, false)).GetStatus());
+            Assert.Equal(ServerAnswer.StatusCode.CouldNotConnectToServer, ServerAnswer.FromException(new WebException("refused")).GetStatus());
+            Assert.Equal(ServerAnswer.StatusCode.CouldNotConnectToServer, ServerAnswer.FromException(new SocketException()).GetStatus());
+            Assert.Equal(ServerAnswer.StatusCode.GenericError, ServerAnswer.FromException(new InvalidOperationException()).GetStatus());
+            Assert.Equal(ServerAnswer.StatusCode.GenericError, ServerAnswer.GenericFailure().GetStatus());
         }
 
         [Fact]
         public void LicenceFileRoundTripsButAMalformedKeyABadSignatureOrAnotherEditionIsNotValid()
         {
-            CT context = U.E(new[] { "/ed=Ess", "/ver=7.1" });
+            IInstallationContext context = InstallationContext.FromCommandLine(new[] { "/ed=Ess", "/ver=7.1" });
             Licence licence = new Licence
             {
                 Version = "1.0", ProductKey = "AAAA-BBBB-CCCC-DDDD", CustomerId = "user@mail.example", ServiceId = "S1",
                 ServiceKey = Convert.ToBase64String(new byte[256]), Edition = context.EditionName,
             };
-            Assert.True(licence.G(context));
-            Assert.False(licence.amp());
+            Assert.True(licence.MatchesEdition(context));
+            Assert.False(licence.IsValid());
 
             string path = Path.Combine(Path.GetTempPath(), "wi-licence-" + Guid.NewGuid().ToString("N") + ".json");
-            Assert.Null(Licence.amt(path));
-            Assert.True(licence.ams(path));
-            Licence loaded = Licence.amt(path);
+            Assert.Null(Licence.Load(path));
+            Assert.True(licence.Save(path));
+            Licence loaded = Licence.Load(path);
             Assert.Equal(new[] { "1.0", "AAAA-BBBB-CCCC-DDDD", "user@mail.example", "S1", licence.ServiceKey, "Essential" }, new[] { loaded.Version, loaded.ProductKey, loaded.CustomerId, loaded.ServiceId, loaded.ServiceKey, loaded.Edition });
-            Assert.False(loaded.amp());
+            Assert.False(loaded.IsValid());
 
             foreach (Action<Licence> spoil in new Action<Licence>[] { l => l.ProductKey = "AAAA-BBBB-CCCC", l => l.ProductKey = "AAAA BBBB CCCC DDDD", l => l.ServiceKey = "not base64!", l => l.CustomerId = string.Empty })
             {
-                Licence other = Licence.amt(path);
+                Licence other = Licence.Load(path);
                 spoil(other);
-                Assert.False(other.amp());
+                Assert.False(other.IsValid());
             }
 
             loaded.Edition = "Professional";
-            Assert.False(loaded.G(context));
+            Assert.False(loaded.MatchesEdition(context));
             loaded.Edition = null;
-            Assert.False(loaded.G(context));
+            Assert.False(loaded.MatchesEdition(context));
 
             File.WriteAllText(path, "{ not a licence");
-            Assert.Null(Licence.amt(path));
-            Assert.False(licence.ams(Path.Combine(path + ".missing", "licence.json")));
+            Assert.Null(Licence.Load(path));
+            Assert.False(licence.Save(Path.Combine(path + ".missing", "licence.json")));
             File.Delete(path);
         }
     }

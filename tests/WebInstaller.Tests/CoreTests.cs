@@ -12,42 +12,42 @@ namespace WebInstaller.Tests
         [Fact]
         public void SwitchesGiveEditionVersionAndConfigurationAndShortVersionsArePadded()
         {
-            CT context = U.E(new[] { "/ed=EntServer", "/ver=6", "/unknown", "/ed=" });
+            IInstallationContext context = InstallationContext.FromCommandLine(new[] { "/ed=EntServer", "/ver=6", "/unknown", "/ed=" });
             Assert.Equal("Enterprise Server", context.EditionName);
             Assert.Equal(new Version(6, 0, 0, 0), context.VersionNumber);
             Assert.Equal("partner", context.InstallationConfiguration.Value);
 
-            context = U.E(new[] { "/ver=7.2.1.3", "/ref=acme", "/ed=Essential" });
+            context = InstallationContext.FromCommandLine(new[] { "/ver=7.2.1.3", "/ref=acme", "/ed=Essential" });
             Assert.Equal(new Version(7, 2, 1, 3), context.VersionNumber);
-            Assert.Equal("acme", context.G);
+            Assert.Equal("acme", context.Referrer);
             Assert.Equal("ko", context.Language);
             Assert.StartsWith("http://download.example/updates/", context.InstallerURL);
 
-            Assert.Null(U.E(new[] { "/webinstaller", "/ed=Pro" }));
+            Assert.Null(InstallationContext.FromCommandLine(new[] { "/webinstaller", "/ed=Pro" }));
         }
 
         [Fact]
         public void EditionAliasesMapBothWaysAndUnknownNamesStay()
         {
-            Assert.Equal("Professional", U.amg("Pro"));
-            Assert.Equal("Other", U.amg("Other"));
-            Assert.Null(U.amg(null));
-            Assert.Equal("Ess", ((U)U.E(new[] { "/ed=Essential", "/ver=7" })).V());
-            Assert.Equal("Other", ((U)U.E(new[] { "/ed=Other", "/ver=7" })).V());
+            Assert.Equal("Professional", InstallationContext.GetFullEditionName("Pro"));
+            Assert.Equal("Other", InstallationContext.GetFullEditionName("Other"));
+            Assert.Null(InstallationContext.GetFullEditionName(null));
+            Assert.Equal("Ess", ((InstallationContext)InstallationContext.FromCommandLine(new[] { "/ed=Essential", "/ver=7" })).GetShortEditionName());
+            Assert.Equal("Other", ((InstallationContext)InstallationContext.FromCommandLine(new[] { "/ed=Other", "/ver=7" })).GetShortEditionName());
         }
 
         [Fact]
         public void PoolsDecodeTheirTextAndRefuseWhatIsNotThere()
         {
-            Assert.Equal('.', (char)VS.G(448));
-            Assert.Equal(1, VS.G(7748));
-            Assert.Equal("/ed=", TS.G(1764));
-            Assert.Throws<KeyNotFoundException>(() => TS.G(3));
+            Assert.Equal('.', (char)ConstantPool.GetInt32(448));
+            Assert.Equal(1, ConstantPool.GetInt32(7748));
+            Assert.Equal("/ed=", StringPool.Get(1764));
+            Assert.Throws<KeyNotFoundException>(() => StringPool.Get(3));
 
-            byte[] pool = GS.G(97L, new MemoryStream(Encoding.UTF8.GetBytes("# comment\n8 -2 # minus two\n\n0 7\n")));
+            byte[] pool = ConstantPoolDecoder.Decode(97L, new MemoryStream(Encoding.UTF8.GetBytes("# comment\n8 -2 # minus two\n\n0 7\n")));
             Assert.Equal(-2, BitConverter.ToInt32(pool, 8));
             Assert.Equal(7, BitConverter.ToInt32(pool, 0));
-            Assert.ThrowsAny<Exception>(() => GS.G(97L, new MemoryStream(Encoding.UTF8.GetBytes("8 x\n"))));
+            Assert.ThrowsAny<Exception>(() => ConstantPoolDecoder.Decode(97L, new MemoryStream(Encoding.UTF8.GetBytes("8 x\n"))));
         }
 
         [Fact]

@@ -116,20 +116,20 @@ namespace WebInstaller.Tests
         }
 
         /// <summary>Clicks a button of the window; message boxes it shows are reported and closed.</summary>
-        public static void Click(H form, string button)
+        public static void Click(MainForm form, string button)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) => CloseMessageBoxes();
             timer.Start();
-            form.S(button).PerformClick();
+            form.GetButton(button).PerformClick();
             timer.Stop();
             timer.Dispose();
         }
 
         /// <summary>The panel of the window that is shown.</summary>
-        public static string Shown(H form)
+        public static string Shown(MainForm form)
         {
-            return string.Join(",", form.A().Where(p => p.Value.Visible).Select(p => p.Value.Name));
+            return string.Join(",", form.GetPanels().Where(p => p.Value.Visible).Select(p => p.Value.Name));
         }
 
         private static void CloseMessageBoxes()
@@ -150,17 +150,17 @@ namespace WebInstaller.Tests
             Console.OutputEncoding = new UTF8Encoding(false);
             try
             {
-                IS.VT();
+                Pools.Initialize();
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                CT context = U.E(programArgs);
+                IInstallationContext context = InstallationContext.FromCommandLine(programArgs);
                 Report("context", context == null ? "null" : context.EditionName + " " + context.VersionNumber);
                 if (context == null)
                 {
                     return 0;
                 }
 
-                H form = new H(programArgs, context);
+                MainForm form = new MainForm(programArgs, context);
                 form.Shown += (s, e) => form.BeginInvoke(new Action(() =>
                 {
                     try

@@ -22,20 +22,20 @@ namespace WebInstaller.Tests
             this.server = server;
         }
 
-        private static void WebInstall(H form)
+        private static void WebInstall(MainForm form)
         {
-            CT context = U.E(new[] { "/ed=Ess", "/ver=7.1" });
+            IInstallationContext context = InstallationContext.FromCommandLine(new[] { "/ed=Ess", "/ver=7.1" });
             string email = Server.NewEmail();
-            Gui.Report("registered", new D(context).Z(email, "secret1", "Min", "Kim", "KR", "ko", "", "", "", "").get_G());
+            Gui.Report("registered", new UserManager(context).Register(email, "secret1", "Min", "Kim", "KR", "ko", "", "", "", "").GetStatus());
 
             var lang = new Lang();
             var wizard = new Wizard(
-                new SetInfo(form, context, new D(context), new V(context, "Logs", false, V.a.v1_0)),
+                new SetInfo(form, context, new UserManager(context), new Telemetry(context, "Logs", false, Telemetry.LogFormatVersion.v1_0)),
                 new Licence { Language = context.Language },
                 new WebInstaller.Utils(form, lang),
                 lang,
                 new ProgressManager(form));
-            Action<string> step = name => Gui.Report(name, wizard.CurrentPanel + " " + Gui.Shown(form) + " " + form.K("prgCompleted").Value);
+            Action<string> step = name => Gui.Report(name, wizard.CurrentPanel + " " + Gui.Shown(form) + " " + form.GetProgressBar("prgCompleted").Value);
             Gui.Report("title", form.Text);
             wizard.Next();
             step("start");
@@ -44,15 +44,15 @@ namespace WebInstaller.Tests
             wizard.Back();
             step("back");
             wizard.Next();
-            form.G("txtCustomerId").Text = email;
+            form.GetTextBox("txtCustomerId").Text = email;
             for (int i = 1; i <= 4; i++)
             {
-                form.G("txtProductKey" + i).Text = "AAAA";
+                form.GetTextBox("txtProductKey" + i).Text = "AAAA";
             }
 
             wizard.Next();
             step("key");
-            form.G("txtPreinstallValue").Text = "secret1";
+            form.GetTextBox("txtPreinstallValue").Text = "secret1";
             wizard.Next();
             step("login");
             string pending = new WebClient().DownloadString(context.BaseUrl + "api/account/v1.0/pending-validations");
@@ -116,7 +116,7 @@ namespace WebInstaller.Tests
         [Fact]
         public void SerialLookupReturnsTheServersAnswerThroughTheWrapper()
         {
-            AT answer = new XT("http://localhost:" + Server.Port + "//").G("/api/status");
+            IHttpResponse answer = new HttpGetClient("http://localhost:" + Server.Port + "//").Get("/api/status");
             Assert.Equal(200, answer.StatusCode);
             Assert.StartsWith("application/json", answer.Headers["Content-Type"]);
             using (var reader = new StreamReader(answer.GetStream()))
@@ -126,7 +126,7 @@ namespace WebInstaller.Tests
 
             answer.Close();
 
-            var unknown = Assert.Throws<WebException>(() => new XT("http://localhost:" + Server.Port).G("NO-SUCH-SERIAL"));
+            var unknown = Assert.Throws<WebException>(() => new HttpGetClient("http://localhost:" + Server.Port).Get("NO-SUCH-SERIAL"));
             var response = (HttpWebResponse)unknown.Response;
             Assert.Equal(404, new HttpWebResponseWrapper(response).StatusCode);
             Assert.EndsWith("/NO-SUCH-SERIAL", response.ResponseUri.AbsolutePath);
@@ -205,7 +205,7 @@ namespace WebInstaller.Tests
             Assert.Equal("ko", L10n.GetCultureInfo().TwoLetterISOLanguageName);
         }
 
-        private static void SaveDialog(H form)
+        private static void SaveDialog(MainForm form)
         {
             string path = Path.Combine(Path.GetTempPath(), "wi-save-" + Guid.NewGuid().ToString("N") + ".txt");
             bool accept = true;
@@ -228,9 +228,9 @@ namespace WebInstaller.Tests
                 }
             };
             timer.Start();
-            Gui.Report("saved", H.ea("report.txt", "Text|*.txt") == path);
+            Gui.Report("saved", MainForm.ShowSaveFileDialog("report.txt", "Text|*.txt") == path);
             accept = false;
-            Gui.Report("cancelled", H.ea("report.txt", "Text|*.txt") ?? "null");
+            Gui.Report("cancelled", MainForm.ShowSaveFileDialog("report.txt", "Text|*.txt") ?? "null");
             timer.Stop();
         }
 

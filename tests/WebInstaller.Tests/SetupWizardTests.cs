@@ -30,14 +30,14 @@ namespace WebInstaller.Tests
 
         private static string Mail => Environment.GetEnvironmentVariable("WI_MAIL");
 
-        private static void Next(H form, string step, string button = "btnNext")
+        private static void Next(MainForm form, string step, string button = "btnNext")
         {
             Gui.Click(form, button);
             Gui.Report(step, Gui.Shown(form));
         }
 
         /// <summary>From the welcome panel: fills the key panel, ticks its agreement and presses Next.</summary>
-        private static void EnterKey(H form, string step, string[] parts, string mail)
+        private static void EnterKey(MainForm form, string step, string[] parts, string mail)
         {
             if (Gui.Shown(form) == "pnlWelcome")
             {
@@ -46,22 +46,22 @@ namespace WebInstaller.Tests
 
             for (int i = 0; i < 4; i++)
             {
-                form.G("txtProductKey" + (i + 1)).Text = parts[i];
+                form.GetTextBox("txtProductKey" + (i + 1)).Text = parts[i];
             }
 
-            form.G("txtCustomerId").Text = mail;
-            form.V("chkProductKeyAgree").Checked = true;
+            form.GetTextBox("txtCustomerId").Text = mail;
+            form.GetCheckBox("chkProductKeyAgree").Checked = true;
             Next(form, step);
         }
 
-        private static void Refusal(H form, string step)
+        private static void Refusal(MainForm form, string step)
         {
-            Gui.Report(step, Gui.Shown(form) + " " + form.T("lblFinalIntroduction").Text);
+            Gui.Report(step, Gui.Shown(form) + " " + form.GetLabel("lblFinalIntroduction").Text);
         }
 
-        private static void Mark(H form, string step, string box)
+        private static void Mark(MainForm form, string step, string box)
         {
-            Gui.Report(step, form.I().GetError(form.G(box)));
+            Gui.Report(step, form.GetErrorProvider().GetError(form.GetTextBox(box)));
         }
 
         /// <summary>Raises a control's own event method (a user's click); message boxes meanwhile are reported and closed.</summary>
@@ -75,9 +75,9 @@ namespace WebInstaller.Tests
             timer.Dispose();
         }
 
-        private static void HelpLink(H form)
+        private static void HelpLink(MainForm form)
         {
-            LinkLabel help = form.Q("lklPrepareMSUpdate");
+            LinkLabel help = form.GetLinkLabel("lklPrepareMSUpdate");
             Raise(help, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(help.Links[0]));
         }
 
@@ -135,7 +135,7 @@ namespace WebInstaller.Tests
             }
         }
 
-        private static void KeyRefused(H form)
+        private static void KeyRefused(MainForm form)
         {
             EnterKey(form, "empty part", new[] { "AAAA", string.Empty, "CCCC", "DDDD" }, Mail);
             Mark(form, "empty part mark", "txtProductKey4");
@@ -143,7 +143,7 @@ namespace WebInstaller.Tests
             EnterKey(form, "bad mail", Key, "user@mail");
             Mark(form, "bad mail mark", "txtCustomerId");
             EnterKey(form, "key", Key, Mail);
-            form.G("txtPreinstallValue").Text = Password;
+            form.GetTextBox("txtPreinstallValue").Text = Password;
             Gui.Click(form, "btnNext");
             Refusal(form, "refused");
             Next(form, "back", "btnPrevious");
@@ -165,7 +165,7 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlProductKey", run["back"]);
         }
 
-        private static void NoInternet(H form)
+        private static void NoInternet(MainForm form)
         {
             EnterKey(form, "offline", Key, Mail);
             HelpLink(form);
@@ -188,19 +188,19 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlUnattended", run["check"]);
         }
 
-        private static void Referrer(H form)
+        private static void Referrer(MainForm form)
         {
             Next(form, "start");
-            form.V("chkUpdateAgree").Checked = false;
-            form.G("txtUpdateServiceID").Text = Mail;
+            form.GetCheckBox("chkUpdateAgree").Checked = false;
+            form.GetTextBox("txtUpdateServiceID").Text = Mail;
             Next(form, "not agreed");
-            form.V("chkUpdateAgree").Checked = true;
-            form.G("txtUpdateServiceID").Text = "user.mail.example";
+            form.GetCheckBox("chkUpdateAgree").Checked = true;
+            form.GetTextBox("txtUpdateServiceID").Text = "user.mail.example";
             Next(form, "bad mail");
             Mark(form, "bad mail mark", "txtUpdateServiceID");
-            form.G("txtUpdateServiceID").Text = Mail;
+            form.GetTextBox("txtUpdateServiceID").Text = Mail;
             Next(form, "no key");
-            Gui.Report("key mail", form.G("txtCustomerId").Text);
+            Gui.Report("key mail", form.GetTextBox("txtCustomerId").Text);
         }
 
         [Fact]
@@ -218,21 +218,21 @@ namespace WebInstaller.Tests
             Assert.Equal(mail, run["key mail"]);
         }
 
-        private static void Registration(H form)
+        private static void Registration(MainForm form)
         {
             EnterKey(form, "unknown", Key, Mail);
-            form.V("chkMigrationLogs").Checked = true;
+            form.GetCheckBox("chkMigrationLogs").Checked = true;
             Next(form, "form");
-            form.Y("cboCountry").SelectedIndex = 0;
+            form.GetComboBox("cboCountry").SelectedIndex = 0;
             Next(form, "missing");
-            form.G("txtOptionsValue1").Text = "Min";
-            form.G("txtOptionsValue2").Text = "Kim";
-            form.Y("cboCountry").SelectedIndex = 5;
-            form.G("txtOptionsValue3").Text = form.G("txtOptionsValue4").Text = "abc";
+            form.GetTextBox("txtOptionsValue1").Text = "Min";
+            form.GetTextBox("txtOptionsValue2").Text = "Kim";
+            form.GetComboBox("cboCountry").SelectedIndex = 5;
+            form.GetTextBox("txtOptionsValue3").Text = form.GetTextBox("txtOptionsValue4").Text = "abc";
             Next(form, "short");
-            form.G("txtOptionsValue3").Text = Password;
+            form.GetTextBox("txtOptionsValue3").Text = Password;
             Next(form, "differ");
-            form.G("txtOptionsValue4").Text = Password;
+            form.GetTextBox("txtOptionsValue4").Text = Password;
             Next(form, "registered");
             Gui.Click(form, "btnNext");
             Refusal(form, "not validated");
@@ -259,16 +259,16 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlFinal " + Text("register_Error_LicenceKey_DoesntExist"), run["validated"]);
         }
 
-        private static void Login(H form)
+        private static void Login(MainForm form)
         {
             EnterKey(form, "key", Key, Mail);
-            Gui.Report("login mail", form.G("txtServiceID").Text);
-            form.G("txtPreinstallValue").Text = "wrong1";
+            Gui.Report("login mail", form.GetTextBox("txtServiceID").Text);
+            form.GetTextBox("txtPreinstallValue").Text = "wrong1";
             Gui.Click(form, "btnNext");
             Refusal(form, "wrong");
             Next(form, "back", "btnPrevious");
             Next(form, "again");
-            form.G("txtPreinstallValue").Text = Password;
+            form.GetTextBox("txtPreinstallValue").Text = Password;
             Gui.Click(form, "btnNext");
             Refusal(form, "right");
         }
@@ -287,10 +287,10 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlFinal " + Text("register_Error_LicenceKey_DoesntExist"), run["right"]);
         }
 
-        private static void SendLogs(H form)
+        private static void SendLogs(MainForm form)
         {
             EnterKey(form, "key", Key, Mail);
-            form.G("txtPreinstallValue").Text = Password;
+            form.GetTextBox("txtPreinstallValue").Text = Password;
             Next(form, "validation");
             Gui.Click(form, "btnSendLogs");
         }
@@ -306,20 +306,20 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlStopService", run["validation"]);
             string stored = File.ReadAllText(Directory.GetFiles(logs).Except(before).Single());
             Assert.Contains("session\tstart", stored);
-            Assert.Contains("UserInput\tSendLogs\t" + (int)W.WizPanel.Validation, stored);
+            Assert.Contains("UserInput\tSendLogs\t" + (int)WizardView.WizPanel.Validation, stored);
             Assert.StartsWith(stored, File.ReadAllText(gui.Data("Logs", "telemetry.log")));
         }
 
-        private static void Links(H form)
+        private static void Links(MainForm form)
         {
             Gui.Click(form, "btnNext");
-            form.V("chkUpdateAgree").Checked = true;
-            form.G("txtUpdateServiceID").Text = Mail;
+            form.GetCheckBox("chkUpdateAgree").Checked = true;
+            form.GetTextBox("txtUpdateServiceID").Text = Mail;
             Next(form, "offline");
             HelpLink(form);
             foreach (string label in new[] { "lblUninstall", "lblPreinstallLink", "lblOptionsTerms" })
             {
-                Raise(form.T(label), "OnClick", EventArgs.Empty);
+                Raise(form.GetLabel(label), "OnClick", EventArgs.Empty);
             }
         }
 
@@ -338,21 +338,21 @@ namespace WebInstaller.Tests
             }
         }
 
-        private static void KeyThenClose(H form)
+        private static void KeyThenClose(MainForm form)
         {
             EnterKey(form, "key", Key, Mail);
             if (Environment.GetEnvironmentVariable("WI_FORGE") != null)
             {
                 // A complete licence as an activation would leave it; its service key is no signature (the server never gives one).
-                Licence licence = (Licence)typeof(H).GetField("licence", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Licence licence = (Licence)typeof(MainForm).GetField("licence", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 licence.ServiceKey = Convert.ToBase64String(new byte[256]);
                 licence.Edition = "Essential";
             }
 
-            Gui.Report("file", Path.Combine(U.E(new[] { "/ed=Ess", "/ver=7.1" }).InstallLocation, "serviceAgent.json"));
+            Gui.Report("file", Path.Combine(InstallationContext.FromCommandLine(new[] { "/ed=Ess", "/ver=7.1" }).InstallLocation, "serviceAgent.json"));
         }
 
-        private static void Start(H form)
+        private static void Start(MainForm form)
         {
             Gui.Report("shown", Gui.Shown(form));
         }
@@ -366,7 +366,7 @@ namespace WebInstaller.Tests
 
             gui.Environment["WI_FORGE"] = "1";
             this.Run(nameof(KeyThenClose), Server.NewEmail(), gui);
-            Licence saved = Licence.amt(file);
+            Licence saved = Licence.Load(file);
             Assert.Equal("AAAA-BBBB-CCCC-DDDD", saved.ProductKey);
 
             gui.Environment.Remove("WI_FORGE");

@@ -19,7 +19,7 @@ namespace WebInstaller.Tests
         internal static void WriteParameters(string path, WiParameters parameters)
         {
             using (FileStream file = File.Create(path))
-            using (CryptoStream crypto = new CryptoStream(file, A.Utils.e.K().CreateEncryptor(), CryptoStreamMode.Write))
+            using (CryptoStream crypto = new CryptoStream(file, A.Utils.ParametersCipher.CreateAlgorithm().CreateEncryptor(), CryptoStreamMode.Write))
             using (GZipStream zip = new GZipStream(crypto, CompressionMode.Compress))
             {
                 byte[] json = Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(parameters));
@@ -27,7 +27,7 @@ namespace WebInstaller.Tests
             }
         }
 
-        private static void Start(H form)
+        private static void Start(MainForm form)
         {
             Gui.Report("title", form.Text);
             List<Control> all = new List<Control>();
@@ -55,11 +55,11 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlProductKey", run["next"]);
             Assert.Equal("True", run["closed by cancel"]);
             string telemetry = File.ReadAllText(gui.Data("Logs", "telemetry.log"));
-            Assert.Contains("UserInput\tCancel\t" + (int)W.WizPanel.LicenceKey, telemetry);
+            Assert.Contains("UserInput\tCancel\t" + (int)WizardView.WizPanel.LicenceKey, telemetry);
             Assert.Contains("session\tend", telemetry);
         }
 
-        private static void Nothing(H form)
+        private static void Nothing(MainForm form)
         {
         }
 
@@ -73,18 +73,18 @@ namespace WebInstaller.Tests
             Assert.Equal("Professional 6.2.0.0", gui.Run(typeof(StartTests), nameof(Nothing))["context"]);
         }
 
-        private static void KeyBoxes(H form)
+        private static void KeyBoxes(MainForm form)
         {
             Gui.Click(form, "btnNext");
-            TextBox first = form.G("txtProductKey1");
+            TextBox first = form.GetTextBox("txtProductKey1");
             first.Text = "ABCD";
             Gui.Report("focus after 4", form.ActiveControl.Name);
             first.Text = "AAAA-BBBB-CCCC-DDDD";
-            Gui.Report("boxes", string.Join("|", new[] { 1, 2, 3, 4 }.Select(i => form.G("txtProductKey" + i).Text)));
+            Gui.Report("boxes", string.Join("|", new[] { 1, 2, 3, 4 }.Select(i => form.GetTextBox("txtProductKey" + i).Text)));
             foreach (Keys key in new[] { Keys.Space, Keys.OemMinus, Keys.Subtract, Keys.A })
             {
                 KeyEventArgs e = new KeyEventArgs(key);
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.G("txtProductKey2"), new object[] { e });
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.GetTextBox("txtProductKey2"), new object[] { e });
                 Gui.Report("refused " + key, e.SuppressKeyPress);
             }
         }

@@ -73,13 +73,13 @@ namespace WebInstaller.Tests
         }
 
         // Pumps the window until it is closed, until is true or a minute has passed; returns the highest progress seen.
-        private static int Wait(H form, Func<bool> until)
+        private static int Wait(MainForm form, Func<bool> until)
         {
             int progress = 0;
             DateTime end = DateTime.Now.AddSeconds(60);
             while (!form.IsDisposed && !until() && DateTime.Now < end)
             {
-                progress = Math.Max(progress, form.K("prgCompleted").Value);
+                progress = Math.Max(progress, form.GetProgressBar("prgCompleted").Value);
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
@@ -89,7 +89,7 @@ namespace WebInstaller.Tests
 
         // The last step of a scenario that waited: on Mono the quit message of a window closed during DoEvents is lost
         // (and cannot be posted again once the window is disposed), so Application.Run would wait for ever.
-        private static void End(H form)
+        private static void End(MainForm form)
         {
             Gui.Report("ended", form.IsDisposed ? "closed" : Gui.Shown(form));
             if (form.IsDisposed)
@@ -98,18 +98,18 @@ namespace WebInstaller.Tests
             }
         }
 
-        private static bool Failed(H form)
+        private static bool Failed(MainForm form)
         {
             return new[] { "pnlPrepare", "pnlParameters", "pnlStopService" }.Contains(Gui.Shown(form));
         }
 
-        private static void Agree(H form)
+        private static void Agree(MainForm form)
         {
             Gui.Report("title", form.Text);
             Gui.Report("shown", Gui.Shown(form));
             Gui.Click(form, "btnNext");
             Gui.Report("without agreement", Gui.Shown(form));
-            form.V("chkUpdateAgree").Checked = true;
+            form.GetCheckBox("chkUpdateAgree").Checked = true;
             Gui.Click(form, "btnNext");
             Gui.Report("running", Gui.Shown(form));
             Gui.Report("progress", Wait(form, () => Failed(form)));
@@ -160,17 +160,17 @@ namespace WebInstaller.Tests
             Assert.Equal(published, File.ReadAllBytes(download));
         }
 
-        private static void FailRetryCancel(H form)
+        private static void FailRetryCancel(MainForm form)
         {
             string part = Path.Combine(A.Utils.DownloadFolder, Installer + ".part");
-            form.V("chkUpdateAgree").Checked = true;
+            form.GetCheckBox("chkUpdateAgree").Checked = true;
             Gui.Click(form, "btnNext");
             Wait(form, () => Failed(form));
             Gui.Report("failed", Gui.Shown(form));
-            Gui.Report("says", form.T("lblParameter").Text);
+            Gui.Report("says", form.GetLabel("lblParameter").Text);
             Gui.Report("part kept", File.Exists(part));
             Gui.Click(form, "btnParametersCheck");
-            Wait(form, () => form.K("prgCompleted").Value > 0 || Failed(form));
+            Wait(form, () => form.GetProgressBar("prgCompleted").Value > 0 || Failed(form));
             Gui.Report("retrying", Gui.Shown(form));
             Gui.Click(form, "btnPrevious");
             Gui.Report("after back", Gui.Shown(form));
@@ -205,10 +205,10 @@ namespace WebInstaller.Tests
             Assert.Equal("pnlPrepare", gui.Run(typeof(UpdateTests), nameof(Agree), Update)["ended"]);
         }
 
-        private static void BackWhileChecking(H form)
+        private static void BackWhileChecking(MainForm form)
         {
             DateTime start = DateTime.Now;
-            form.V("chkUpdateAgree").Checked = true;
+            form.GetCheckBox("chkUpdateAgree").Checked = true;
             Gui.Click(form, "btnNext");
             Gui.Click(form, "btnPrevious");
             Gui.Report("back after", (int)(DateTime.Now - start).TotalSeconds);
@@ -234,9 +234,9 @@ namespace WebInstaller.Tests
             Assert.InRange((DateTime.Now - start).TotalSeconds, 0, 20);
         }
 
-        private static void Parameters(H form)
+        private static void Parameters(MainForm form)
         {
-            CT context = (CT)typeof(H).GetField("context", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            IInstallationContext context = (IInstallationContext)typeof(MainForm).GetField("context", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             Gui.Report("referrer", context.InstallationConfiguration.Value);
             Gui.Report("shown", Gui.Shown(form));
         }
@@ -270,7 +270,7 @@ namespace WebInstaller.Tests
         private static UpdateFile NewUpdate(string target)
         {
             UpdatePackage package = new UpdatePackage { Url = "http://localhost:" + Server.Port + "/updates/" + Installer, Version = new Version(7, 1, 0, 0), Language = "ko" };
-            return new UpdateFile(package, new V(null, "Logs", true, V.a.v1_0), target);
+            return new UpdateFile(package, new Telemetry(null, "Logs", true, Telemetry.LogFormatVersion.v1_0), target);
         }
 
         private static string Verify(string file)

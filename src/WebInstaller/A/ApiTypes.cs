@@ -12,7 +12,7 @@ namespace A
 	// Types of the obfuscated API client (XT in BIG1o.cs, ZT in BIG2o.cs) that have no readable twin.
 
 	// An HTTP answer (HttpWebResponseWrapper implements it; BIG1o.cs calls it IT).
-	public interface AT
+	public interface IHttpResponse
 	{
 		Stream GetStream();
 
@@ -24,46 +24,46 @@ namespace A
 	}
 
 	// A GET-by-serial-number fetcher (XT implements it).
-	public interface MT
+	public interface IHttpGetClient
 	{
-		AT G(string serialNumber);
+		IHttpResponse Get(string serialNumber);
 	}
 
 	// ZT's authorization mode; VS.G(9868) = 1 is the base of ZT's switch.
 	// G = anonymous, T = Token, V = CredentialToken (password grant), S = Basic, E = Key.
-	public enum GV
+	public enum AuthorizationMode
 	{
-		G,
-		T,
-		V,
-		S,
-		E
+		Anonymous,
+		Token,
+		CredentialToken,
+		Basic,
+		ApiKey
 	}
 
 	// Client settings: H = client id, O = API key.
-	public class UT
+	public class ClientSettings
 	{
-		public string H;
+		public string ClientId;
 
-		public string O;
+		public string ApiKey;
 	}
 
 	// Token store shared by the token authorization steps.
-	public class HT
+	public class TokenStore
 	{
 		public string Token { get; set; }
 	}
 
 	// Token mode: sends the stored token.
-	public sealed class TV : AuthorizationStep
+	public sealed class TokenAuthenticator : AuthorizationStep
 	{
 		private readonly string clientId;
 
-		private readonly HT store;
+		private readonly TokenStore store;
 
-		private readonly UT settings;
+		private readonly ClientSettings settings;
 
-		public TV(string clientId, HT store, UT settings)
+		public TokenAuthenticator(string clientId, TokenStore store, ClientSettings settings)
 		{
 			this.clientId = clientId;
 			this.store = store;
@@ -82,7 +82,7 @@ namespace A
 	}
 
 	// Credential-token mode: obtains a token with a password grant, keeps it in the store, sends it.
-	public sealed class VV : AuthorizationStep
+	public sealed class CredentialTokenAuthenticator : AuthorizationStep
 	{
 		private readonly ActionRunner client;
 
@@ -90,13 +90,13 @@ namespace A
 
 		private readonly string password;
 
-		private readonly HT store;
+		private readonly TokenStore store;
 
-		private readonly UT settings;
+		private readonly ClientSettings settings;
 
 		private bool granted;
 
-		public VV(ActionRunner client, string user, string password, HT store, UT settings)
+		public CredentialTokenAuthenticator(ActionRunner client, string user, string password, TokenStore store, ClientSettings settings)
 		{
 			this.client = client;
 			this.user = user;
@@ -125,7 +125,7 @@ namespace A
 		private string RequestToken()
 		{
 			ApiRequest request = new ApiRequest("api/passport/v1.0/token", HttpMethod.POST, ContentFormat.FormUrlEncoded);
-			request.Body = "grant_type=password&client_id=" + Uri.EscapeDataString(settings.H ?? string.Empty)
+			request.Body = "grant_type=password&client_id=" + Uri.EscapeDataString(settings.ClientId ?? string.Empty)
 				+ "&username=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(password);
 			ApiResponse response = client.Execute(request, true);
 			Dictionary<string, object> answer;
@@ -154,13 +154,13 @@ namespace A
 	}
 
 	// Basic mode.
-	public sealed class SV : AuthorizationStep
+	public sealed class BasicAuthenticator : AuthorizationStep
 	{
-		private readonly string value;
+		private readonly string authorizationHeader;
 
-		public SV(string user, string password)
+		public BasicAuthenticator(string user, string password)
 		{
-			value = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
+			authorizationHeader = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
 		}
 
 		public override StepType GetStepType()
@@ -171,16 +171,16 @@ namespace A
 		public override void Execute(ApiRequest context)
 		{
 			// ActionRunner sends "Verification.Token" as the Authorization header.
-			context.Parameters["Verification.Token"] = value;
+			context.Parameters["Verification.Token"] = authorizationHeader;
 		}
 	}
 
 	// API-key mode.
-	public sealed class EV : AuthorizationStep
+	public sealed class ApiKeyAuthenticator : AuthorizationStep
 	{
 		private readonly string apiKey;
 
-		public EV(string apiKey)
+		public ApiKeyAuthenticator(string apiKey)
 		{
 			this.apiKey = apiKey;
 		}

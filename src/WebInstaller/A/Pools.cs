@@ -11,14 +11,14 @@ namespace A
     ///     The text holds one "offset value" line per offset ('#' starts a comment, blank lines are ignored);
     ///     the result is a byte array with each value stored as a little-endian Int32 at its offset.
     /// </summary>
-    internal static class GS
+    internal static class ConstantPoolDecoder
     {
-        internal static byte[] G(long key, Stream stream)
+        internal static byte[] Decode(long key, Stream stream)
         {
 	        // key: the original pool was encrypted with it; the plain-text pool needs no key.
 	        if (stream == null)
 	        {
-		        throw new InvalidOperationException("The constant pool resource \"imRegister%\" (A\\ConstantPool.txt) is not embedded in " + typeof(GS).Assembly.GetName().Name + ".");
+		        throw new InvalidOperationException("The constant pool resource \"imRegister%\" (A\\ConstantPool.txt) is not embedded in " + typeof(ConstantPoolDecoder).Assembly.GetName().Name + ".");
 	        }
 
 	        Dictionary<int, int> values = new Dictionary<int, int>();
@@ -85,16 +85,16 @@ namespace A
     ///     The string pool (embedded resource "A.StringPool.txt"): one "offset&lt;TAB&gt;text" line per offset.
     ///     It is loaded by IS.VT() at start-up, or on the first G() call.
     /// </summary>
-    internal static class TS
+    internal static class StringPool
     {
         private const string ResourceName = "A.StringPool.txt";
 
-        private static readonly Dictionary<int, string> ej = Load();
+        private static readonly Dictionary<int, string> texts = Load();
 
-        internal static string G(int offset)
+        internal static string Get(int offset)
         {
 	        string text;
-	        if (ej.TryGetValue(offset, out text))
+	        if (texts.TryGetValue(offset, out text))
 	        {
 		        return text;
 	        }
@@ -102,25 +102,25 @@ namespace A
 	        throw new KeyNotFoundException("The string pool (" + ResourceName + ") has no text for offset " + offset.ToString(CultureInfo.InvariantCulture) + ".");
         }
 
-        internal static Dictionary<int, string> V()
+        internal static Dictionary<int, string> GetAll()
         {
-	        return ej;
+	        return texts;
         }
 
         private static Dictionary<int, string> Load()
         {
-	        using (Stream stream = typeof(TS).Assembly.GetManifestResourceStream(ResourceName))
+	        using (Stream stream = typeof(StringPool).Assembly.GetManifestResourceStream(ResourceName))
 	        {
 		        if (stream == null)
 		        {
-			        throw new InvalidOperationException("The string pool resource \"" + ResourceName + "\" is not embedded in " + typeof(TS).Assembly.GetName().Name + ".");
+			        throw new InvalidOperationException("The string pool resource \"" + ResourceName + "\" is not embedded in " + typeof(StringPool).Assembly.GetName().Name + ".");
 		        }
 
-		        return T(stream);
+		        return Parse(stream);
 	        }
         }
 
-        internal static Dictionary<int, string> T(Stream stream)
+        internal static Dictionary<int, string> Parse(Stream stream)
         {
 	        Dictionary<int, string> pool = new Dictionary<int, string>();
 	        int lineNumber = 0;
@@ -159,11 +159,11 @@ namespace A
     /// <summary>
     ///     Start-up initialisation of the pools (Program.Main calls VT first).
     /// </summary>
-    internal static class IS
+    internal static class Pools
     {
-        internal static void VT()
+        internal static void Initialize()
         {
-	        TS.V();
+	        StringPool.GetAll();
         }
     }
 }

@@ -1,120 +1,161 @@
+using Microsoft.Win32;
 using System;
 using System.IO;
-using System.Net;
-using System.Security.Cryptography;
+using System.IO.Compression;
+using System.Linq;
+using System.Management;
+using System.Net.NetworkInformation;
+using System.Security.Principal;
 using System.Text;
-using System.Web.Script.Serialization;
+using System.Security.Cryptography;
 using WebInstaller;
+using ixbeVel.localization;
+using NetCode;
 
 namespace A
 {
     public sealed partial class Utils
     {
-        // Every start reports here; it is the installer log, not a dialog.
-        public static void ShowMessage(string message)
+        public static void Log(string message)
         {
-            Log(message);
+            string x1 = Utils.DataFolder;
+            if (!Directory.Exists(x1))
+                System.IO.Directory.CreateDirectory(x1);
+            string path = x1 + "\\" + "log.txt";
+            new Logger(path).Add(message);
         }
 
-        public static bool IsReady(WiParameters parameters)
+        public static string Reverse(string text)
         {
-            return parameters != null && !string.IsNullOrEmpty(parameters.Edition) && !string.IsNullOrEmpty(parameters.Version);
+            char[] arr = text.ToCharArray();
+            Array.Reverse(arr);
+            return new string(arr);
         }
 
-        public static string T
+        public static string GetMd5Hash(string text)
         {
-            get { return DataFolder; }
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            byte[] hash = MD5.Create().ComputeHash(bytes);
+            text = string.Empty;
+            foreach (byte num in hash)
+                text += num.ToString("x2");
+            return text.ToLower();
         }
 
-        public static string DownloadFolder
-        {
-            get
-            {
-                string folder = Path.Combine(DataFolder, "Download");
-                Directory.CreateDirectory(folder);
-                return folder;
-            }
-        }
-
-        public static string ComputeFileSha256(string path)
+        public static string GetFileMd5Hash(string path)
         {
             try
             {
-                using (SHA256 sha = SHA256.Create())
-                using (FileStream inputStream = File.OpenRead(path))
+                using (MD5 md5 = MD5.Create())
                 {
-                    StringBuilder hex = new StringBuilder();
-                    foreach (byte num in sha.ComputeHash(inputStream))
-                        hex.Append(num.ToString("x2"));
-                    return hex.ToString();
+                    using (FileStream inputStream = File.OpenRead(path))
+                    {
+                        byte[] hash = md5.ComputeHash((Stream)inputStream);
+                        string str = string.Empty;
+                        foreach (byte num in hash)
+                            str += num.ToString("x2");
+                        return str.ToLower();
+                    }
                 }
             }
             catch (Exception ex)
             {
-                Log(ixbeVel.localization.t.Error + ex);
+                Utils.Log(UtilityTexts.Error + ex);
                 return string.Empty;
             }
         }
 
-        public static void SetSecurityProtocol()
+        public static string ToBase64(string text)
         {
-            ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
 
-        // Returns the licence saved by an earlier install when it belongs to the saved product key, or a new Licence
-        public static Licence ReadLicenseFile(string file, string key)
+        public static string FromBase64(string text)
         {
-            Licence licence = Licence.amt(file);
-            if (licence == null || (!string.IsNullOrEmpty(key) && licence.ProductKey != key))
-            {
-                Log("No licence of product key " + key + " in " + file);
-                return new Licence();
-            }
-            return licence;
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text));
         }
 
-        /// <summary>
-        /// Reads the JSON of the parameters file.
-        /// </summary>
-        public sealed class B
+        public static string GenerateKey()
         {
-            public static B D()
-            {
-                return new B();
-            }
+            string hex = Utils.GetMd5Hash(Utils.GenerateRandomString(32)).ToLower();
+            int startIndex = Convert.ToInt32(hex.Substring(4, 2), 16);
+            if (startIndex >= 19)
+                startIndex -= 10;
+            if (startIndex >= 27)
+                startIndex -= 27;
+            int key = startIndex + 7777;
 
-            public object DeserializeFromStream(Stream stream)
+            string[] strArray = new string[10]
             {
-                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
-                    return new JavaScriptSerializer().Deserialize<WiParameters>(reader.ReadToEnd());
+                hex.Substring(0, 8), UtilityTexts.Hyphen, hex.Substring(8, 8), UtilityTexts.Hyphen,
+                hex.Substring(16, 8), UtilityTexts.Hyphen, key.ToString(UtilityTexts.HardwareKey), hex.Substring(24, 8),
+                UtilityTexts.Hyphen, hex.Substring(32)
+            };
+            return string.Concat(strArray);
+        }
+
+        public static string GenerateRandomString(int length)
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            Random random = new Random();
+            string part;
+            string chars = "abcdefghijklmnopqrstuvwxyz";
+            for (int index = 0; index < length; ++index)
+            {
+                if (random.Next(0, 2) < 1)
+                {
+                    part = chars.Substring(random.Next(0, chars.Length), 1);
+                }
+                else
+                {
+                    int num = random.Next(0, 10);
+                    part = num.ToString();
+                }
+                builder.Append(part);
+            }
+            return builder.ToString();
+        }
+
+        public static string ToSnakeCase(string text)
+        {
+            return string.Concat(text.Select((c, i) => i <= 0 || !char.IsUpper(c) ? c.ToString() : "_" + c.ToString())).ToLower();
+        }
+
+        // Returns WiParameters from file, or New WiParameters if fails
+        public static WebInstaller.WiParameters LoadParameters(string path)
+        {
+            FileStream fi = null;
+            try
+            {
+                fi = System.IO.File.Open(path, FileMode.Open, FileAccess.Read);
+                WebInstaller.WiParameters param = (Utils.ParametersReader.Create().DeserializeFromStream(
+                    Program.DecompressStream(
+                        Utils.ParametersCipher.CreateAlgorithm().CreateDecryptor(), fi)) as WiParameters);
+                fi.Close();
+                return param;
+            }
+            catch (Exception ex)
+            {
+                Log(UtilityTexts.Error + ex);
+                if (fi != null)
+                    fi.Close();
+                return new WiParameters();
             }
         }
 
-        /// <summary>
-        /// The cipher of the parameters file.
-        /// </summary>
-        public static class e
+        public static string DataFolder
         {
-            public static SymmetricAlgorithm K()
+            get
             {
-                Aes aes = Aes.Create();
-                using (SHA256 sha = SHA256.Create())
-                    aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes("ixbeVel.wiParameters"));
-                aes.IV = new byte[16];
-                return aes;
+                try
+                {
+                    return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.None), UtilityTexts.SolroTo, UtilityTexts.ctp);
+                }
+                catch
+                {
+                    return IO.FallbackFolder;
+                }
             }
-        }
-    }
-}
-
-namespace NetCode
-{
-    internal static class IO
-    {
-        // Where the data folder goes when the user's folders cannot be read.
-        internal static string T
-        {
-            get { return System.IO.Path.GetTempPath(); }
         }
     }
 }

@@ -123,7 +123,7 @@ namespace WebInstaller
                 if (res == null)
                     throw;
             }
-            global::A.AT answer = new global::A.HttpWebResponseWrapper(res);
+            global::A.IHttpResponse answer = new global::A.HttpWebResponseWrapper(res);
             try
             {
                 using (StreamReader reader = new StreamReader(answer.GetStream(), Encoding.UTF8))

@@ -105,10 +105,10 @@ namespace WebInstaller
     /// </summary>
     public sealed class Utils
     {
-        private readonly WT form;
+        private readonly IWizardForm form;
         private readonly Lang lang;
 
-        public Utils(WT form, Lang lang)
+        public Utils(IWizardForm form, Lang lang)
         {
             this.form = form;
             this.lang = lang;
@@ -116,37 +116,37 @@ namespace WebInstaller
 
         public Button GetButton(LangID id)
         {
-            return form.S(lang.GetText(id));
+            return form.GetButton(lang.GetText(id));
         }
 
         public Panel GetPanel(LangID id)
         {
-            return form.E(lang.GetText(id));
+            return form.GetPanel(lang.GetText(id));
         }
 
         public Label GetLabel(LangID id)
         {
-            return form.T(lang.GetText(id));
+            return form.GetLabel(lang.GetText(id));
         }
 
         public ErrorProvider GetErrorProvider()
         {
-            return form.I();
+            return form.GetErrorProvider();
         }
     }
 
     /// <summary>
     /// What the web-install wizard installs, and where: the main window, the install context, and the server client
-    /// and telemetry its install step (the setup wizard <see cref="O"/>) needs.
+    /// and telemetry its install step (the setup wizard <see cref="SetupWizard"/>) needs.
     /// </summary>
     public sealed class SetInfo
     {
-        private readonly WT form;
-        private readonly CT context;
-        private readonly D client;
-        private readonly V telemetry;
+        private readonly IWizardForm form;
+        private readonly IInstallationContext context;
+        private readonly UserManager client;
+        private readonly Telemetry telemetry;
 
-        public SetInfo(WT form, CT context, D client, V telemetry)
+        public SetInfo(IWizardForm form, IInstallationContext context, UserManager client, Telemetry telemetry)
         {
             this.form = form;
             this.context = context;
@@ -156,22 +156,22 @@ namespace WebInstaller
 
         public string InstallPath { get; set; }
 
-        internal WT Form
+        internal IWizardForm Form
         {
             get { return form; }
         }
 
-        internal CT Context
+        internal IInstallationContext Context
         {
             get { return context; }
         }
 
-        internal D Client
+        internal UserManager Client
         {
             get { return client; }
         }
 
-        internal V Telemetry
+        internal Telemetry Telemetry
         {
             get { return telemetry; }
         }
@@ -181,7 +181,7 @@ namespace WebInstaller
         /// </summary>
         public Dictionary<WizPanel, Panel> GetPanels()
         {
-            Dictionary<W.WizPanel, Panel> formPanels = form.A();
+            Dictionary<WizardView.WizPanel, Panel> formPanels = form.GetPanels();
             Dictionary<WizPanel, Panel> panels = new Dictionary<WizPanel, Panel>();
             foreach (WizPanel id in Enum.GetValues(typeof(WizPanel)))
             {
@@ -212,9 +212,9 @@ namespace WebInstaller
     /// </summary>
     public sealed class ProgressManager
     {
-        private readonly WT form;
+        private readonly IWizardForm form;
 
-        public ProgressManager(WT form)
+        public ProgressManager(IWizardForm form)
         {
             this.form = form;
         }
@@ -224,7 +224,7 @@ namespace WebInstaller
         /// </summary>
         public void SwitchPanel(WizPanel panel, bool completed)
         {
-            ProgressBar bar = form.K("prgCompleted");
+            ProgressBar bar = form.GetProgressBar("prgCompleted");
             bar.Minimum = 0;
             bar.Maximum = (int)WizPanel.Finish;
             bar.Value = completed ? bar.Maximum : (int)panel;
@@ -232,7 +232,7 @@ namespace WebInstaller
     }
 
     /// <summary>
-    /// The base of the web-install wizard (the counterpart of <see cref="W"/>: Next, Back, retry, Dispose, current panel).
+    /// The base of the web-install wizard (the counterpart of <see cref="WizardView"/>: Next, Back, retry, Dispose, current panel).
     /// </summary>
     public abstract class Base : IDisposable
     {
@@ -251,8 +251,8 @@ namespace WebInstaller
         /// </summary>
         public string Text
         {
-            get { return setinfo.Form.U().Text; }
-            set { setinfo.Form.U().Text = value; }
+            get { return setinfo.Form.GetForm().Text; }
+            set { setinfo.Form.GetForm().Text = value; }
         }
 
         public abstract bool Next();
@@ -275,7 +275,7 @@ namespace WebInstaller
     }
 
     /// <summary>
-    /// The install step of the web-install wizard: it runs the setup wizard <see cref="O"/> on the same main window.
+    /// The install step of the web-install wizard: it runs the setup wizard <see cref="SetupWizard"/> on the same main window.
     /// Next returns true while the setup wizard goes on, false when it has finished; Back returns false when it goes
     /// back before the setup wizard's first step. The controls and texts are the setup wizard's own (utils and lang are
     /// taken for the shape of the call and not kept).
@@ -286,9 +286,9 @@ namespace WebInstaller
         private readonly Licence licence;
         private readonly ProgressManager progressManager;
         private readonly bool optionFlag;
-        private readonly W.WizPanel startPanel;
+        private readonly WizardView.WizPanel startPanel;
         private readonly bool noInternet;
-        private O setup;
+        private SetupWizard setup;
 
         public Installer(Utils utils, SetInfo setinfo, Licence licence, Lang lang, ProgressManager progressManager, bool optionFlag, WizPanel startPanel, bool noInternet)
         {
@@ -307,24 +307,24 @@ namespace WebInstaller
 
         public WizPanel CurrentPanel
         {
-            get { return setup == null ? FromSetupPanel(startPanel) : FromSetupPanel(setup.S); }
+            get { return setup == null ? FromSetupPanel(startPanel) : FromSetupPanel(setup.CurrentPanel); }
         }
 
         public bool Next()
         {
             if (setup == null)
             {
-                setup = new O(setinfo.Form, licence, setinfo.Client, setinfo.Context, setinfo.Telemetry, optionFlag, startPanel, noInternet);
+                setup = new SetupWizard(setinfo.Form, licence, setinfo.Client, setinfo.Context, setinfo.Telemetry, optionFlag, startPanel, noInternet);
             }
 
-            bool goesOn = setup.G();
+            bool goesOn = setup.Next();
             if (goesOn)
             {
                 ShowProgress();
             }
             else
             {
-                HidePanel(setup.S);
+                HidePanel(setup.CurrentPanel);
             }
 
             return goesOn;
@@ -337,9 +337,9 @@ namespace WebInstaller
                 return false;
             }
 
-            W.WizPanel shown = setup.S;
-            setup.T();
-            if (setup.S == W.WizPanel.NullPanel || setup.S == W.WizPanel.Start)
+            WizardView.WizPanel shown = setup.CurrentPanel;
+            setup.Back();
+            if (setup.CurrentPanel == WizardView.WizPanel.NullPanel || setup.CurrentPanel == WizardView.WizPanel.Start)
             {
                 // Back before the setup wizard's first step: the web-install wizard shows its Install panel again.
                 HidePanel(shown);
@@ -357,7 +357,7 @@ namespace WebInstaller
         {
             if (setup != null)
             {
-                setup.V();
+                setup.Retry();
                 ShowProgress();
             }
         }
@@ -374,37 +374,37 @@ namespace WebInstaller
         // Wizard's steps and the setup wizard's panels share the main window's panels:
         // Install = Welcome (Start), Update = Update (Referrer), License = ProductKey (LicenceKey),
         // Finish = Finished (Completed_wi), Entry = Preinstall (Login, the first of the account entries).
-        internal static W.WizPanel ToSetupPanel(WizPanel id)
+        internal static WizardView.WizPanel ToSetupPanel(WizPanel id)
         {
             switch (id)
             {
                 case WizPanel.Install:
-                    return W.WizPanel.Welcome;
+                    return WizardView.WizPanel.Welcome;
                 case WizPanel.Update:
-                    return W.WizPanel.Update;
+                    return WizardView.WizPanel.Update;
                 case WizPanel.License:
-                    return W.WizPanel.ProductKey;
+                    return WizardView.WizPanel.ProductKey;
                 case WizPanel.Finish:
-                    return W.WizPanel.Finished;
+                    return WizardView.WizPanel.Finished;
                 case WizPanel.Entry:
-                    return W.WizPanel.Preinstall;
+                    return WizardView.WizPanel.Preinstall;
                 default:
-                    return W.WizPanel.NullPanel;
+                    return WizardView.WizPanel.NullPanel;
             }
         }
 
-        internal static WizPanel FromSetupPanel(W.WizPanel panel)
+        internal static WizPanel FromSetupPanel(WizardView.WizPanel panel)
         {
             switch (panel)
             {
-                case W.WizPanel.NullPanel:
-                case W.WizPanel.Start:
+                case WizardView.WizPanel.NullPanel:
+                case WizardView.WizPanel.Start:
                     return WizPanel.Install;
-                case W.WizPanel.LicenceKey:
+                case WizardView.WizPanel.LicenceKey:
                     return WizPanel.License;
-                case W.WizPanel.Referrer:
+                case WizardView.WizPanel.Referrer:
                     return WizPanel.Update;
-                case W.WizPanel.Completed_wi:
+                case WizardView.WizPanel.Completed_wi:
                     return WizPanel.Finish;
                 default:
                     return WizPanel.Entry;
@@ -419,10 +419,10 @@ namespace WebInstaller
             }
         }
 
-        private void HidePanel(W.WizPanel panel)
+        private void HidePanel(WizardView.WizPanel panel)
         {
             Panel shown;
-            if (setinfo.Form.A().TryGetValue(panel, out shown))
+            if (setinfo.Form.GetPanels().TryGetValue(panel, out shown))
             {
                 shown.Visible = false;
             }

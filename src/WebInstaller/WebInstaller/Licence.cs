@@ -35,22 +35,22 @@ public sealed class Licence : IDisposable
     /// <summary>
     /// The licence format version this installer writes and accepts.
     /// </summary>
-    public string S() => FormatVersion;
+    public string GetFormatVersion() => FormatVersion;
 
     /// <summary>
     /// The version shown in the window title, closing its parenthesis.
     /// </summary>
-    public string G() => Version + ")";
+    public string GetTitleVersion() => Version + ")";
 
     /// <summary>
     /// Whether the licence is for the edition of this installation.
     /// </summary>
-    public bool G(CT context) => context != null && !string.IsNullOrEmpty(Edition) && string.Equals(Edition, context.EditionName, StringComparison.OrdinalIgnoreCase);
+    public bool MatchesEdition(IInstallationContext context) => context != null && !string.IsNullOrEmpty(Edition) && string.Equals(Edition, context.EditionName, StringComparison.OrdinalIgnoreCase);
 
     /// <summary>
     /// Whether the licence is valid: a well-formed product key and customer id, and a service key signed by the licence server.
     /// </summary>
-    public bool amp()
+    public bool IsValid()
     {
         if (string.IsNullOrEmpty(CustomerId) || string.IsNullOrEmpty(ServiceKey) || ProductKey == null || !Regex.IsMatch(ProductKey, "^[A-Za-z0-9]{4}(-[A-Za-z0-9]{4}){3}$"))
         {
@@ -74,7 +74,7 @@ public sealed class Licence : IDisposable
     /// <summary>
     /// Saves the licence to a file.
     /// </summary>
-    public bool ams(string path)
+    public bool Save(string path)
     {
         try
         {
@@ -91,7 +91,7 @@ public sealed class Licence : IDisposable
     /// <summary>
     /// Loads a licence from a file, or null.
     /// </summary>
-    public static Licence amt(string path)
+    public static Licence Load(string path)
     {
         try
         {

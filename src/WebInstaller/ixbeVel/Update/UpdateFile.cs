@@ -24,9 +24,9 @@ namespace ixbeVel
         private UpdatePackage _package;
         private FileDownloader _file_downloader;
         private FileChecker _file_verifier;
-        private V _flight_recorder;
-        private S _cp_file_downloader_timing_val;
-        private S _cp_file_verifier_timing_val;
+        private Telemetry _flight_recorder;
+        private TimingEntry _cp_file_downloader_timing_val;
+        private TimingEntry _cp_file_verifier_timing_val;
         private ProgressChangedEventHandler _cp_ProgressChanged;
         private AsyncCompletedEventHandler _cp_Completed;
         private AsyncCompletedEventHandler _cp_Download_Aborted;
@@ -34,7 +34,7 @@ namespace ixbeVel
         private AsyncCompletedEventHandler _cp_Verification_Completed;
         private AsyncCompletedEventHandler _cp_File_Creation_Completed;
 
-        public UpdateFile(UpdatePackage package, V flightRecorder, string targetFilename)
+        public UpdateFile(UpdatePackage package, Telemetry flightRecorder, string targetFilename)
         {
             _package = package;
             _version = package.Version;
@@ -47,7 +47,7 @@ namespace ixbeVel
             SetWebClient(new WebClient());
         }
 
-        public UpdateFile(UpdatePackage package, V flightRecorder)
+        public UpdateFile(UpdatePackage package, Telemetry flightRecorder)
         {
             _package = package;
             _version = package.Version;
@@ -61,7 +61,7 @@ namespace ixbeVel
             SetWebClient(new WebClient());
         }
 
-        public UpdateFile(UpdatePackage package, V flightRecorder, WebClient client, string targetFilename)
+        public UpdateFile(UpdatePackage package, Telemetry flightRecorder, WebClient client, string targetFilename)
         {
             _package = package;
             _version = package.Version;
@@ -109,11 +109,11 @@ namespace ixbeVel
                 List<string> url_parts = new List<string>(_package.Url.Split(new char[] { '/' }));
                 url_parts.RemoveAt(url_parts.Count - 1);
                 string sha_index_url = string.Join("/", url_parts) + "/SHA256SUMS";
-                _remote_sha = computeSHA_WebDownloaded(sha_index_url);
+                _remote_sha = ReadPublishedChecksum(sha_index_url);
             }
             if (_local_sha == string.Empty)
             {
-                _local_sha = computeSHA_FromFile(_target_filename + ".sha256");
+                _local_sha = ReadStoredChecksum(_target_filename + ".sha256");
             }
             if (File.Exists(_target_filename))
             {
@@ -143,7 +143,7 @@ namespace ixbeVel
             {
                 Utils.Log("Update file is up to date");
                 _up_to_date = true;
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_UP_TO_DATE, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_UP_TO_DATE, WizardView.WizPanel.UpdateWizardForm);
                 OnCompleted(new AsyncCompletedEventArgs(null, false, null));
                 return;
             }
@@ -168,8 +168,8 @@ namespace ixbeVel
             Utils.Log("Starting download of update file");
             _file_downloader.Start();
             _inuse = true;
-            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_START, W.WizPanel.UpdateWizardForm);
-            _cp_file_downloader_timing_val = _flight_recorder.StartTimingEvent(V.TimingCategory.UPDATE_FILE_DOWNLOAD);
+            _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_START, WizardView.WizPanel.UpdateWizardForm);
+            _cp_file_downloader_timing_val = _flight_recorder.StartTimingEvent(Telemetry.TimingCategory.UPDATE_FILE_DOWNLOAD);
         }
 
         private void CompareChecksumOfMissingFile()
@@ -192,7 +192,7 @@ namespace ixbeVel
             Utils.Log("Continuing download of update file");
             _inuse = true;
             _file_downloader.Start();
-            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_START, W.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_START, WizardView.WizPanel.UpdateWizardForm);
         }
 
         public void Cancel()
@@ -215,14 +215,14 @@ namespace ixbeVel
                 _file_verifier.ProgressChanged += new ProgressChangedEventHandler(OnVerificationProgressChanged);
                 _file_verifier.Completed += new AsyncCompletedEventHandler(AsyncCompletedEvent_Verification);
                 _file_verifier.FileCreationCompleted += new AsyncCompletedEventHandler(AsyncCompletedEvent_FileCreation);
-                _cp_file_verifier_timing_val = _flight_recorder.StartTimingEvent(V.TimingCategory.UPDATE_FILE_VERIFICATION);
+                _cp_file_verifier_timing_val = _flight_recorder.StartTimingEvent(Telemetry.TimingCategory.UPDATE_FILE_VERIFICATION);
                 _file_verifier.CheckAsync(_target_filename, "reference_" + _package.Language + ".sha256");
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_START, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_VERIFICATION_START, WizardView.WizPanel.UpdateWizardForm);
             }
             catch (Exception error)
             {
                 Utils.Log("Unable to verify " + _target_filename + ": " + error.Message);
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_ERROR, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_VERIFICATION_ERROR, WizardView.WizPanel.UpdateWizardForm);
                 OnVerificationCompleted(new AsyncCompletedEventArgs(error, false, null));
             }
         }
@@ -240,13 +240,13 @@ namespace ixbeVel
             if (e.Cancelled)
             {
                 Utils.Log("Download of update file cancelled");
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_CANCELLED, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_CANCELLED, WizardView.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(e);
             }
             else if (e.Error != null)
             {
                 Utils.Log("Download of update file failed");
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, WizardView.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(e);
             }
             else if (!MatchesPublishedChecksum(_target_filename + ".part"))
@@ -256,14 +256,14 @@ namespace ixbeVel
                 {
                     File.Delete(_target_filename + ".part");
                 }
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_ERROR, WizardView.WizPanel.UpdateWizardForm);
                 OnDownloadAborted(new AsyncCompletedEventArgs(new InvalidDataException("Checksum of downloaded update file does not match the published checksum"), false, e.UserState));
             }
             else
             {
                 Utils.Log("Update file created successfully");
                 File.Move(_target_filename + ".part", _target_filename);
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_DOWNLOAD_COMPLETE, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_DOWNLOAD_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
                 if (_cp_file_downloader_timing_val != null)
                 {
                     _flight_recorder.EndTimingEvent(_cp_file_downloader_timing_val);
@@ -298,25 +298,25 @@ namespace ixbeVel
         {
             if (StringComparer.OrdinalIgnoreCase.Equals(e.Result, "OK"))
             {
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_SHA_VALID, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_SHA_VALID, WizardView.WizPanel.UpdateWizardForm);
             }
             else
             {
-                _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_SHA_INVALID, W.WizPanel.UpdateWizardForm);
+                _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_SHA_INVALID, WizardView.WizPanel.UpdateWizardForm);
             }
             OnSHAComputationCompleted(e);
         }
 
         private void AsyncCompletedEvent_Verification(Object sender, AsyncCompletedEventArgs e)
         {
-            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_VERIFICATION_COMPLETE, W.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_VERIFICATION_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
             _flight_recorder.EndTimingEvent(_cp_file_verifier_timing_val);
             OnVerificationCompleted(e);
         }
 
         private void AsyncCompletedEvent_FileCreation(Object sender, AsyncCompletedEventArgs e)
         {
-            _flight_recorder.WriteEvent(V.EventCategory.UPDATE, V.EventAction.UPDATE_FILE_CREATION_COMPLETE, W.WizPanel.UpdateWizardForm);
+            _flight_recorder.WriteEvent(Telemetry.EventCategory.UPDATE, Telemetry.EventAction.UPDATE_FILE_CREATION_COMPLETE, WizardView.WizPanel.UpdateWizardForm);
             OnFileCreationCompleted(e);
         }
 
@@ -530,7 +530,7 @@ namespace ixbeVel
             }
         }
 
-        private string computeSHA_WebDownloaded(string remoteFilename)
+        private string ReadPublishedChecksum(string remoteFilename)
         {
             string[] tmp = _package.Url.Split(new char[] { '/' });
             string _target_filename = tmp[tmp.Length - 1];
@@ -560,7 +560,7 @@ namespace ixbeVel
                     catch (Exception error)
                     {
                         download_failed = true;
-                        _flight_recorder.WriteEvent(V.BuildLogEntry("Download of remote file failed. " + error.Message.Substring(0, ((error.Message.Length >= 200) ? 200 : error.Message.Length))), true);
+                        _flight_recorder.WriteEvent(Telemetry.BuildLogEntry("Download of remote file failed. " + error.Message.Substring(0, ((error.Message.Length >= 200) ? 200 : error.Message.Length))), true);
                         Utils.Log("Download of remote file failed: " + error.Message);
                     }
                 });
@@ -605,14 +605,14 @@ namespace ixbeVel
             }
             catch (Exception error)
             {
-                _flight_recorder.WriteEvent(V.BuildLogEntry("Unable to connect to remote file. " + error.Message.Substring(0, ((error.Message.Length < 200) ? error.Message.Length : 200))), true);
+                _flight_recorder.WriteEvent(Telemetry.BuildLogEntry("Unable to connect to remote file. " + error.Message.Substring(0, ((error.Message.Length < 200) ? error.Message.Length : 200))), true);
                 Utils.Log("Unable to read remote checksum list: " + error.Message);
                 return string.Empty;
             }
             return string.Empty;
         }
 
-        private string computeSHA_FromFile(string fileName)
+        private string ReadStoredChecksum(string fileName)
         {
             try
             {

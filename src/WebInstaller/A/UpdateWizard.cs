@@ -14,21 +14,21 @@ namespace A
     /// <summary>
     /// The Update wizard panel (/reinstall): downloads the product installer of the install context and verifies it.
     /// </summary>
-    public sealed class F : W
+    public sealed class UpdateWizard : WizardView
   {
-    private readonly Dictionary<W.WizPanel, Panel> panels;
-    private readonly N notifier;
-    private readonly V telemetry;
+    private readonly Dictionary<WizardView.WizPanel, Panel> panels;
+    private readonly UpdateNotifier notifier;
+    private readonly Telemetry telemetry;
     private readonly Action saveLicence;
     private readonly Action closeForm;
-    private W.WizPanel currentPanel;
+    private WizardView.WizPanel currentPanel;
     private volatile UpdateFile updateFile;
     private AbortableWebClient checksumClient;
     private string target;
     private string shaResult;
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="F"/> class.
+    /// Initializes a new instance of the <see cref="UpdateWizard"/> class.
     /// </summary>
     /// <param name="form">The setup wizard.</param>
     /// <param name="licence">The licence.</param>
@@ -38,37 +38,37 @@ namespace A
     /// <param name="telemetry">The service that records timings and events.</param>
     /// <param name="saveLicence">Saves the licence once the update is verified.</param>
     /// <param name="closeForm">Closes the installer.</param>
-    public F(WT form, Licence licence, D client, CT context, N notifier, V telemetry, Action saveLicence, Action closeForm)
+    public UpdateWizard(IWizardForm form, Licence licence, UserManager client, IInstallationContext context, UpdateNotifier notifier, Telemetry telemetry, Action saveLicence, Action closeForm)
       : base(form)
     {
       this.Licence = licence;
       this.UserManager = client;
-      this.eh = context;
+      this.Context = context;
       this.notifier = notifier;
       this.telemetry = telemetry;
       this.saveLicence = saveLicence;
       this.closeForm = closeForm;
-      this.panels = form.A();
-      this.currentPanel = W.WizPanel.NullPanel;
+      this.panels = form.GetPanels();
+      this.currentPanel = WizardView.WizPanel.NullPanel;
     }
 
     /// <summary>
     /// Next: shows the Update panel first, then starts the update; a failure panel retries.
     /// </summary>
     /// <returns>Always true: the wizard ends through closeForm once the update is verified.</returns>
-    public override bool G()
+    public override bool Next()
     {
       switch (this.currentPanel)
       {
-        case W.WizPanel.NullPanel:
-          this.E(W.WizPanel.Update);
+        case WizardView.WizPanel.NullPanel:
+          this.ShowPanel(WizardView.WizPanel.Update);
           break;
-        case W.WizPanel.Update:
+        case WizardView.WizPanel.Update:
           this.StartUpdate();
           break;
-        case W.WizPanel.Prepare:
-        case W.WizPanel.Parameters:
-          this.V();
+        case WizardView.WizPanel.Prepare:
+        case WizardView.WizPanel.Parameters:
+          this.Retry();
           break;
       }
 
@@ -78,19 +78,19 @@ namespace A
     /// <summary>
     /// Back: cancels a running update and returns to the Update panel.
     /// </summary>
-    public override bool T()
+    public override bool Back()
     {
       switch (this.currentPanel)
       {
-        case W.WizPanel.Completed:
+        case WizardView.WizPanel.Completed:
           this.Stop();
-          this.notifier.G(false, "cancelled by the user");
-          this.E(W.WizPanel.Update);
+          this.notifier.EndUpdate(false, "cancelled by the user");
+          this.ShowPanel(WizardView.WizPanel.Update);
           break;
-        case W.WizPanel.Prepare:
-        case W.WizPanel.Parameters:
-        case W.WizPanel.StopService:
-          this.E(W.WizPanel.Update);
+        case WizardView.WizPanel.Prepare:
+        case WizardView.WizPanel.Parameters:
+        case WizardView.WizPanel.StopService:
+          this.ShowPanel(WizardView.WizPanel.Update);
           break;
       }
 
@@ -100,9 +100,9 @@ namespace A
     /// <summary>
     /// Check (btnPrepareCheck, btnParametersCheck): retries the update from a failure panel.
     /// </summary>
-    public override void V()
+    public override void Retry()
     {
-      if (this.currentPanel == W.WizPanel.Prepare || this.currentPanel == W.WizPanel.Parameters)
+      if (this.currentPanel == WizardView.WizPanel.Prepare || this.currentPanel == WizardView.WizPanel.Parameters)
       {
         this.StartUpdate();
       }
@@ -113,7 +113,7 @@ namespace A
       this.Stop();
     }
 
-    public override W.WizPanel S
+    public override WizardView.WizPanel CurrentPanel
     {
       get
       {
@@ -125,18 +125,18 @@ namespace A
     {
       this.Stop();
       this.shaResult = null;
-      this.Form.K("prgCompleted").Value = 0;
-      this.Form.T("lblCompletedMessage").Text = L10n.GetString("register_lblDownloadDescr");
-      this.E(W.WizPanel.Completed);
-      this.notifier.G("download");
+      this.Form.GetProgressBar("prgCompleted").Value = 0;
+      this.Form.GetLabel("lblCompletedMessage").Text = L10n.GetString("register_lblDownloadDescr");
+      this.ShowPanel(WizardView.WizPanel.Completed);
+      this.notifier.BeginStage("download");
 
-      UpdatePackage package = new UpdatePackage { Url = this.eh.InstallerURL, Version = this.eh.VersionNumber, Language = this.eh.Language };
+      UpdatePackage package = new UpdatePackage { Url = this.Context.InstallerURL, Version = this.Context.VersionNumber, Language = this.Context.Language };
       UpdateFile update = null;
       try
       {
         if (string.IsNullOrEmpty(package.Url))
         {
-          throw new InvalidOperationException("no installer URL for " + this.eh.EditionName + " " + this.eh.VersionNumber);
+          throw new InvalidOperationException("no installer URL for " + this.Context.EditionName + " " + this.Context.VersionNumber);
         }
 
         this.target = Path.Combine(Utils.DownloadFolder, Path.GetFileName(new Uri(package.Url).AbsolutePath));
@@ -151,7 +151,7 @@ namespace A
       }
       catch (Exception e)
       {
-        this.Fail(W.WizPanel.Parameters, e.Message);
+        this.Fail(WizardView.WizPanel.Parameters, e.Message);
         return;
       }
 
@@ -173,7 +173,7 @@ namespace A
       }
       catch (Exception e)
       {
-        this.Post(update, () => this.Fail(W.WizPanel.Parameters, e.Message));
+        this.Post(update, () => this.Fail(WizardView.WizPanel.Parameters, e.Message));
       }
 
       // Back or Close stopped this update while Start ran: a download it started meanwhile stops too.
@@ -187,8 +187,8 @@ namespace A
     {
       this.Post(sender, () =>
       {
-        this.Form.K("prgCompleted").Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
-        this.notifier.T(e.ProgressPercentage);
+        this.Form.GetProgressBar("prgCompleted").Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
+        this.notifier.ReportProgress(e.ProgressPercentage);
       });
     }
 
@@ -196,16 +196,16 @@ namespace A
     {
       this.Post(sender, () =>
       {
-        this.Form.K("prgCompleted").Value = 0;
-        this.Form.T("lblCompletedMessage").Text = "내려받은 설치 파일을 확인하는 중입니다. 잠시 기다려 주십시오.";
-        this.notifier.G("verification");
+        this.Form.GetProgressBar("prgCompleted").Value = 0;
+        this.Form.GetLabel("lblCompletedMessage").Text = "내려받은 설치 파일을 확인하는 중입니다. 잠시 기다려 주십시오.";
+        this.notifier.BeginStage("verification");
         try
         {
           this.WriteReference();
         }
         catch (Exception error)
         {
-          this.Fail(W.WizPanel.StopService, error.Message);
+          this.Fail(WizardView.WizPanel.StopService, error.Message);
           return;
         }
 
@@ -224,7 +224,7 @@ namespace A
 
         WebException error = e.Error as WebException;
         bool offline = error != null && error.Response == null;
-        this.Fail(offline ? W.WizPanel.Prepare : W.WizPanel.Parameters, e.Error == null ? "download failed" : e.Error.Message);
+        this.Fail(offline ? WizardView.WizPanel.Prepare : WizardView.WizPanel.Parameters, e.Error == null ? "download failed" : e.Error.Message);
       });
     }
 
@@ -239,12 +239,12 @@ namespace A
       {
         if (e.Error != null || !StringComparer.OrdinalIgnoreCase.Equals(this.shaResult, "OK"))
         {
-          this.Fail(W.WizPanel.StopService, e.Error != null ? e.Error.Message : this.shaResult);
+          this.Fail(WizardView.WizPanel.StopService, e.Error != null ? e.Error.Message : this.shaResult);
           return;
         }
 
         this.Stop();
-        this.notifier.G(true, this.eh.InstallerURL);
+        this.notifier.EndUpdate(true, this.Context.InstallerURL);
         this.saveLicence();
         this.closeForm();
       });
@@ -259,30 +259,30 @@ namespace A
     private void WriteReference()
     {
       string published = File.ReadAllText(this.target + ".sha256").Trim();
-      File.WriteAllText(Path.Combine(Path.GetDirectoryName(this.target), "reference_" + this.eh.Language + ".sha256"), published);
+      File.WriteAllText(Path.Combine(Path.GetDirectoryName(this.target), "reference_" + this.Context.Language + ".sha256"), published);
     }
 
     /// <summary>
     /// Shows a failure panel: Prepare (no connection) and Parameters (download failed) retry, StopService offers to send the logs.
     /// </summary>
-    private void Fail(W.WizPanel panel, string message)
+    private void Fail(WizardView.WizPanel panel, string message)
     {
       this.Stop();
-      this.notifier.G(false, message);
-      if (panel == W.WizPanel.Parameters)
+      this.notifier.EndUpdate(false, message);
+      if (panel == WizardView.WizPanel.Parameters)
       {
-        this.Form.T("lblParametersCheck").Text = L10n.GetString("webinstaller_NoInternetWiDownloadFail");
-        this.Form.T("lblParameter").Text = L10n.GetString("register_lblNoInternetWiDescrDownloadFail");
+        this.Form.GetLabel("lblParametersCheck").Text = L10n.GetString("webinstaller_NoInternetWiDownloadFail");
+        this.Form.GetLabel("lblParameter").Text = L10n.GetString("register_lblNoInternetWiDescrDownloadFail");
       }
-      else if (panel == W.WizPanel.StopService)
+      else if (panel == WizardView.WizPanel.StopService)
       {
-        this.Form.T("lblStopServiceIntroduction").Text = "업데이트 실패";
-        this.Form.T("lblStopServiceInstruction").Text = "내려받은 설치 파일을 확인하지 못했습니다. [로그 보내기]를 클릭해 로그를 보내 주세요.";
-        this.Form.T("lblStopServiceStatus").Text = message;
-        this.Form.S("btnSendLogs").Enabled = true;
+        this.Form.GetLabel("lblStopServiceIntroduction").Text = "업데이트 실패";
+        this.Form.GetLabel("lblStopServiceInstruction").Text = "내려받은 설치 파일을 확인하지 못했습니다. [로그 보내기]를 클릭해 로그를 보내 주세요.";
+        this.Form.GetLabel("lblStopServiceStatus").Text = message;
+        this.Form.GetButton("btnSendLogs").Enabled = true;
       }
 
-      this.E(panel);
+      this.ShowPanel(panel);
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ namespace A
           action();
         }
       };
-      Form form = this.Form.U();
+      Form form = this.Form.GetForm();
       if (!form.InvokeRequired)
       {
         guarded();
@@ -335,9 +335,9 @@ namespace A
     /// <summary>
     /// Shows a wizard panel and hides the others.
     /// </summary>
-    private void E(W.WizPanel panel)
+    private void ShowPanel(WizardView.WizPanel panel)
     {
-      foreach (KeyValuePair<W.WizPanel, Panel> entry in this.panels)
+      foreach (KeyValuePair<WizardView.WizPanel, Panel> entry in this.panels)
       {
         entry.Value.Visible = entry.Key == panel;
       }

@@ -10,10 +10,10 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
     private readonly Dictionary<K, V> _dictionary;
     private readonly string _message;
 
-    public ReadOnlyDictionary(Dictionary<K, V> d)
+    public ReadOnlyDictionary(Dictionary<K, V> dictionary)
     {
-        _message = TS.G(1135);
-        _dictionary = d;
+        _message = StringPool.Get(1135);
+        _dictionary = dictionary;
     }
 
     void IDictionary<K, V>.Add(K key, V value)
@@ -41,7 +41,7 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
         foreach (KeyValuePair<K, V> keyValuePair in _dictionary)
         {
             array[arrayIndex] = keyValuePair;
-            arrayIndex += VS.G(224);
+            arrayIndex += ConstantPool.GetInt32(224);
         }
     }
 
@@ -68,7 +68,7 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
 
     public int Count => _dictionary.Count;
 
-    public bool IsReadOnly => VS.G(228) != 0;
+    public bool IsReadOnly => ConstantPool.GetInt32(228) != 0;
 
     bool ICollection<KeyValuePair<K, V>>.Remove(KeyValuePair<K, V> item)
     {

@@ -5,15 +5,15 @@ namespace A
   /// <summary>
   /// The update notifier: records in the installer log and the telemetry how an update runs and how it ends.
   /// </summary>
-  public sealed class N : IDisposable
+  public sealed class UpdateNotifier : IDisposable
   {
-    private readonly CT context;
-    private readonly V telemetry;
+    private readonly IInstallationContext context;
+    private readonly Telemetry telemetry;
     private string running;
     private int reported;
 
     /// <summary>
-    /// Initializes a new instance of the <see cref="N"/> class.
+    /// Initializes a new instance of the <see cref="UpdateNotifier"/> class.
     /// </summary>
     /// <param name="context">
     /// The install context (edition, version and language of the update).
@@ -21,7 +21,7 @@ namespace A
     /// <param name="telemetry">
     /// The service that records timings and events.
     /// </param>
-    public N(CT context, V telemetry)
+    public UpdateNotifier(IInstallationContext context, Telemetry telemetry)
     {
       this.context = context;
       this.telemetry = telemetry;
@@ -30,7 +30,7 @@ namespace A
     /// <summary>
     /// An update stage starts ("download", "verification").
     /// </summary>
-    public void G(string stage)
+    public void BeginStage(string stage)
     {
       this.running = stage;
       this.reported = -10;
@@ -40,7 +40,7 @@ namespace A
     /// <summary>
     /// Progress of the running stage, logged every 10 percent.
     /// </summary>
-    public void T(int percentage)
+    public void ReportProgress(int percentage)
     {
       if (this.running != null && percentage / 10 != this.reported / 10)
       {
@@ -52,13 +52,13 @@ namespace A
     /// <summary>
     /// The update ended; a failure is also recorded in the telemetry.
     /// </summary>
-    public void G(bool success, string message)
+    public void EndUpdate(bool success, string message)
     {
       string text = message ?? string.Empty;
       Utils.Log("Update " + (success ? "succeeded" : "failed") + (text.Length == 0 ? string.Empty : ": " + text));
       if (!success)
       {
-        this.telemetry.G(new Exception("/update-failed " + text.Substring(0, Math.Min(text.Length, 100))), false);
+        this.telemetry.RecordError(new Exception("/update-failed " + text.Substring(0, Math.Min(text.Length, 100))), false);
       }
 
       this.running = null;
@@ -71,7 +71,7 @@ namespace A
     {
       if (this.running != null)
       {
-        this.G(false, "interrupted during " + this.running);
+        this.EndUpdate(false, "interrupted during " + this.running);
       }
     }
   }

@@ -9,10 +9,10 @@ using WebInstaller;
 namespace A;
 
 /// <summary>
-/// The answer of a licence/account server call made by <see cref="D"/>: a status plus the other
+/// The answer of a licence/account server call made by <see cref="UserManager"/>: a status plus the other
 /// fields of the server's JSON answer.
 /// </summary>
-public sealed class L
+public sealed class ServerAnswer
 {
     public enum StatusCode
     {
@@ -38,25 +38,25 @@ public sealed class L
 
     private readonly Dictionary<string, object> fields;
 
-    public L(StatusCode status)
+    public ServerAnswer(StatusCode status)
         : this(status, null)
     {
     }
 
-    private L(StatusCode status, Dictionary<string, object> fields)
+    private ServerAnswer(StatusCode status, Dictionary<string, object> fields)
     {
         this.status = status;
         this.fields = fields ?? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
     // A method, not a property: a property G would clash with the static G() overloads.
-    public StatusCode get_G()
+    public StatusCode GetStatus()
     {
         return status;
     }
 
     /// <summary>A field of the server's answer as text, or null when the answer has no such field.</summary>
-    public string amw(string field)
+    public string GetField(string field)
     {
         object value;
         if (field == null || !fields.TryGetValue(field, out value) || value == null)
@@ -73,37 +73,37 @@ public sealed class L
     }
 
     /// <summary>A generic failure.</summary>
-    public static L G()
+    public static ServerAnswer GenericFailure()
     {
-        return new L(StatusCode.GenericError);
+        return new ServerAnswer(StatusCode.GenericError);
     }
 
     /// <summary>The status of a failed call.</summary>
-    public static L G(Exception e)
+    public static ServerAnswer FromException(Exception e)
     {
         if (e is AuthenticationException)
         {
-            return new L(StatusCode.InvalidLoginData);
+            return new ServerAnswer(StatusCode.InvalidLoginData);
         }
 
         ApiRequestException apiError = e as ApiRequestException;
         if (apiError != null)
         {
-            L answer = G(apiError.Response);
-            return answer.fields.ContainsKey("status") ? answer : new L(StatusCode.GenericError, answer.fields);
+            ServerAnswer answer = FromResponse(apiError.Response);
+            return answer.fields.ContainsKey("status") ? answer : new ServerAnswer(StatusCode.GenericError, answer.fields);
         }
 
         WebException webError = e as WebException;
         if ((webError != null && webError.Response == null) || e is SocketException)
         {
-            return new L(StatusCode.CouldNotConnectToServer);
+            return new ServerAnswer(StatusCode.CouldNotConnectToServer);
         }
 
-        return G();
+        return GenericFailure();
     }
 
-    /// <summary>Reads a server answer: the status from its JSON field "status", the other fields for <see cref="amw"/>.</summary>
-    public static L G(ApiResponse response)
+    /// <summary>Reads a server answer: the status from its JSON field "status", the other fields for <see cref="GetField"/>.</summary>
+    public static ServerAnswer FromResponse(ApiResponse response)
     {
         Dictionary<string, object> fields = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         if (response != null && !string.IsNullOrEmpty(response.Content))
@@ -136,6 +136,6 @@ public sealed class L
             status = StatusCode.GenericError;
         }
 
-        return new L(status, fields);
+        return new ServerAnswer(status, fields);
     }
 }

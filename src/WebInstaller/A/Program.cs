@@ -20,16 +20,16 @@ namespace A
     [STAThread]
     private static void Main(string[] args)
     {
-      IS.VT();
+      Pools.Initialize();
       Utils.SetSecurityProtocol();
       Application.EnableVisualStyles();
 
-      Application.SetCompatibleTextRenderingDefault(VS.G(8108) != 0);
+      Application.SetCompatibleTextRenderingDefault(ConstantPool.GetInt32(8108) != 0);
 
-      CT timings = U.E(args);
+      IInstallationContext timings = InstallationContext.FromCommandLine(args);
       if (timings != null)
       {
-        Application.Run(new H(args, timings));
+        Application.Run(new MainForm(args, timings));
       }
     }
 

@@ -1,12 +1,12 @@
 namespace A;
 
-public sealed class HttpWebResponseWrapper : AT
+public sealed class HttpWebResponseWrapper : IHttpResponse
 {
     private readonly System.Net.HttpWebResponse _httpWebResponse;
 
-    public HttpWebResponseWrapper(System.Net.HttpWebResponse res)
+    public HttpWebResponseWrapper(System.Net.HttpWebResponse response)
     {
-        _httpWebResponse = res;
+        _httpWebResponse = response;
     }
 
     public System.IO.Stream GetStream() => _httpWebResponse.GetResponseStream();

@@ -6,14 +6,14 @@ namespace A
 	/// <summary>
 	/// The service that records the installer's events and timings in its log folder.
 	/// </summary>
-	public sealed class V : IDisposable
+	public sealed class Telemetry : IDisposable
 	{
-		private readonly CT context;
+		private readonly IInstallationContext context;
 		private readonly bool reinstall;
-		private readonly a version;
+		private readonly LogFormatVersion version;
 		private readonly string logFile;
 
-		public V(CT context, string folder, bool reinstall, a version)
+		public Telemetry(IInstallationContext context, string folder, bool reinstall, LogFormatVersion version)
 		{
 			this.context = context;
 			this.reinstall = reinstall;
@@ -21,7 +21,7 @@ namespace A
 			this.logFile = LogFileIn(folder);
 		}
 
-		public enum a
+		public enum LogFormatVersion
 		{
 			v1_0
 		}
@@ -87,7 +87,7 @@ namespace A
 		/// <summary>
 		/// Records the start (false) or the end (true) of a session.
 		/// </summary>
-		public void G(bool closing)
+		public void RecordSession(bool closing)
 		{
 			if (closing)
 			{
@@ -98,15 +98,15 @@ namespace A
 			this.Write("session", "start", this.version, this.reinstall ? "reinstall" : "install", this.context.EditionName, this.context.VersionNumber, this.context.Language);
 		}
 
-		public S G(TimingCategory category)
+		public TimingEntry StartTiming(TimingCategory category)
 		{
-			return new S(category, DateTime.Now);
+			return new TimingEntry(category, DateTime.Now);
 		}
 
 		/// <summary>
 		/// Records how long a timing ran; a timing that was never started is ignored.
 		/// </summary>
-		public void G(S timing)
+		public void EndTiming(TimingEntry timing)
 		{
 			if (timing != null)
 			{
@@ -114,39 +114,39 @@ namespace A
 			}
 		}
 
-		public void G(EventCategory category, EventAction action, W.WizPanel panel)
+		public void RecordEvent(EventCategory category, EventAction action, WizardView.WizPanel panel)
 		{
 			this.Write("event", category, action, (int)panel);
 		}
 
-		public void G(EventCategory category, L.StatusCode status, W.WizPanel panel)
+		public void RecordEvent(EventCategory category, ServerAnswer.StatusCode status, WizardView.WizPanel panel)
 		{
 			this.Write("event", category, status, (int)panel);
 		}
 
-		public void G(Exception error, bool important)
+		public void RecordError(Exception error, bool important)
 		{
 			this.Write(important ? "error!" : "error", error.Message);
 		}
 
-		public void WriteEvent(EventCategory category, EventAction action, W.WizPanel panel)
+		public void WriteEvent(EventCategory category, EventAction action, WizardView.WizPanel panel)
 		{
-			this.G(category, action, panel);
+			this.RecordEvent(category, action, panel);
 		}
 
 		public void WriteEvent(Exception error, bool important)
 		{
-			this.G(error, important);
+			this.RecordError(error, important);
 		}
 
-		public S StartTimingEvent(TimingCategory category)
+		public TimingEntry StartTimingEvent(TimingCategory category)
 		{
-			return this.G(category);
+			return this.StartTiming(category);
 		}
 
-		public void EndTimingEvent(S timing)
+		public void EndTimingEvent(TimingEntry timing)
 		{
-			this.G(timing);
+			this.EndTiming(timing);
 		}
 
 		public static Exception BuildLogEntry(string message)
@@ -156,7 +156,7 @@ namespace A
 
 		public void Dispose()
 		{
-			this.G(true);
+			this.RecordSession(true);
 		}
 
 		private void Write(params object[] parts)

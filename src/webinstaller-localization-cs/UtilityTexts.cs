@@ -3,7 +3,7 @@ namespace ixbeVel.localization
 	/// <summary>
 	/// Fixed texts of the installer's utilities.
 	/// </summary>
-	public static class t
+	public static class UtilityTexts
 	{
 		public const string Error = "Error: ";
 

@@ -7,9 +7,9 @@ namespace A
 	/// <summary>
 	/// The run-time installation context.
 	/// </summary>
-	public interface CT : IDisposable
+	public interface IInstallationContext : IDisposable
 	{
-		string G { get; }
+		string Referrer { get; }
 
 		string InstallLocation { get; }
 
@@ -25,7 +25,7 @@ namespace A
 
 		Version VersionNumber { get; }
 
-		PT InstallationConfiguration { get; }
+		InstallationConfiguration InstallationConfiguration { get; }
 
 		string EditionName { get; }
 
@@ -37,11 +37,11 @@ namespace A
 	/// <summary>
 	/// The installation configuration (referrer) given on the command line or in the parameters file.
 	/// </summary>
-	public sealed class PT
+	public sealed class InstallationConfiguration
 	{
 		private string value = string.Empty;
 
-		public void T(string configuration)
+		public void SetValue(string configuration)
 		{
 			this.value = configuration ?? string.Empty;
 		}
@@ -66,11 +66,11 @@ namespace A
 	/// <summary>
 	/// Keys of the context's string table.
 	/// </summary>
-	public enum E
+	public enum ContextStringKey
 	{
 	}
 
-	public sealed class TT : EventArgs
+	public sealed class WizardEventArgs : EventArgs
 	{
 	}
 
@@ -113,13 +113,13 @@ namespace A
 
 		public string Directory { get; set; }
 
-		public void T(string serviceId)
+		public void SaveServiceId(string serviceId)
 		{
 			this.ServiceId = serviceId;
 			this.Save();
 		}
 
-		public void G(string directory)
+		public void SaveDirectory(string directory)
 		{
 			this.Directory = directory;
 			this.Save();

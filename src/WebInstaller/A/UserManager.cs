@@ -9,21 +9,21 @@ namespace A;
 
 /// <summary>
 /// The licence/account client of the wizard (W.UserManager). Every request goes to the base URL
-/// of the install context through the program's API client (<see cref="ZT"/> over ActionRunner):
+/// of the install context through the program's API client (<see cref="ApiClient"/> over ActionRunner):
 /// anonymously until credentials are known, then with a credential token (password grant).
-/// Failures of the server or the network become <see cref="L.G(Exception)"/>.
+/// Failures of the server or the network become <see cref="ServerAnswer.FromException(Exception)"/>.
 /// </summary>
-public sealed class D : IDisposable
+public sealed class UserManager : IDisposable
 {
     private const string ClientId = "webinstaller";
 
-    private readonly CT context;
+    private readonly IInstallationContext context;
 
     private readonly string baseUrl;
 
-    private ZT api;
+    private ApiClient api;
 
-    private HT tokens;
+    private TokenStore tokens;
 
     private string user;
 
@@ -31,22 +31,22 @@ public sealed class D : IDisposable
 
     private bool validated;
 
-    public D(CT context)
+    public UserManager(IInstallationContext context)
     {
         this.context = context;
         baseUrl = context == null || context.BaseUrl == null ? string.Empty : context.BaseUrl;
-        api = new ZT(baseUrl);
-        tokens = new HT();
-        api.G(new UT { H = ClientId });
-        api.G(tokens);
+        api = new ApiClient(baseUrl);
+        tokens = new TokenStore();
+        api.SetSettings(new ClientSettings { ClientId = ClientId });
+        api.SetTokenStore(tokens);
     }
 
     /// <summary>Connectivity check: true when the server answers at all (any HTTP status).</summary>
-    public bool B()
+    public bool IsServerReachable()
     {
         try
         {
-            new XT(baseUrl).G("api/status").Close();
+            new HttpGetClient(baseUrl).Get("api/status").Close();
             return true;
         }
         catch (WebException e)
@@ -66,65 +66,65 @@ public sealed class D : IDisposable
     }
 
     /// <summary>Asks a service key for the referrer.</summary>
-    public L B(Licence licence, string referrer)
+    public ServerAnswer RequestServiceKey(Licence licence, string referrer)
     {
         return Send("api/licence/v1.0/referrer", "customer_id", licence?.CustomerId, "referrer", referrer, "edition", context?.EditionName, "language", context?.Language);
     }
 
     /// <summary>Checks the licence key.</summary>
-    public L Z(Licence licence, string referrer)
+    public ServerAnswer CheckLicence(Licence licence, string referrer)
     {
         return Send("api/licence/v1.0/check", "product_key", licence?.ProductKey, "customer_id", licence?.CustomerId, "referrer", referrer, "edition", context?.EditionName);
     }
 
     /// <summary>Activates the licence key for this version.</summary>
-    public L B(Licence licence, Version version, string referrer, string configSuffix)
+    public ServerAnswer ActivateLicence(Licence licence, Version version, string referrer, string configSuffix)
     {
         return Send("api/licence/v1.0/activate", "product_key", licence?.ProductKey, "customer_id", licence?.CustomerId, "version", version == null ? string.Empty : version.ToString(), "referrer", referrer, "configuration", configSuffix, "edition", context?.EditionName);
     }
 
     /// <summary>Re-authenticates with the stored credentials (after a session time-out): Ok or AuthenticationError.</summary>
-    public L amx(string customerId, string referrer)
+    public ServerAnswer Reauthenticate(string customerId, string referrer)
     {
         if (string.IsNullOrEmpty(user) || string.IsNullOrEmpty(password))
         {
-            return new L(L.StatusCode.AuthenticationError);
+            return new ServerAnswer(ServerAnswer.StatusCode.AuthenticationError);
         }
 
-        B(user, password);
-        L answer = Send("api/account/v1.0/authenticate", "customer_id", user, "referrer", referrer);
-        return answer.get_G() == L.StatusCode.InvalidLoginData ? new L(L.StatusCode.AuthenticationError) : answer;
+        Login(user, password);
+        ServerAnswer answer = Send("api/account/v1.0/authenticate", "customer_id", user, "referrer", referrer);
+        return answer.GetStatus() == ServerAnswer.StatusCode.InvalidLoginData ? new ServerAnswer(ServerAnswer.StatusCode.AuthenticationError) : answer;
     }
 
     /// <summary>Logs in: the next requests are signed with a credential token for this account.</summary>
-    public void B(string customerId, string password)
+    public void Login(string customerId, string password)
     {
         user = customerId;
         this.password = password;
         tokens.Token = null;
-        api.G(customerId, password);
+        api.SetCredentials(customerId, password);
     }
 
     /// <summary>The validation state of the account: Ok once validated, else UserNotValidated.</summary>
-    public L gd(string customerId)
+    public ServerAnswer CheckValidation(string customerId)
     {
-        L answer = Send("api/account/v1.0/validation", "customer_id", customerId);
-        validated = answer.get_G() == L.StatusCode.Ok;
+        ServerAnswer answer = Send("api/account/v1.0/validation", "customer_id", customerId);
+        validated = answer.GetStatus() == ServerAnswer.StatusCode.Ok;
         return answer;
     }
 
-    /// <summary>Whether the last <see cref="gd"/> found the account validated.</summary>
-    public bool get_S()
+    /// <summary>Whether the last <see cref="CheckValidation"/> found the account validated.</summary>
+    public bool IsValidated()
     {
         return validated;
     }
 
     /// <summary>Registers an account; on success the credentials are kept for the next requests.</summary>
-    public L Z(string customerId, string password, string firstName, string lastName, string countryCode, string languageCode, string source, string medium, string campaign, string referrer)
+    public ServerAnswer Register(string customerId, string password, string firstName, string lastName, string countryCode, string languageCode, string source, string medium, string campaign, string referrer)
     {
-        L answer = Send(
+        ServerAnswer answer = Send(
             "api/account/v1.0/register",
-            GV.G,
+            AuthorizationMode.Anonymous,
             "customer_id", customerId,
             "password", password,
             "first_name", firstName,
@@ -135,21 +135,21 @@ public sealed class D : IDisposable
             "medium", medium,
             "campaign", campaign,
             "referrer", referrer);
-        if (answer.get_G() == L.StatusCode.Ok || answer.get_G() == L.StatusCode.UserNotValidated)
+        if (answer.GetStatus() == ServerAnswer.StatusCode.Ok || answer.GetStatus() == ServerAnswer.StatusCode.UserNotValidated)
         {
-            B(customerId, password);
+            Login(customerId, password);
         }
 
         return answer;
     }
 
     /// <summary>Uploads the telemetry log.</summary>
-    public L F(Licence licence, string serviceId)
+    public ServerAnswer UploadTelemetryLog(Licence licence, string serviceId)
     {
         string log;
         try
         {
-            using (FileStream stream = new FileStream(V.LogFileIn("Logs"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+            using (FileStream stream = new FileStream(Telemetry.LogFileIn("Logs"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
             using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
             {
                 log = reader.ReadToEnd();
@@ -158,7 +158,7 @@ public sealed class D : IDisposable
         catch (Exception e)
         {
             Utils.Log("Telemetry log not sent: " + e.Message);
-            return L.G();
+            return ServerAnswer.GenericFailure();
         }
 
         return Send("api/logs/v1.0/upload", "service_id", serviceId, "customer_id", licence?.CustomerId, "log", log);
@@ -173,23 +173,23 @@ public sealed class D : IDisposable
         }
     }
 
-    private L Send(string path, params string[] fields)
+    private ServerAnswer Send(string path, params string[] fields)
     {
-        return Send(path, string.IsNullOrEmpty(user) ? GV.G : GV.V, fields);
+        return Send(path, string.IsNullOrEmpty(user) ? AuthorizationMode.Anonymous : AuthorizationMode.CredentialToken, fields);
     }
 
-    private L Send(string path, GV mode, params string[] fields)
+    private ServerAnswer Send(string path, AuthorizationMode mode, params string[] fields)
     {
         try
         {
             ApiRequest request = new ApiRequest(path, HttpMethod.POST, ContentFormat.FormUrlEncoded);
             request.Body = Form(fields);
-            return L.G(api.G(request, mode));
+            return ServerAnswer.FromResponse(api.Send(request, mode));
         }
         catch (Exception e)
         {
-            L answer = L.G(e);
-            if (answer.get_G() == L.StatusCode.InvalidLoginData)
+            ServerAnswer answer = ServerAnswer.FromException(e);
+            if (answer.GetStatus() == ServerAnswer.StatusCode.InvalidLoginData)
             {
                 // A refused sign-in leaves the client signed out: the next request goes anonymously (the server
                 // then asks for a login again) instead of repeating the refused credentials.

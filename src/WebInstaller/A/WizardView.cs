@@ -3,32 +3,32 @@ using WebInstaller;
 
 namespace A
 {
-	public abstract class W : IDisposable
+	public abstract class WizardView : IDisposable
 	{
-        private WT form;
+        private IWizardForm form;
         private Licence licence;
         private string referrer;
-        private D userManager;
-        public CT eh;
+        private UserManager userManager;
+        public IInstallationContext Context;
 
-		public W(WT form)
+		public WizardView(IWizardForm form)
 		{
             this.Form = form;
 		}
 
-		public abstract bool G();
+		public abstract bool Next();
 
-		public abstract bool T();
+		public abstract bool Back();
 
-		public abstract void V();
+		public abstract void Retry();
 
 		public abstract void Dispose();
 
-		public virtual WizPanel S
+		public virtual WizPanel CurrentPanel
 		{
 			get
 			{
-				return (WizPanel)VS.G(6328);
+				return (WizPanel)ConstantPool.GetInt32(6328);
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace A
 			}
 		}
 
-		public WT Form
+		public IWizardForm Form
 		{
 			get
 			{
@@ -76,7 +76,7 @@ namespace A
 			}
 		}
 
-		public D UserManager
+		public UserManager UserManager
 		{
 			get
 			{

@@ -1,4 +1,0 @@
-namespace A
-{
-	public delegate void WizardEventHandler(object sender, TT e);
-}
