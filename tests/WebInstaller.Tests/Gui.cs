@@ -15,8 +15,8 @@ namespace WebInstaller.Tests
 {
     /// <summary>
     /// Runs a scenario on the real main window in a child process started from a copy of the program's folder, so that
-    /// Application.StartupPath holds WebInstaller.exe and its dlls as it does for a user (the check in H_Load).
-    /// The scenario is a static method of the test class: Scenario(H form, Gui gui), run once the window is shown.
+    /// Application.StartupPath holds WebInstaller.exe and its dlls as it does for a user (the check in MainForm_Load).
+    /// The scenario is a static method of the test class: Scenario(MainForm form, Gui gui), run once the window is shown.
     /// </summary>
     public sealed class Gui
     {

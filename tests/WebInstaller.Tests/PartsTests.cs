@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WebInstaller.Tests
 {
-    /// <summary>The parts that work through their callers: web-install wizard, API verification, serial lookup, Utils, L10n, H.ea.</summary>
+    /// <summary>The parts that work through their callers: web-install wizard, API verification, serial lookup, Utils, L10n, MainForm.ShowSaveFileDialog.</summary>
     [Collection("server")]
     public class PartsTests
     {

@@ -15,7 +15,7 @@ namespace WebInstaller.Tests
 {
     public class StartTests
     {
-        /// <summary>Writes wiParameters.json the way Utils.LoadParameters reads it: JSON, GZip, then the cipher of Utils.e.</summary>
+        /// <summary>Writes wiParameters.json the way Utils.LoadParameters reads it: JSON, GZip, then the cipher of Utils.ParametersCipher.</summary>
         internal static void WriteParameters(string path, WiParameters parameters)
         {
             using (FileStream file = File.Create(path))

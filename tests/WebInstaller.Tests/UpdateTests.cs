@@ -15,7 +15,7 @@ using Xunit;
 namespace WebInstaller.Tests
 {
     /// <summary>
-    /// The update wizard (/reinstall): F downloads Setup_Essential.exe (edition Ess, version 7.1) from the stand-in through
+    /// The update wizard (/reinstall): UpdateWizard downloads Setup_Essential.exe (edition Ess, version 7.1) from the stand-in through
     /// http_proxy, UpdateFile checks it against the published SHA256SUMS, and the licence is saved.
     /// </summary>
     [Collection("server")]

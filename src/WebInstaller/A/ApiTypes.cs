@@ -9,9 +9,9 @@ using WebInstaller.Helpers;
 
 namespace A
 {
-	// Types of the obfuscated API client (XT in BIG1o.cs, ZT in BIG2o.cs) that have no readable twin.
+	// Types of the API clients HttpGetClient and ApiClient.
 
-	// An HTTP answer (HttpWebResponseWrapper implements it; BIG1o.cs calls it IT).
+	// An HTTP answer (HttpWebResponseWrapper implements it).
 	public interface IHttpResponse
 	{
 		Stream GetStream();
@@ -23,14 +23,13 @@ namespace A
 		void Close();
 	}
 
-	// A GET-by-serial-number fetcher (XT implements it).
+	// A GET-by-serial-number fetcher (HttpGetClient implements it).
 	public interface IHttpGetClient
 	{
 		IHttpResponse Get(string serialNumber);
 	}
 
-	// ZT's authorization mode; VS.G(9868) = 1 is the base of ZT's switch.
-	// G = anonymous, T = Token, V = CredentialToken (password grant), S = Basic, E = Key.
+	// ApiClient's authorization mode; ConstantPool.GetInt32(9868) = 1 is the base of ApiClient's switch.
 	public enum AuthorizationMode
 	{
 		Anonymous,
@@ -40,7 +39,7 @@ namespace A
 		ApiKey
 	}
 
-	// Client settings: H = client id, O = API key.
+	// Client settings: client id and API key.
 	public class ClientSettings
 	{
 		public string ClientId;
@@ -112,7 +111,7 @@ namespace A
 
 		public override void Execute(ApiRequest context)
 		{
-			// ZT makes a new VV whenever the credentials or the store change or a 403 arrives,
+			// ApiClient makes a new CredentialTokenAuthenticator whenever the credentials or the store change or a 403 arrives,
 			// so a new step asks for a fresh token once, then reuses the stored one.
 			if (!granted || string.IsNullOrEmpty(store.Token))
 			{

@@ -139,7 +139,7 @@ namespace A
 	}
 }
 
-// Namespaces that U.cs imports and that hold nothing it uses.
+// Namespaces that InstallationContext.cs imports and that hold nothing it uses.
 namespace imBuilder
 {
 }

@@ -7,7 +7,7 @@ using System.Text;
 namespace A
 {
     /// <summary>
-    ///     Decoder of the constant pool (embedded resource "imRegister%", A\ConstantPool.txt) that VS reads.
+    ///     Decoder of the constant pool (embedded resource "imRegister%", A\ConstantPool.txt) that ConstantPool reads.
     ///     The text holds one "offset value" line per offset ('#' starts a comment, blank lines are ignored);
     ///     the result is a byte array with each value stored as a little-endian Int32 at its offset.
     /// </summary>
@@ -15,7 +15,7 @@ namespace A
     {
         internal static byte[] Decode(long key, Stream stream)
         {
-	        // key: the original pool was encrypted with it; the plain-text pool needs no key.
+	        // key: unused; the plain-text pool needs none.
 	        if (stream == null)
 	        {
 		        throw new InvalidOperationException("The constant pool resource \"imRegister%\" (A\\ConstantPool.txt) is not embedded in " + typeof(ConstantPoolDecoder).Assembly.GetName().Name + ".");
@@ -83,7 +83,7 @@ namespace A
 
     /// <summary>
     ///     The string pool (embedded resource "A.StringPool.txt"): one "offset&lt;TAB&gt;text" line per offset.
-    ///     It is loaded by IS.VT() at start-up, or on the first G() call.
+    ///     It is loaded by Pools.Initialize() at start-up, or on the first Get() call.
     /// </summary>
     internal static class StringPool
     {
@@ -157,7 +157,7 @@ namespace A
     }
 
     /// <summary>
-    ///     Start-up initialisation of the pools (Program.Main calls VT first).
+    ///     Start-up initialisation of the pools (Program.Main calls Initialize first).
     /// </summary>
     internal static class Pools
     {

@@ -49,7 +49,6 @@ public sealed class ServerAnswer
         this.fields = fields ?? new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
-    // A method, not a property: a property G would clash with the static G() overloads.
     public StatusCode GetStatus()
     {
         return status;

@@ -29,16 +29,16 @@ namespace A
     /// Initializes a new instance of the <see cref="SetupWizard"/> class.
     /// </summary>
     /// <param name="form">
-    /// The setup wizard.
+    /// The main window.
     /// </param>
     /// <param name="licence">
     /// The licence.
     /// </param>
     /// <param name="userManager">
-    /// The data models.
+    /// The licence and account client.
     /// </param>
     /// <param name="context">
-    /// The installer timings.
+    /// The install context.
     /// </param>
     /// <param name="analytics">
     /// The service that records timings and events.

@@ -8,7 +8,7 @@ using WebInstaller.Helpers;
 namespace A;
 
 /// <summary>
-/// The licence/account client of the wizard (W.UserManager). Every request goes to the base URL
+/// The licence/account client of the wizard (WizardView.UserManager). Every request goes to the base URL
 /// of the install context through the program's API client (<see cref="ApiClient"/> over ActionRunner):
 /// anonymously until credentials are known, then with a credential token (password grant).
 /// Failures of the server or the network become <see cref="ServerAnswer.FromException(Exception)"/>.

@@ -8,8 +8,7 @@ using WebInstaller.Helpers;
 namespace WebInstaller
 {
     // The product's own API client: request/response model, the HTTP sender and the
-    // authorization steps' base. BIG1o.cs/BIG2o.cs reach these through `using` aliases
-    // (KV, JT, LT, MV, IV, FT, YV).
+    // authorization steps' base.
 
     public enum StepType
     {
@@ -87,9 +86,9 @@ namespace WebInstaller
             this.baseAddress = baseAddress ?? string.Empty;
         }
 
-        // Sends the request and returns the answer whatever its HTTP status (ZT maps statuses
+        // Sends the request and returns the answer whatever its HTTP status (A.ApiClient maps statuses
         // to exceptions). Only a failure without any HTTP answer throws (WebException).
-        // The flag's meaning is not recoverable from the callers (all pass true); it is unused.
+        // Every caller passes true for the flag; it is unused.
         public ApiResponse Execute(ApiRequest request, bool flag)
         {
             if (request == null)

@@ -6,7 +6,7 @@ using A;
 using WebInstaller.Localization;
 
 // The types that WebInstaller.Wizard (InstallViaWeb.cs) is written against, joined to the program's own parts:
-// the main window through A.WT (H), texts through L10n, the install step through the setup wizard A.O.
+// the main window through A.IWizardForm (MainForm), texts through L10n, the install step through the setup wizard A.SetupWizard.
 namespace WebInstaller
 {
     /// <summary>
@@ -51,15 +51,15 @@ namespace WebInstaller
     }
 
     /// <summary>
-    /// The web-install wizard's names and texts: control names of the main window (H) and texts of the shipped
+    /// The web-install wizard's names and texts: control names of the main window (MainForm) and texts of the shipped
     /// localization (L10n).
     /// </summary>
     public sealed class Lang
     {
-        // Control names in the main window's designer (WebInstaller.designer.cs).
-        // The bottom panel: the button strip grpButtons is a GroupBox, not a Panel, and WT.E would return null for it;
-        // pnlIntroduction is the one Panel of H that is neither a wizard page nor the body, and it is hidden already.
-        // The step label: H has no label shared by all pages; lblCompletedIntro heads the page of prgCompleted,
+        // Control names in the main window's designer (MainForm.cs).
+        // The bottom panel: the button strip grpButtons is a GroupBox, not a Panel, and IWizardForm.GetPanel would return null for it;
+        // pnlIntroduction is the one Panel of MainForm that is neither a wizard page nor the body, and it is hidden already.
+        // The step label: MainForm has no label shared by all pages; lblCompletedIntro heads the page of prgCompleted,
         // the bar ProgressManager moves. Title and description: the welcome page's, the page of the Install step.
         private static readonly Dictionary<LangID, string> ControlNames = new Dictionary<LangID, string>
         {
@@ -71,7 +71,7 @@ namespace WebInstaller
             { LangID.wiz_lbldescription_name, "lblWelcomeMessage" }
         };
 
-        // Keys of the 001 resources (Properties/Resources.cs). Uninstalling has no shipped text.
+        // Keys of the localization resources (Properties/Resources.cs). Uninstalling has no shipped text.
         private static readonly Dictionary<LangID, string> TextKeys = new Dictionary<LangID, string>
         {
             { LangID.Installing, "webinstaller_Installer_Installing" },
@@ -177,7 +177,7 @@ namespace WebInstaller
         }
 
         /// <summary>
-        /// The wizard's steps on the main window's panels (H fills them when it loads).
+        /// The wizard's steps on the main window's panels (MainForm fills them when it loads).
         /// </summary>
         public Dictionary<WizPanel, Panel> GetPanels()
         {
@@ -351,7 +351,7 @@ namespace WebInstaller
         }
 
         /// <summary>
-        /// Switches back to the panel before the setup wizard's "no internet" panel and tries again (O.V).
+        /// Switches back to the panel before the setup wizard's "no internet" panel and tries again (SetupWizard.Retry).
         /// </summary>
         public void PrevSwitchPanel()
         {
