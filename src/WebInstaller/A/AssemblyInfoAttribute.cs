@@ -1,6 +1,6 @@
 namespace A;
 
-internal
- class AssemblyInfoAttribute:System. Attribute
-   { public AssemblyInfoAttribute (string
- str)   { } }
+internal class AssemblyInfoAttribute : System.Attribute
+{
+    public AssemblyInfoAttribute(string str) { }
+}

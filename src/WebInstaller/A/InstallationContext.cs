@@ -294,34 +294,34 @@ namespace A {
         }
 
         public string GetShortEditionName() {
-            string str = this.EditionName;
+            string edition = this.EditionName;
 
-            if (str != null) {
-                if (str == StringPool.Get(2198)) {
+            if (edition != null) {
+                if (edition == StringPool.Get(2198)) {
                     return StringPool.Get(2029);
                 }
 
-                if (str == StringPool.Get(2126)) {
+                if (edition == StringPool.Get(2126)) {
                     return StringPool.Get(2012);
                 }
 
-                if (str == StringPool.Get(2101)) {
+                if (edition == StringPool.Get(2101)) {
                     return StringPool.Get(1998);
                 }
 
-                if (str == StringPool.Get(2161)) {
+                if (edition == StringPool.Get(2161)) {
                     return StringPool.Get(2063);
                 }
 
-                if (str == StringPool.Get(2233)) {
+                if (edition == StringPool.Get(2233)) {
                     return StringPool.Get(2005);
                 }
 
-                if (str == StringPool.Get(2252)) {
+                if (edition == StringPool.Get(2252)) {
                     return StringPool.Get(2046);
                 }
 
-                if (str == StringPool.Get(2281)) {
+                if (edition == StringPool.Get(2281)) {
                     return StringPool.Get(2082);
                 }
             }

@@ -368,8 +368,8 @@ namespace A
 
             Application.DoEvents();
 
-            ServerAnswer lck = this.LogIn();
-            ServerAnswer.StatusCode loginStatus = lck.GetStatus();
+            ServerAnswer answer = this.LogIn();
+            ServerAnswer.StatusCode loginStatus = answer.GetStatus();
             if ((int)loginStatus == ConstantPool.GetInt32(7560))
             {
               this.analytics.EndTiming(this.activationTimer);
@@ -387,7 +387,7 @@ namespace A
             }
             else
             {
-              thirdLabel.Tag = lck.GetStatus();
+              thirdLabel.Tag = answer.GetStatus();
               firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7584);
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7588));
             }
@@ -804,7 +804,7 @@ namespace A
 
     private ServerAnswer Validate()
     {
-      ServerAnswer lck = this.UserManager.CheckValidation(this.Licence.CustomerId);
+      ServerAnswer answer = this.UserManager.CheckValidation(this.Licence.CustomerId);
 
       if (this.UserManager.IsValidated())
       {
@@ -814,9 +814,9 @@ namespace A
         }
       }
 
-      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8084), lck.GetStatus(), this.previousPanel);
+      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8084), answer.GetStatus(), this.previousPanel);
 
-      return lck;
+      return answer;
     }
 
     private ServerAnswer Register()
@@ -855,7 +855,7 @@ namespace A
       var firstComboBox = this.Form.GetComboBox(StringPool.Get(14057));
       state = this.Form.GetCountryCode(firstComboBox.Text);
 
-      var lck = this.UserManager.Register(
+      var answer = this.UserManager.Register(
         this.Licence.CustomerId,
         this.Form.GetTextBox(StringPool.Get(13808)).Text,
         this.Form.GetTextBox(StringPool.Get(14078)).Text,
@@ -867,7 +867,7 @@ namespace A
         StringPool.Get(22763),
         this.Referrer);
 
-      if ((int)lck.GetStatus() == ConstantPool.GetInt32(8088))
+      if ((int)answer.GetStatus() == ConstantPool.GetInt32(8088))
       {
         if (string.IsNullOrEmpty(this.Licence.ServiceKey))
         {
@@ -875,9 +875,9 @@ namespace A
         }
       }
 
-      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8092), lck.GetStatus(), this.previousPanel);
+      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8092), answer.GetStatus(), this.previousPanel);
 
-      return lck;
+      return answer;
     }
 
     public override void Retry()

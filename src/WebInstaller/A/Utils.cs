@@ -18,10 +18,10 @@ namespace A
     {
         public static void Log(string message)
         {
-            string x1 = Utils.DataFolder;
-            if (!Directory.Exists(x1))
-                System.IO.Directory.CreateDirectory(x1);
-            string path = x1 + "\\" + "log.txt";
+            string folder = Utils.DataFolder;
+            if (!Directory.Exists(folder))
+                System.IO.Directory.CreateDirectory(folder);
+            string path = folder + "\\" + "log.txt";
             new Logger(path).Add(message);
         }
 
@@ -50,11 +50,11 @@ namespace A
                 {
                     using (FileStream inputStream = File.OpenRead(path))
                     {
-                        byte[] hash = md5.ComputeHash((Stream)inputStream);
-                        string str = string.Empty;
+                        byte[] hash = md5.ComputeHash(inputStream);
+                        string hex = string.Empty;
                         foreach (byte num in hash)
-                            str += num.ToString("x2");
-                        return str.ToLower();
+                            hex += num.ToString("x2");
+                        return hex.ToLower();
                     }
                 }
             }
@@ -85,13 +85,13 @@ namespace A
                 startIndex -= 27;
             int key = startIndex + 7777;
 
-            string[] strArray = new string[10]
+            string[] parts = new string[10]
             {
                 hex.Substring(0, 8), UtilityTexts.Hyphen, hex.Substring(8, 8), UtilityTexts.Hyphen,
                 hex.Substring(16, 8), UtilityTexts.Hyphen, key.ToString(UtilityTexts.HardwareKey), hex.Substring(24, 8),
                 UtilityTexts.Hyphen, hex.Substring(32)
             };
-            return string.Concat(strArray);
+            return string.Concat(parts);
         }
 
         public static string GenerateRandomString(int length)
@@ -124,21 +124,21 @@ namespace A
         // Returns WiParameters from file, or New WiParameters if fails
         public static WebInstaller.WiParameters LoadParameters(string path)
         {
-            FileStream fi = null;
+            FileStream stream = null;
             try
             {
-                fi = System.IO.File.Open(path, FileMode.Open, FileAccess.Read);
+                stream = System.IO.File.Open(path, FileMode.Open, FileAccess.Read);
                 WebInstaller.WiParameters param = (Utils.ParametersReader.Create().DeserializeFromStream(
                     Program.DecompressStream(
-                        Utils.ParametersCipher.CreateAlgorithm().CreateDecryptor(), fi)) as WiParameters);
-                fi.Close();
+                        Utils.ParametersCipher.CreateAlgorithm().CreateDecryptor(), stream)) as WiParameters);
+                stream.Close();
                 return param;
             }
             catch (Exception ex)
             {
                 Log(UtilityTexts.Error + ex);
-                if (fi != null)
-                    fi.Close();
+                if (stream != null)
+                    stream.Close();
                 return new WiParameters();
             }
         }

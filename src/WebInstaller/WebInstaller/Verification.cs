@@ -19,7 +19,7 @@ namespace WebInstaller
 
         
         public Verification(ActionRunner actionRunner, string serverUrl, string absoluteAppDir)
-          : this(actionRunner, serverUrl, absoluteAppDir, (ClientSigner) null, ClientIdentity.Default)
+          : this(actionRunner, serverUrl, absoluteAppDir, null, ClientIdentity.Default)
         {
         }
 
@@ -130,74 +130,74 @@ namespace WebInstaller
             }
             catch (ApiRequestException ex)
             {
-                if ((int) ex.Response.StatusCode != 400)
+                if (ex.Response.StatusCode != 400)
                     throw;
                
                 Dictionary<string, object> dictionary = serializer.Deserialize<Dictionary<string, object>>(ex.Response.Content);
                 if (!dictionary.ContainsKey("error"))
                     throw;
-                string str1 = dictionary["error"].ToString();
-                string str2 = string.Empty;
-                string str3 = string.Empty;
+                string error = dictionary["error"].ToString();
+                string description = string.Empty;
+                string uri = string.Empty;
                 
                 if (dictionary.ContainsKey("error_description"))
                 {
-                    str2 = dictionary["error_description"].ToString();
+                    description = dictionary["error_description"].ToString();
                 }
                 if (dictionary.ContainsKey("error_uri"))
                 {
-                    str3 = dictionary["error_uri"].ToString();
+                    uri = dictionary["error_uri"].ToString();
                 }
-                throw new AuthenticationException(ex.Response, str1, str2, str3, str1 == "app_id_mismatch" && flag);
+                throw new AuthenticationException(ex.Response, error, description, uri, error == "app_id_mismatch" && flag);
             }
             AuthenticationException invalidResponse = new AuthenticationException(response, "invalid_response", "", string.Empty, false);
-            Dictionary<string, object> dictionary1;
+            Dictionary<string, object> tokenResponse;
             try
             {
                 
-                dictionary1 = serializer.Deserialize<Dictionary<string, object>>(response.Content);
+                tokenResponse = serializer.Deserialize<Dictionary<string, object>>(response.Content);
             }
             catch
             {
                 throw invalidResponse;
             }
-            if (dictionary1.ContainsKey("error"))
+            if (tokenResponse.ContainsKey("error"))
             {
-                string str1 = dictionary1["error"].ToString();
-                string str2 = string.Empty;
-                string str3 = string.Empty;
+                string error = tokenResponse["error"].ToString();
+                string description = string.Empty;
+                string uri = string.Empty;
                 
-                if (dictionary1.ContainsKey("error_description"))
+                if (tokenResponse.ContainsKey("error_description"))
                 {
-                    str2 = dictionary1["error_description"].ToString();
+                    description = tokenResponse["error_description"].ToString();
                 }
-                if (dictionary1.ContainsKey("error_uri"))
+                if (tokenResponse.ContainsKey("error_uri"))
                 {
-                    str3 = dictionary1["error_uri"].ToString();
+                    uri = tokenResponse["error_uri"].ToString();
                 }
-                throw new AuthenticationException(response, str1, str2, str3, str1 == "app_id_mismatch" && flag);
+                throw new AuthenticationException(response, error, description, uri, error == "app_id_mismatch" && flag);
             }
             
-            if (!dictionary1.ContainsKey("token_type"))
+            if (!tokenResponse.ContainsKey("token_type"))
             {
                 throw new AuthenticationException(response, "unsupported_token_type", "Missing token_type in response.", string.Empty, false);
             }
             
-            if (!string.Equals(dictionary1["token_type"].ToString().ToLower(), "mac"))
+            if (!string.Equals(tokenResponse["token_type"].ToString().ToLower(), "mac"))
             {
-                object tokenType = dictionary1["token_type"];
+                object tokenType = tokenResponse["token_type"];
                 throw new AuthenticationException(response, "unsupported_token_type", "Only \"mac\" token type is supported." + (tokenType == null ? string.Empty : tokenType.ToString()), string.Empty, false);
             }
             
-            if (!dictionary1.ContainsKey("access_token") || dictionary1["access_token"] as string == null)
+            if (!tokenResponse.ContainsKey("access_token") || tokenResponse["access_token"] as string == null)
                 throw invalidResponse;
            
-            this.Token = dictionary1["access_token"] as string;
-            if (dictionary1.ContainsKey("expires_in"))
+            this.Token = tokenResponse["access_token"] as string;
+            if (tokenResponse.ContainsKey("expires_in"))
             {
-                if (dictionary1["expires_in"] is int)
+                if (tokenResponse["expires_in"] is int)
                 {
-                    this.Expires = DateTime.Now.AddSeconds((int) dictionary1["expires_in"]);
+                    this.Expires = DateTime.Now.AddSeconds((int) tokenResponse["expires_in"]);
                 }
                 else
                 {
@@ -206,23 +206,23 @@ namespace WebInstaller
             }
             else
                 this.Expires = DateTime.MaxValue;
-            this.RefreshToken = dictionary1.ContainsKey("refresh_token") && dictionary1["refresh_token"] as string != null ? dictionary1["refresh_token"] as string : string.Empty;
-            this.manageUri = dictionary1.ContainsKey("manage_uri") && dictionary1["manage_uri"] as string != null ? dictionary1["manage_uri"] as string : string.Empty;
+            this.RefreshToken = tokenResponse.ContainsKey("refresh_token") && tokenResponse["refresh_token"] as string != null ? tokenResponse["refresh_token"] as string : string.Empty;
+            this.manageUri = tokenResponse.ContainsKey("manage_uri") && tokenResponse["manage_uri"] as string != null ? tokenResponse["manage_uri"] as string : string.Empty;
         }
 
         private bool MatchesManageUri(ApiRequest context)
         {
-            string[] strArray1 = this.manageUri.Split(new char[1]
+            string[] manageSegments = this.manageUri.Split(new char[1]
             {
         '/'
             }, StringSplitOptions.RemoveEmptyEntries);
-            string[] strArray2 = (context.AppContentHash ?? string.Empty).Split(new char[1]
+            string[] hashSegments = (context.AppContentHash ?? string.Empty).Split(new char[1]
             {
         '/'
             }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (string str in strArray2)
+            foreach (string segment in hashSegments)
             {
-                if (!((IEnumerable<string>)strArray1).Contains<string>(str))
+                if (!manageSegments.Contains(segment))
                     return false;
             }
             return true;
