@@ -118,10 +118,9 @@ namespace A {
         }
 
         private static Version ParseVersion(string text) {
-            string original = text;
             char[] separators = new char[ConstantPool.GetInt32(440)];
             separators[ConstantPool.GetInt32(444)] = (char)ConstantPool.GetInt32(448);
-            int parts = original.Split(separators).Length;
+            int parts = text.Split(separators).Length;
 
             while (parts < ConstantPool.GetInt32(456)) {
                 text = string.Concat(text, StringPool.Get(1837));
@@ -239,7 +238,7 @@ namespace A {
                             suffixPart = string.Concat(StringPool.Get(826), this.InstallationConfiguration.Suffix);
                         }
 
-                        String localAppData = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)ConstantPool.GetInt32(464), (Environment.SpecialFolderOption)ConstantPool.GetInt32(468)), StringPool.Get(1847), string.Concat(new[] { StringPool.Get(1866), prefixPart, StringPool.Get(1887), this.EditionName, suffixPart }));
+                        string localAppData = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)ConstantPool.GetInt32(464), (Environment.SpecialFolderOption)ConstantPool.GetInt32(468)), StringPool.Get(1847), string.Concat(new[] { StringPool.Get(1866), prefixPart, StringPool.Get(1887), this.EditionName, suffixPart }));
 
                         if (!Directory.Exists(localAppData)) {
                             localAppData = Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)ConstantPool.GetInt32(496), (Environment.SpecialFolderOption)ConstantPool.GetInt32(500)), StringPool.Get(1847), string.Concat(new[] { StringPool.Get(1866), prefixPart, StringPool.Get(1887), this.GetShortEditionName(), suffixPart }));

@@ -77,27 +77,27 @@ namespace A
     /// </returns>
     public override bool Next()
     {
-      TextBox firstTextBox = this.Form.GetTextBox(StringPool.Get(17014));
-      TextBox secondTextBox = this.Form.GetTextBox(StringPool.Get(15986));
-      TextBox thirdTextBox = this.Form.GetTextBox(StringPool.Get(17186));
-      TextBox fourthTextBox = this.Form.GetTextBox(StringPool.Get(17157));
-      TextBox fifthTextBox = this.Form.GetTextBox(StringPool.Get(17128));
-      TextBox sixthTextBox = this.Form.GetTextBox(StringPool.Get(17099));
-      TextBox seventhTextBox = this.Form.GetTextBox(StringPool.Get(15940));
-      TextBox eighthTextBox = this.Form.GetTextBox(StringPool.Get(16668));
-      TextBox ninethTextBox = this.Form.GetTextBox(StringPool.Get(14078));
-      TextBox tenthTextBox = this.Form.GetTextBox(StringPool.Get(14103));
-      TextBox eleventhTextBox = this.Form.GetTextBox(StringPool.Get(13808));
-      TextBox twelvethTextBox = this.Form.GetTextBox(StringPool.Get(13837));
-      Label firstLabel = this.Form.GetLabel(StringPool.Get(14424));
-      Label secondLabel = this.Form.GetLabel(StringPool.Get(15651));
-      Label thirdLabel = this.Form.GetLabel(StringPool.Get(15438));
-      Label fourthLabel = this.Form.GetLabel(StringPool.Get(14608));
-      ComboBox firstComboBox = this.Form.GetComboBox(StringPool.Get(14057));
-      CheckBox firstCheckBox = this.Form.GetCheckBox(StringPool.Get(15126));
-      Panel firstPanel = this.Form.GetPanel(StringPool.Get(15396));
+      TextBox customerIdTextBox = this.Form.GetTextBox(StringPool.Get(17014));
+      TextBox passwordTextBox = this.Form.GetTextBox(StringPool.Get(15986));
+      TextBox productKey1TextBox = this.Form.GetTextBox(StringPool.Get(17186));
+      TextBox productKey2TextBox = this.Form.GetTextBox(StringPool.Get(17157));
+      TextBox productKey3TextBox = this.Form.GetTextBox(StringPool.Get(17128));
+      TextBox productKey4TextBox = this.Form.GetTextBox(StringPool.Get(17099));
+      TextBox serviceIdTextBox = this.Form.GetTextBox(StringPool.Get(15940));
+      TextBox updateServiceIdTextBox = this.Form.GetTextBox(StringPool.Get(16668));
+      TextBox firstNameTextBox = this.Form.GetTextBox(StringPool.Get(14078));
+      TextBox lastNameTextBox = this.Form.GetTextBox(StringPool.Get(14103));
+      TextBox newPasswordTextBox = this.Form.GetTextBox(StringPool.Get(13808));
+      TextBox repeatPasswordTextBox = this.Form.GetTextBox(StringPool.Get(13837));
+      Label stopServiceStatusLabel = this.Form.GetLabel(StringPool.Get(14424));
+      Label preinstallServiceKeyLabel = this.Form.GetLabel(StringPool.Get(15651));
+      Label finalIntroductionLabel = this.Form.GetLabel(StringPool.Get(15438));
+      Label finalImageLabel = this.Form.GetLabel(StringPool.Get(14608));
+      ComboBox countryComboBox = this.Form.GetComboBox(StringPool.Get(14057));
+      CheckBox migrationLogsCheckBox = this.Form.GetCheckBox(StringPool.Get(15126));
+      Panel finalPanel = this.Form.GetPanel(StringPool.Get(15396));
       ErrorProvider errorProvider = this.Form.GetErrorProvider();
-      Button firstButton = this.Form.GetButton(StringPool.Get(14563));
+      Button sendLogsButton = this.Form.GetButton(StringPool.Get(14563));
       errorProvider.Clear();
       errorProvider.BlinkStyle = (ErrorBlinkStyle)ConstantPool.GetInt32(7252);
       switch (this.currentPanel)
@@ -122,29 +122,29 @@ namespace A
 
           break;
         case WizardView.WizPanel.LicenceKey:
-          firstTextBox.Text = firstTextBox.Text.Trim();
-          thirdTextBox.Text = thirdTextBox.Text.Trim();
-          fourthTextBox.Text = fourthTextBox.Text.Trim();
-          fifthTextBox.Text = fifthTextBox.Text.Trim();
-          sixthTextBox.Text = sixthTextBox.Text.Trim();
-          firstLabel.Text = firstTextBox.Text;
-          seventhTextBox.Text = firstTextBox.Text;
-          if (thirdTextBox.Text.Length != ConstantPool.GetInt32(7268) || fourthTextBox.Text.Length !=
-            ConstantPool.GetInt32(7272) || fifthTextBox.Text.Length != ConstantPool.GetInt32(7276) || sixthTextBox.Text.Length != ConstantPool.GetInt32(7280))
+          customerIdTextBox.Text = customerIdTextBox.Text.Trim();
+          productKey1TextBox.Text = productKey1TextBox.Text.Trim();
+          productKey2TextBox.Text = productKey2TextBox.Text.Trim();
+          productKey3TextBox.Text = productKey3TextBox.Text.Trim();
+          productKey4TextBox.Text = productKey4TextBox.Text.Trim();
+          stopServiceStatusLabel.Text = customerIdTextBox.Text;
+          serviceIdTextBox.Text = customerIdTextBox.Text;
+          if (productKey1TextBox.Text.Length != ConstantPool.GetInt32(7268) || productKey2TextBox.Text.Length !=
+            ConstantPool.GetInt32(7272) || productKey3TextBox.Text.Length != ConstantPool.GetInt32(7276) || productKey4TextBox.Text.Length != ConstantPool.GetInt32(7280))
           {
             DialogResult licenceKeyLengthDealResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7284), (MessageBoxIcon)ConstantPool.GetInt32(7288));
-            errorProvider.SetError(sixthTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
-            bool licenceFour = thirdTextBox.Focus();
+            errorProvider.SetError(productKey4TextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            productKey1TextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7292));
             break;
           }
 
-          if (!this.IsValidEmail(firstTextBox.Text))
+          if (!this.IsValidEmail(customerIdTextBox.Text))
           {
             DialogResult mainEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7296), (MessageBoxIcon)ConstantPool.GetInt32(7300));
-            errorProvider.SetError(firstTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
-            bool mainEmailTakenFocus = firstTextBox.Focus();
+            errorProvider.SetError(customerIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            customerIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7304));
             break;
@@ -152,16 +152,16 @@ namespace A
 
           Licence licenceToUpdate = this.Licence;
           string[] licenceKeyParts = new string[ConstantPool.GetInt32(7308)];
-          licenceKeyParts[ConstantPool.GetInt32(7312)] = thirdTextBox.Text;
+          licenceKeyParts[ConstantPool.GetInt32(7312)] = productKey1TextBox.Text;
           licenceKeyParts[ConstantPool.GetInt32(7316)] = StringPool.Get(12850);
-          licenceKeyParts[ConstantPool.GetInt32(7320)] = fourthTextBox.Text;
+          licenceKeyParts[ConstantPool.GetInt32(7320)] = productKey2TextBox.Text;
           licenceKeyParts[ConstantPool.GetInt32(7324)] = StringPool.Get(12850);
-          licenceKeyParts[ConstantPool.GetInt32(7328)] = fifthTextBox.Text;
+          licenceKeyParts[ConstantPool.GetInt32(7328)] = productKey3TextBox.Text;
           licenceKeyParts[ConstantPool.GetInt32(7332)] = StringPool.Get(12850);
-          licenceKeyParts[ConstantPool.GetInt32(7336)] = sixthTextBox.Text;
+          licenceKeyParts[ConstantPool.GetInt32(7336)] = productKey4TextBox.Text;
           licenceToUpdate.ProductKey = string.Concat(licenceKeyParts);
 
-          this.Licence.CustomerId = firstTextBox.Text;
+          this.Licence.CustomerId = customerIdTextBox.Text;
 
           this.previousPanel = this.currentPanel;
           this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7340));
@@ -177,8 +177,8 @@ namespace A
             }
           }
 
-          ServerAnswer lckInternet = this.Activate();
-          ServerAnswer.StatusCode licenceStatus = lckInternet.GetStatus();
+          ServerAnswer activationAnswer = this.Activate();
+          ServerAnswer.StatusCode licenceStatus = activationAnswer.GetStatus();
           switch ((int)licenceStatus - ConstantPool.GetInt32(7348))
           {
             case 0:
@@ -205,8 +205,8 @@ namespace A
             case 2:
             {
               this.offline = ConstantPool.GetInt32(7376) != 0;
-              firstCheckBox.Checked = ConstantPool.GetInt32(7380) != 0;
-              firstCheckBox.Enabled = ConstantPool.GetInt32(7384) != 0;
+              migrationLogsCheckBox.Checked = ConstantPool.GetInt32(7380) != 0;
+              migrationLogsCheckBox.Enabled = ConstantPool.GetInt32(7384) != 0;
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7388));
               break;
             }
@@ -228,8 +228,8 @@ namespace A
               }
               else
               {
-                thirdLabel.Tag = lckInternet.GetStatus();
-                firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7408);
+                finalIntroductionLabel.Tag = activationAnswer.GetStatus();
+                finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7408);
                 this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7412));
               }
               break;
@@ -238,20 +238,20 @@ namespace A
 
           break;
         case WizardView.WizPanel.Referrer:
-          eighthTextBox.Text = eighthTextBox.Text.Trim();
-          firstLabel.Text = eighthTextBox.Text;
-          seventhTextBox.Text = eighthTextBox.Text;
-          if (!this.IsValidEmail(eighthTextBox.Text))
+          updateServiceIdTextBox.Text = updateServiceIdTextBox.Text.Trim();
+          stopServiceStatusLabel.Text = updateServiceIdTextBox.Text;
+          serviceIdTextBox.Text = updateServiceIdTextBox.Text;
+          if (!this.IsValidEmail(updateServiceIdTextBox.Text))
           {
             DialogResult companyEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7416), (MessageBoxIcon)ConstantPool.GetInt32(7420));
-            errorProvider.SetError(eighthTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
-            bool companyEmailTakenFocus = eighthTextBox.Focus();
+            errorProvider.SetError(updateServiceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            updateServiceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7424));
             break;
           }
 
-          this.Licence.CustomerId = eighthTextBox.Text;
+          this.Licence.CustomerId = updateServiceIdTextBox.Text;
           this.previousPanel = this.currentPanel;
           this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7428));
 
@@ -266,8 +266,8 @@ namespace A
             }
           }
 
-          ServerAnswer lckInternetRef = this.Activate();
-          ServerAnswer.StatusCode referrerStatus = lckInternetRef.GetStatus();
+          ServerAnswer referrerActivationAnswer = this.Activate();
+          ServerAnswer.StatusCode referrerStatus = referrerActivationAnswer.GetStatus();
           switch ((int)referrerStatus - ConstantPool.GetInt32(7436))
           {
             case 0:
@@ -295,8 +295,8 @@ namespace A
             case 2:
             {
               this.offline = ConstantPool.GetInt32(7472) != 0;
-              firstCheckBox.Checked = ConstantPool.GetInt32(7476) != 0;
-              firstCheckBox.Enabled = ConstantPool.GetInt32(7480) != 0;
+              migrationLogsCheckBox.Checked = ConstantPool.GetInt32(7476) != 0;
+              migrationLogsCheckBox.Enabled = ConstantPool.GetInt32(7480) != 0;
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7484));
               break;
             }
@@ -305,7 +305,7 @@ namespace A
             {
               if ((int)referrerStatus == ConstantPool.GetInt32(7440))
               {
-                firstTextBox.Text = eighthTextBox.Text;
+                customerIdTextBox.Text = updateServiceIdTextBox.Text;
                 this.Referrer = string.Empty;
                 this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7488));
               }
@@ -325,8 +325,8 @@ namespace A
               }
               else
               {
-                thirdLabel.Tag = lckInternetRef.GetStatus();
-                firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7512);
+                finalIntroductionLabel.Tag = referrerActivationAnswer.GetStatus();
+                finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7512);
                 this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7516));
               }
               break;
@@ -335,34 +335,34 @@ namespace A
 
           break;
         case WizardView.WizPanel.Login:
-          seventhTextBox.Text = seventhTextBox.Text.Trim();
-          if (string.IsNullOrEmpty(seventhTextBox.Text))
+          serviceIdTextBox.Text = serviceIdTextBox.Text.Trim();
+          if (string.IsNullOrEmpty(serviceIdTextBox.Text))
           {
             DialogResult emailMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7520), (MessageBoxIcon)ConstantPool.GetInt32(7524));
-            errorProvider.SetError(seventhTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
-            bool emailMissingFocus = seventhTextBox.Focus();
+            errorProvider.SetError(serviceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            serviceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7528));
           }
-          else if (!this.IsValidEmail(seventhTextBox.Text))
+          else if (!this.IsValidEmail(serviceIdTextBox.Text))
           {
             DialogResult referrerEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7532), (MessageBoxIcon)ConstantPool.GetInt32(7536));
-            errorProvider.SetError(seventhTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
-            bool referrerEmailTakenFocus = seventhTextBox.Focus();
+            errorProvider.SetError(serviceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            serviceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7540));
           }
-          else if (string.IsNullOrEmpty(secondTextBox.Text) || string.IsNullOrEmpty(seventhTextBox.Text))
+          else if (string.IsNullOrEmpty(passwordTextBox.Text) || string.IsNullOrEmpty(serviceIdTextBox.Text))
           {
             DialogResult emailOrPasswordMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7544), (MessageBoxIcon)ConstantPool.GetInt32(7548));
-            errorProvider.SetError(secondTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
-            bool emailOrPasswordMissingFocus = secondTextBox.Focus();
+            errorProvider.SetError(passwordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            passwordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7552));
           }
           else
           {
-            this.Licence.CustomerId = seventhTextBox.Text;
+            this.Licence.CustomerId = serviceIdTextBox.Text;
             this.previousPanel = this.currentPanel;
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7556));
 
@@ -387,8 +387,8 @@ namespace A
             }
             else
             {
-              thirdLabel.Tag = answer.GetStatus();
-              firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7584);
+              finalIntroductionLabel.Tag = answer.GetStatus();
+              finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7584);
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7588));
             }
           }
@@ -398,7 +398,7 @@ namespace A
           this.ShowPanel(this.currentPanel);
           break;
         case WizardView.WizPanel.AskRegistration:
-          if (firstCheckBox.Checked)
+          if (migrationLogsCheckBox.Checked)
           {
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7592));
           }
@@ -413,56 +413,56 @@ namespace A
 
           break;
         case WizardView.WizPanel.RegistrationForm:
-          ninethTextBox.Text = ninethTextBox.Text.Trim();
-          tenthTextBox.Text = tenthTextBox.Text.Trim();
-          List<Control> emptyPanels = new List<Control>();
+          firstNameTextBox.Text = firstNameTextBox.Text.Trim();
+          lastNameTextBox.Text = lastNameTextBox.Text.Trim();
+          List<Control> emptyControls = new List<Control>();
 
-          if (string.IsNullOrEmpty(ninethTextBox.Text))
+          if (string.IsNullOrEmpty(firstNameTextBox.Text))
           {
-            emptyPanels.Add(ninethTextBox);
+            emptyControls.Add(firstNameTextBox);
           }
 
-          if (string.IsNullOrEmpty(tenthTextBox.Text))
+          if (string.IsNullOrEmpty(lastNameTextBox.Text))
           {
-            emptyPanels.Add(tenthTextBox);
+            emptyControls.Add(lastNameTextBox);
           }
 
-          if (firstComboBox.SelectedIndex == 0)
+          if (countryComboBox.SelectedIndex == 0)
           {
-            emptyPanels.Add(firstComboBox);
+            emptyControls.Add(countryComboBox);
           }
 
-          if (string.IsNullOrEmpty(eleventhTextBox.Text))
+          if (string.IsNullOrEmpty(newPasswordTextBox.Text))
           {
-            emptyPanels.Add(eleventhTextBox);
+            emptyControls.Add(newPasswordTextBox);
           }
 
-          if (emptyPanels.Count > ConstantPool.GetInt32(7604))
+          if (emptyControls.Count > ConstantPool.GetInt32(7604))
           {
             DialogResult regFormMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7608), (MessageBoxIcon)ConstantPool.GetInt32(7612));
-            errorProvider.BlinkStyle = (ErrorBlinkStyle)(emptyPanels.Count == ConstantPool.GetInt32(7616) ? ConstantPool.GetInt32(7624) : ConstantPool.GetInt32(7620));
-            foreach (Control control in emptyPanels)
+            errorProvider.BlinkStyle = (ErrorBlinkStyle)(emptyControls.Count == ConstantPool.GetInt32(7616) ? ConstantPool.GetInt32(7624) : ConstantPool.GetInt32(7620));
+            foreach (Control control in emptyControls)
             {
               errorProvider.SetError(control, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
             }
 
-            bool focused = emptyPanels[ConstantPool.GetInt32(7628)].Focus();
+            bool focused = emptyControls[ConstantPool.GetInt32(7628)].Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7632));
           }
-          else if (eleventhTextBox.Text.Length < ConstantPool.GetInt32(7636))
+          else if (newPasswordTextBox.Text.Length < ConstantPool.GetInt32(7636))
           {
             DialogResult regFormEmailLongEnoughResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(22006)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7640), (MessageBoxIcon)ConstantPool.GetInt32(7644));
-            errorProvider.SetError(eleventhTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22006)));
-            bool regFormEmailLongEnoughFocus = eleventhTextBox.Focus();
+            errorProvider.SetError(newPasswordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22006)));
+            newPasswordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7648));
           }
-          else if (eleventhTextBox.Text != twelvethTextBox.Text)
+          else if (newPasswordTextBox.Text != repeatPasswordTextBox.Text)
           {
             DialogResult regFormEmailsMatchResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(22067)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7652), (MessageBoxIcon)ConstantPool.GetInt32(7656));
-            errorProvider.SetError(twelvethTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22067)));
-            bool regFormEmailsMatchFocus = twelvethTextBox.Focus();
+            errorProvider.SetError(repeatPasswordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22067)));
+            repeatPasswordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7660));
           }
@@ -473,8 +473,8 @@ namespace A
 
             Application.DoEvents();
 
-            ServerAnswer lckReg = this.Register();
-            ServerAnswer.StatusCode registrationStatus = lckReg.GetStatus();
+            ServerAnswer registrationAnswer = this.Register();
+            ServerAnswer.StatusCode registrationStatus = registrationAnswer.GetStatus();
             if ((int)registrationStatus == ConstantPool.GetInt32(7668))
             {
               this.analytics.EndTiming(this.registrationTimer);
@@ -493,8 +493,8 @@ namespace A
             }
             else
             {
-              thirdLabel.Tag = lckReg.GetStatus();
-              firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7696);
+              finalIntroductionLabel.Tag = registrationAnswer.GetStatus();
+              finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7696);
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7700));
             }
           }
@@ -506,8 +506,8 @@ namespace A
 
           Application.DoEvents();
 
-          ServerAnswer lckValid = this.Validate();
-          ServerAnswer.StatusCode validationStatus = lckValid.GetStatus();
+          ServerAnswer validationAnswer = this.Validate();
+          ServerAnswer.StatusCode validationStatus = validationAnswer.GetStatus();
           if ((int)validationStatus == ConstantPool.GetInt32(7708))
           {
             this.analytics.EndTiming(this.validationTimer);
@@ -516,20 +516,20 @@ namespace A
 
           if ((int)validationStatus == ConstantPool.GetInt32(7712))
           {
-            thirdLabel.Tag = lckValid.GetStatus();
-            firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7724);
+            finalIntroductionLabel.Tag = validationAnswer.GetStatus();
+            finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7724);
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7728));
           }
           else if ((int)validationStatus == ConstantPool.GetInt32(7716))
           {
-            thirdLabel.Tag = lckValid.GetStatus();
-            firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7732);
+            finalIntroductionLabel.Tag = validationAnswer.GetStatus();
+            finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7732);
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7736));
           }
           else
           {
-            thirdLabel.Tag = lckValid.GetStatus();
-            firstPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7740);
+            finalIntroductionLabel.Tag = validationAnswer.GetStatus();
+            finalPanel.Tag = (WizardView.WizPanel)ConstantPool.GetInt32(7740);
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7744));
           }
 
@@ -852,8 +852,8 @@ namespace A
           break;
       }
 
-      var firstComboBox = this.Form.GetComboBox(StringPool.Get(14057));
-      state = this.Form.GetCountryCode(firstComboBox.Text);
+      var countryComboBox = this.Form.GetComboBox(StringPool.Get(14057));
+      state = this.Form.GetCountryCode(countryComboBox.Text);
 
       var answer = this.UserManager.Register(
         this.Licence.CustomerId,

@@ -532,8 +532,8 @@ namespace ixbeVel
 
         private string ReadPublishedChecksum(string remoteFilename)
         {
-            string[] tmp = _package.Url.Split(new char[] { '/' });
-            string _target_filename = tmp[tmp.Length - 1];
+            string[] url_parts = _package.Url.Split(new char[] { '/' });
+            string _target_filename = url_parts[url_parts.Length - 1];
             int seconds_elapsed = 0;
             byte[] file_data = new byte[0];
             bool download_completed = false;
