@@ -5,47 +5,47 @@ using System.Linq;
 
 namespace A;
 
-public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
+public sealed class ReadOnlyDictionary<TKey, TValue> : IDictionary<TKey, TValue>
 {
-    private readonly Dictionary<K, V> _dictionary;
+    private readonly Dictionary<TKey, TValue> _dictionary;
     private readonly string _message;
 
-    public ReadOnlyDictionary(Dictionary<K, V> dictionary)
+    public ReadOnlyDictionary(Dictionary<TKey, TValue> dictionary)
     {
         _message = StringPool.Get(1135);
         _dictionary = dictionary;
     }
 
-    void IDictionary<K, V>.Add(K key, V value)
+    void IDictionary<TKey, TValue>.Add(TKey key, TValue value)
     {
         throw new NotSupportedException(_message);
     }
 
-    public bool ContainsKey(K key) => _dictionary.ContainsKey(key);
+    public bool ContainsKey(TKey key) => _dictionary.ContainsKey(key);
 
-    public ICollection<K> Keys => _dictionary.Keys;
+    public ICollection<TKey> Keys => _dictionary.Keys;
 
-    bool IDictionary<K, V>.Remove(K key)
+    bool IDictionary<TKey, TValue>.Remove(TKey key)
     {
         throw new NotSupportedException(_message);
     }
 
-    public bool TryGetValue(K key, out V value) => _dictionary.TryGetValue(key, out value);
+    public bool TryGetValue(TKey key, out TValue value) => _dictionary.TryGetValue(key, out value);
 
-    public ICollection<V> Values => _dictionary.Values;
+    public ICollection<TValue> Values => _dictionary.Values;
 
-    public V this[K key] => _dictionary[key];
+    public TValue this[TKey key] => _dictionary[key];
 
-    public void CopyTo(KeyValuePair<K, V>[] array, int arrayIndex)
+    public void CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex)
     {
-        foreach (KeyValuePair<K, V> keyValuePair in _dictionary)
+        foreach (KeyValuePair<TKey, TValue> keyValuePair in _dictionary)
         {
             array[arrayIndex] = keyValuePair;
             arrayIndex += ConstantPool.GetInt32(224);
         }
     }
 
-    V IDictionary<K, V>.this[K key]
+    TValue IDictionary<TKey, TValue>.this[TKey key]
     {
         get
         {
@@ -54,28 +54,28 @@ public sealed class ReadOnlyDictionary<K, V> : IDictionary<K, V>
         set => throw new NotSupportedException(_message);
     }
 
-    void ICollection<KeyValuePair<K, V>>.Add(KeyValuePair<K, V> item)
+    void ICollection<KeyValuePair<TKey, TValue>>.Add(KeyValuePair<TKey, TValue> item)
     {
         throw new NotSupportedException(_message);
     }
 
-    void ICollection<KeyValuePair<K, V>>.Clear()
+    void ICollection<KeyValuePair<TKey, TValue>>.Clear()
     {
         throw new NotSupportedException(_message);
     }
 
-    public bool Contains(KeyValuePair<K, V> item) => _dictionary.Contains(item);
+    public bool Contains(KeyValuePair<TKey, TValue> item) => _dictionary.Contains(item);
 
     public int Count => _dictionary.Count;
 
     public bool IsReadOnly => ConstantPool.GetInt32(228) != 0;
 
-    bool ICollection<KeyValuePair<K, V>>.Remove(KeyValuePair<K, V> item)
+    bool ICollection<KeyValuePair<TKey, TValue>>.Remove(KeyValuePair<TKey, TValue> item)
     {
         throw new NotSupportedException(_message);
     }
 
-    public IEnumerator<KeyValuePair<K, V>> GetEnumerator() => _dictionary.GetEnumerator();
+    public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator() => _dictionary.GetEnumerator();
 
     IEnumerator IEnumerable.GetEnumerator()
     {
