@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WebInstaller.Tests
 {
-    /// <summary>The rules under the wizard's jobs, in process: ApiClient's statuses and authorization, ServerAnswer's statuses, the licence file.</summary>
+    /// <summary>The rules under the wizard's work, in process: ApiClient's statuses and authorization, ServerAnswer's statuses, the licence file.</summary>
     public class ApiTests
     {
         /// <summary>A tiny server: "s/&lt;code&gt;" answers that HTTP status, the password grant counts its tokens.</summary>

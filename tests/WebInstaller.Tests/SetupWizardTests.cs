@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WebInstaller.Tests
 {
-    /// <summary>The setup wizard's jobs on the main window as a user runs them, against the stand-in server.</summary>
+    /// <summary>The setup wizard's steps on the main window as a user runs them, against the stand-in server.</summary>
     [Collection("server")]
     public class SetupWizardTests
     {
@@ -94,7 +94,7 @@ namespace WebInstaller.Tests
 
         private static string Text(string key) => L10n.GetString(key);
 
-        /// <summary>An account of the stand-in, registered (and validated) as the registration job does it.</summary>
+        /// <summary>An account of the stand-in, registered (and validated) as the registration panel does it.</summary>
         private string Account(bool validated)
         {
             string mail = Server.NewEmail();
