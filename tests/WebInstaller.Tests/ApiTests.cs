@@ -89,7 +89,7 @@ namespace WebInstaller.Tests
         }
 
         [Fact]
-        public void ZtReturnsSuccessesThrowsItsMessageForRefusalsAndAForbiddenAnswerResetsTheToken()
+        public void ApiClientReturnsSuccessesThrowsItsMessageForRefusalsAndAForbiddenAnswerResetsTheToken()
         {
             using (Site site = new Site())
             {
