@@ -273,7 +273,7 @@ namespace A
             case 0:
             {
               this.offline = ConstantPool.GetInt32(7448) != 0;
-              this.serviceTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7452));
+              this.serviceTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7452));
               if (!this.continueOnError)
               {
                 this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7456));
@@ -372,17 +372,17 @@ namespace A
             ServerAnswer.StatusCode loginStatus = answer.GetStatus();
             if ((int)loginStatus == ConstantPool.GetInt32(7560))
             {
-              this.analytics.EndTiming(this.activationTimer);
+              this.analytics.EndTimingEvent(this.activationTimer);
               this.activationTimer = this.registrationTimer = null;
-              this.serviceTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7568));
+              this.serviceTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7568));
               return ConstantPool.GetInt32(7572) != 0;
             }
 
             if ((int)loginStatus == ConstantPool.GetInt32(7564))
             {
-              this.analytics.EndTiming(this.activationTimer);
+              this.analytics.EndTimingEvent(this.activationTimer);
               this.activationTimer = this.registrationTimer = null;
-              this.serviceTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7576));
+              this.serviceTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7576));
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7580));
             }
             else
@@ -477,18 +477,18 @@ namespace A
             ServerAnswer.StatusCode registrationStatus = registrationAnswer.GetStatus();
             if ((int)registrationStatus == ConstantPool.GetInt32(7668))
             {
-              this.analytics.EndTiming(this.registrationTimer);
+              this.analytics.EndTimingEvent(this.registrationTimer);
               this.activationTimer = this.registrationTimer = null;
-              this.serviceTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7676));
+              this.serviceTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7676));
               return ConstantPool.GetInt32(7680) != 0;
             }
 
             if ((int)registrationStatus == ConstantPool.GetInt32(7672))
             {
-              this.analytics.EndTiming(this.registrationTimer);
+              this.analytics.EndTimingEvent(this.registrationTimer);
               this.activationTimer = this.registrationTimer = null;
-              this.validationTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7684));
-              this.serviceTimer = this.analytics.StartTiming((Telemetry.TimingCategory)ConstantPool.GetInt32(7688));
+              this.validationTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7684));
+              this.serviceTimer = this.analytics.StartTimingEvent((Telemetry.TimingCategory)ConstantPool.GetInt32(7688));
               this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7692));
             }
             else
@@ -510,7 +510,7 @@ namespace A
           ServerAnswer.StatusCode validationStatus = validationAnswer.GetStatus();
           if ((int)validationStatus == ConstantPool.GetInt32(7708))
           {
-            this.analytics.EndTiming(this.validationTimer);
+            this.analytics.EndTimingEvent(this.validationTimer);
             return ConstantPool.GetInt32(7720) != 0;
           }
 
@@ -670,11 +670,11 @@ namespace A
           {
             if ((int)anon.GetStatus() == ConstantPool.GetInt32(7944))
             {
-              this.analytics.RecordError(new Exception(string.Concat(StringPool.Get(22370), this.Referrer)), ConstantPool.GetInt32(7948) != 0);
+              this.analytics.WriteEvent(new Exception(string.Concat(StringPool.Get(22370), this.Referrer)), ConstantPool.GetInt32(7948) != 0);
             }
             else if ((int)anon.GetStatus() == ConstantPool.GetInt32(7952))
             {
-              this.analytics.RecordError(new Exception(string.Concat(StringPool.Get(22419), this.Referrer)), ConstantPool.GetInt32(7956) != 0);
+              this.analytics.WriteEvent(new Exception(string.Concat(StringPool.Get(22419), this.Referrer)), ConstantPool.GetInt32(7956) != 0);
             }
             else if ((int)anon.GetStatus() == ConstantPool.GetInt32(7960))
             {
@@ -684,7 +684,7 @@ namespace A
               reasonParts[ConstantPool.GetInt32(7976)] = StringPool.Get(22551);
               reasonParts[ConstantPool.GetInt32(7980)] = this.Licence.Edition;
               reasonParts[ConstantPool.GetInt32(7984)] = StringPool.Get(22556);
-              this.analytics.RecordError(new Exception(string.Concat(reasonParts)), ConstantPool.GetInt32(7988) != 0);
+              this.analytics.WriteEvent(new Exception(string.Concat(reasonParts)), ConstantPool.GetInt32(7988) != 0);
             }
 
             return anon;
@@ -695,7 +695,7 @@ namespace A
           {
             if ((int)anon.GetStatus() == ConstantPool.GetInt32(7996))
             {
-              this.analytics.RecordError(new Exception(string.Concat(StringPool.Get(22559), this.Licence.CustomerId)), ConstantPool.GetInt32(8000) != 0);
+              this.analytics.WriteEvent(new Exception(string.Concat(StringPool.Get(22559), this.Licence.CustomerId)), ConstantPool.GetInt32(8000) != 0);
             }
 
             return anon;
@@ -726,7 +726,7 @@ namespace A
       {
         if ((int)anon.GetStatus() != ConstantPool.GetInt32(8012))
         {
-          this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8016), anon.GetStatus(), this.previousPanel);
+          this.analytics.WriteEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8016), anon.GetStatus(), this.previousPanel);
           return anon;
         }
 
@@ -735,7 +735,7 @@ namespace A
         {
           if ((int)anon.GetStatus() == ConstantPool.GetInt32(8024))
           {
-            this.analytics.RecordError(new Exception(string.Concat(StringPool.Get(22559), this.Licence.CustomerId)), ConstantPool.GetInt32(8028) != 0);
+            this.analytics.WriteEvent(new Exception(string.Concat(StringPool.Get(22559), this.Licence.CustomerId)), ConstantPool.GetInt32(8028) != 0);
           }
 
           return anon;
@@ -767,11 +767,11 @@ namespace A
             failureParts[ConstantPool.GetInt32(8060)] = StringPool.Get(826);
             failureParts[ConstantPool.GetInt32(8064)] = this.Context.VersionNumber != null ? this.Context.VersionNumber.ToString() : string.Empty;
             failureParts[ConstantPool.GetInt32(8068)] = StringPool.Get(4565);
-            this.analytics.RecordError(new Exception(string.Concat(failureParts)), ConstantPool.GetInt32(8072) != 0);
+            this.analytics.WriteEvent(new Exception(string.Concat(failureParts)), ConstantPool.GetInt32(8072) != 0);
           }
         }
 
-        this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8076), anon.GetStatus(), this.previousPanel);
+        this.analytics.WriteEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8076), anon.GetStatus(), this.previousPanel);
         return anon;
       }
 
@@ -791,7 +791,7 @@ namespace A
         this.Licence.Edition = assemblyVersion;
       }
 
-      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8080), anon.GetStatus(), this.previousPanel);
+      this.analytics.WriteEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8080), anon.GetStatus(), this.previousPanel);
       return anon;
     }
 
@@ -814,7 +814,7 @@ namespace A
         }
       }
 
-      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8084), answer.GetStatus(), this.previousPanel);
+      this.analytics.WriteEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8084), answer.GetStatus(), this.previousPanel);
 
       return answer;
     }
@@ -875,7 +875,7 @@ namespace A
         }
       }
 
-      this.analytics.RecordEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8092), answer.GetStatus(), this.previousPanel);
+      this.analytics.WriteEvent((Telemetry.EventCategory)ConstantPool.GetInt32(8092), answer.GetStatus(), this.previousPanel);
 
       return answer;
     }

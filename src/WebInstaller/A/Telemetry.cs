@@ -98,7 +98,7 @@ namespace A
 			this.Write("session", "start", this.version, this.reinstall ? "reinstall" : "install", this.context.EditionName, this.context.VersionNumber, this.context.Language);
 		}
 
-		public TimingEntry StartTiming(TimingCategory category)
+		public TimingEntry StartTimingEvent(TimingCategory category)
 		{
 			return new TimingEntry(category, DateTime.Now);
 		}
@@ -106,7 +106,7 @@ namespace A
 		/// <summary>
 		/// Records how long a timing ran; a timing that was never started is ignored.
 		/// </summary>
-		public void EndTiming(TimingEntry timing)
+		public void EndTimingEvent(TimingEntry timing)
 		{
 			if (timing != null)
 			{
@@ -114,39 +114,19 @@ namespace A
 			}
 		}
 
-		public void RecordEvent(EventCategory category, EventAction action, WizardView.WizPanel panel)
+		public void WriteEvent(EventCategory category, EventAction action, WizardView.WizPanel panel)
 		{
 			this.Write("event", category, action, (int)panel);
 		}
 
-		public void RecordEvent(EventCategory category, ServerAnswer.StatusCode status, WizardView.WizPanel panel)
+		public void WriteEvent(EventCategory category, ServerAnswer.StatusCode status, WizardView.WizPanel panel)
 		{
 			this.Write("event", category, status, (int)panel);
 		}
 
-		public void RecordError(Exception error, bool important)
-		{
-			this.Write(important ? "error!" : "error", error.Message);
-		}
-
-		public void WriteEvent(EventCategory category, EventAction action, WizardView.WizPanel panel)
-		{
-			this.RecordEvent(category, action, panel);
-		}
-
 		public void WriteEvent(Exception error, bool important)
 		{
-			this.RecordError(error, important);
-		}
-
-		public TimingEntry StartTimingEvent(TimingCategory category)
-		{
-			return this.StartTiming(category);
-		}
-
-		public void EndTimingEvent(TimingEntry timing)
-		{
-			this.EndTiming(timing);
+			this.Write(important ? "error!" : "error", error.Message);
 		}
 
 		public static Exception BuildLogEntry(string message)

@@ -58,7 +58,7 @@ namespace A
       Utils.Log("Update " + (success ? "succeeded" : "failed") + (text.Length == 0 ? string.Empty : ": " + text));
       if (!success)
       {
-        this.telemetry.RecordError(new Exception("/update-failed " + text.Substring(0, Math.Min(text.Length, 100))), false);
+        this.telemetry.WriteEvent(new Exception("/update-failed " + text.Substring(0, Math.Min(text.Length, 100))), false);
       }
 
       this.running = null;
