@@ -8,6 +8,7 @@ using System.IO;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using WebInstaller;
+using WebInstaller.Localization;
 
 using WebInstaller.Theme;
 
@@ -53,7 +54,7 @@ namespace A {
         public static IInstallationContext FromCommandLine(string[] args) {
             string edition = string.Empty;
             Version version = null;
-            string language = WebInstaller.Localization.L10n.GetString(StringPool.Get(1661));
+            string language = L10n.GetString(StringPool.Get(1661));
             InstallationConfiguration configuration = new InstallationConfiguration();
             bool requireArguments = ConstantPool.GetInt32(400) != 0;
 

@@ -2,9 +2,10 @@ namespace A
 {
   using System;
   using System.Collections.Generic;
-    using System.Text.RegularExpressions;
-    using System.Windows.Forms;
+  using System.Text.RegularExpressions;
+  using System.Windows.Forms;
   using WebInstaller;
+  using WebInstaller.Localization;
 
   /// <summary>
   /// The Setup wizard panel.
@@ -132,8 +133,8 @@ namespace A
           if (productKey1TextBox.Text.Length != ConstantPool.GetInt32(7268) || productKey2TextBox.Text.Length !=
             ConstantPool.GetInt32(7272) || productKey3TextBox.Text.Length != ConstantPool.GetInt32(7276) || productKey4TextBox.Text.Length != ConstantPool.GetInt32(7280))
           {
-            DialogResult licenceKeyLengthDealResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7284), (MessageBoxIcon)ConstantPool.GetInt32(7288));
-            errorProvider.SetError(productKey4TextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            DialogResult licenceKeyLengthDealResult = MessageBox.Show(L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7284), (MessageBoxIcon)ConstantPool.GetInt32(7288));
+            errorProvider.SetError(productKey4TextBox, L10n.GetString(StringPool.Get(21926)));
             productKey1TextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7292));
@@ -142,8 +143,8 @@ namespace A
 
           if (!this.IsValidEmail(customerIdTextBox.Text))
           {
-            DialogResult mainEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7296), (MessageBoxIcon)ConstantPool.GetInt32(7300));
-            errorProvider.SetError(customerIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            DialogResult mainEmailTakenResult = MessageBox.Show(L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7296), (MessageBoxIcon)ConstantPool.GetInt32(7300));
+            errorProvider.SetError(customerIdTextBox, L10n.GetString(StringPool.Get(21967)));
             customerIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7304));
@@ -243,8 +244,8 @@ namespace A
           serviceIdTextBox.Text = updateServiceIdTextBox.Text;
           if (!this.IsValidEmail(updateServiceIdTextBox.Text))
           {
-            DialogResult companyEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7416), (MessageBoxIcon)ConstantPool.GetInt32(7420));
-            errorProvider.SetError(updateServiceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            DialogResult companyEmailTakenResult = MessageBox.Show(L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7416), (MessageBoxIcon)ConstantPool.GetInt32(7420));
+            errorProvider.SetError(updateServiceIdTextBox, L10n.GetString(StringPool.Get(21967)));
             updateServiceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7424));
@@ -338,24 +339,24 @@ namespace A
           serviceIdTextBox.Text = serviceIdTextBox.Text.Trim();
           if (string.IsNullOrEmpty(serviceIdTextBox.Text))
           {
-            DialogResult emailMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7520), (MessageBoxIcon)ConstantPool.GetInt32(7524));
-            errorProvider.SetError(serviceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            DialogResult emailMissingResult = MessageBox.Show(L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7520), (MessageBoxIcon)ConstantPool.GetInt32(7524));
+            errorProvider.SetError(serviceIdTextBox, L10n.GetString(StringPool.Get(21926)));
             serviceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7528));
           }
           else if (!this.IsValidEmail(serviceIdTextBox.Text))
           {
-            DialogResult referrerEmailTakenResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7532), (MessageBoxIcon)ConstantPool.GetInt32(7536));
-            errorProvider.SetError(serviceIdTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21967)));
+            DialogResult referrerEmailTakenResult = MessageBox.Show(L10n.GetString(StringPool.Get(21967)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7532), (MessageBoxIcon)ConstantPool.GetInt32(7536));
+            errorProvider.SetError(serviceIdTextBox, L10n.GetString(StringPool.Get(21967)));
             serviceIdTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7540));
           }
           else if (string.IsNullOrEmpty(passwordTextBox.Text) || string.IsNullOrEmpty(serviceIdTextBox.Text))
           {
-            DialogResult emailOrPasswordMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7544), (MessageBoxIcon)ConstantPool.GetInt32(7548));
-            errorProvider.SetError(passwordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+            DialogResult emailOrPasswordMissingResult = MessageBox.Show(L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7544), (MessageBoxIcon)ConstantPool.GetInt32(7548));
+            errorProvider.SetError(passwordTextBox, L10n.GetString(StringPool.Get(21926)));
             passwordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7552));
@@ -439,11 +440,11 @@ namespace A
 
           if (emptyControls.Count > ConstantPool.GetInt32(7604))
           {
-            DialogResult regFormMissingResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7608), (MessageBoxIcon)ConstantPool.GetInt32(7612));
+            DialogResult regFormMissingResult = MessageBox.Show(L10n.GetString(StringPool.Get(21889)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7608), (MessageBoxIcon)ConstantPool.GetInt32(7612));
             errorProvider.BlinkStyle = (ErrorBlinkStyle)(emptyControls.Count == ConstantPool.GetInt32(7616) ? ConstantPool.GetInt32(7624) : ConstantPool.GetInt32(7620));
             foreach (Control control in emptyControls)
             {
-              errorProvider.SetError(control, WebInstaller.Localization.L10n.GetString(StringPool.Get(21926)));
+              errorProvider.SetError(control, L10n.GetString(StringPool.Get(21926)));
             }
 
             bool focused = emptyControls[ConstantPool.GetInt32(7628)].Focus();
@@ -452,16 +453,16 @@ namespace A
           }
           else if (newPasswordTextBox.Text.Length < ConstantPool.GetInt32(7636))
           {
-            DialogResult regFormEmailLongEnoughResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(22006)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7640), (MessageBoxIcon)ConstantPool.GetInt32(7644));
-            errorProvider.SetError(newPasswordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22006)));
+            DialogResult regFormEmailLongEnoughResult = MessageBox.Show(L10n.GetString(StringPool.Get(22006)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7640), (MessageBoxIcon)ConstantPool.GetInt32(7644));
+            errorProvider.SetError(newPasswordTextBox, L10n.GetString(StringPool.Get(22006)));
             newPasswordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7648));
           }
           else if (newPasswordTextBox.Text != repeatPasswordTextBox.Text)
           {
-            DialogResult regFormEmailsMatchResult = MessageBox.Show(WebInstaller.Localization.L10n.GetString(StringPool.Get(22067)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7652), (MessageBoxIcon)ConstantPool.GetInt32(7656));
-            errorProvider.SetError(repeatPasswordTextBox, WebInstaller.Localization.L10n.GetString(StringPool.Get(22067)));
+            DialogResult regFormEmailsMatchResult = MessageBox.Show(L10n.GetString(StringPool.Get(22067)), Application.ProductName, (MessageBoxButtons)ConstantPool.GetInt32(7652), (MessageBoxIcon)ConstantPool.GetInt32(7656));
+            errorProvider.SetError(repeatPasswordTextBox, L10n.GetString(StringPool.Get(22067)));
             repeatPasswordTextBox.Focus();
 
             this.ShowPanel((WizardView.WizPanel)ConstantPool.GetInt32(7660));
@@ -616,7 +617,7 @@ namespace A
       if (panel == WizardView.WizPanel.Error)
       {
         Label errorLabel = this.Form.GetLabel(StringPool.Get(15438));
-        errorLabel.Text = WebInstaller.Localization.L10n.GetString("register_Error_" + errorLabel.Tag);
+        errorLabel.Text = L10n.GetString("register_Error_" + errorLabel.Tag);
       }
 
       this.currentPanel = panel;

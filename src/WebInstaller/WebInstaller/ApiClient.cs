@@ -122,7 +122,7 @@ namespace WebInstaller
                 if (res == null)
                     throw;
             }
-            global::A.IHttpResponse answer = new global::A.HttpWebResponseWrapper(res);
+            A.IHttpResponse answer = new A.HttpWebResponseWrapper(res);
             try
             {
                 using (StreamReader reader = new StreamReader(answer.GetStream(), Encoding.UTF8))
